@@ -473,4 +473,126 @@ namespace Ralvelia
 		NUM_UPGRADE_TYPES
 	}
 
+	/// <summary>
+	/// Achievement slots that the editor's cheat key completes.
+	/// </summary>
+	public enum Achievement
+	{
+		WE_WELL_VARIED,
+		WE_WELL_INFORMED,
+		WE_WELL_FED,
+		WE_WELL_VIEWED
+	}
+
+	/// <summary>
+	/// Menu cues, as SoundEffect indices for UnityAudioLayer.PlayCue.
+	/// </summary>
+	public static class AudioCues
+	{
+		public const int MENU_SELECT = (int)SoundEffect.ui_select;
+		public const int MENU_BACK = (int)SoundEffect.ui_back;
+		public const int MENU_POS = (int)SoundEffect.ui_move;
+		public const int SELECT = (int)SoundEffect.ui_move_minor;
+	}
+
+	/// <summary>
+	/// Stun levels that Enemy.ApplyDamage takes for a hit's owner.
+	/// </summary>
+	public static class OwnerType
+	{
+		public const int PLAYER = 0;
+	}
+
+	/// <summary>
+	/// One particle manager each, in RGame.particle_manager.
+	/// </summary>
+	public enum ParticleManagerType
+	{
+		BOX,
+		BOX_ROTATING,
+		CIRCLE,
+		LIGHTNING,
+		RING,
+		SIMPLE,
+		STREAK,
+		STREAK_LARGE
+	}
+
+	/// <summary>
+	/// Enemy texture ids: atlas slots for the sprite (_1), its glow (_2) and its outline (_3), and
+	/// normal-map slots for the arrows drawn in the normal-map layer.
+	/// </summary>
+	internal enum T
+	{
+		ARROW = (int)AtlasIndexN.NORMAL_CIRCLE2,
+		ENEMY_GENERATOR_1 = (int)AtlasIndex.GENERATOR1,
+		ENEMY_GENERATOR_2 = (int)AtlasIndex.GENERATOR1_GLOW,
+		ENEMY_GENERATOR_3 = (int)AtlasIndex.GENERATOR1_OUTLINE,
+		ENEMY_GENERATOR_ARROW = (int)AtlasIndexN.GENERATOR1_NORMAL,
+		ENEMY_BULK_1 = (int)AtlasIndex.BULK1,
+		ENEMY_BULK_2 = (int)AtlasIndex.BULK1_GLOW,
+		ENEMY_BULK_3 = (int)AtlasIndex.BULK1_OUTLINE,
+		ENEMY_BULK_ARROW = (int)AtlasIndexN.BULK1_NORMAL,
+		ENEMY_TANK_1 = (int)AtlasIndex.TANK1,
+		ENEMY_TANK_2 = (int)AtlasIndex.TANK1_GLOW,
+		ENEMY_TANK_3 = (int)AtlasIndex.TANK1_OUTLINE,
+		ENEMY_TANK_ARROW = (int)AtlasIndexN.TANK1_NORMAL,
+		ENEMY_FIGHTER_1 = (int)AtlasIndex.FIGHTER1,
+		ENEMY_FIGHTER_2 = (int)AtlasIndex.FIGHTER1_GLOW,
+		ENEMY_FIGHTER_3 = (int)AtlasIndex.FIGHTER1_OUTLINE,
+		ENEMY_FIGHTER_ARROW = (int)AtlasIndexN.FIGHTER1_NORMAL,
+		ENEMY_PULSAR_1 = (int)AtlasIndex.PULSAR1,
+		ENEMY_PULSAR_2 = (int)AtlasIndex.PULSAR1_GLOW,
+		ENEMY_PULSAR_3 = (int)AtlasIndex.PULSAR1_OUTLINE,
+		ENEMY_PULSAR_ARROW = (int)AtlasIndexN.PULSAR1_NORMAL,
+		ENEMY_CHASER_1 = (int)AtlasIndex.CHASER1,
+		ENEMY_CHASER_2 = (int)AtlasIndex.CHASER1_GLOW,
+		ENEMY_CHASER_3 = (int)AtlasIndex.CHASER1_OUTLINE,
+		ENEMY_CHASER_ARROW = (int)AtlasIndexN.CHASER1_NORMAL,
+		ENEMY_CIRCLER_1 = (int)AtlasIndex.CIRCLER1,
+		ENEMY_CIRCLER_2 = (int)AtlasIndex.CIRCLER1_GLOW,
+		ENEMY_CIRCLER_3 = (int)AtlasIndex.CIRCLER1_OUTLINE,
+		ENEMY_CIRCLER_ARROW = (int)AtlasIndexN.CIRCLER1_NORMAL,
+		ENEMY_SKATER_1 = (int)AtlasIndex.SKATER1,
+		ENEMY_SKATER_2 = (int)AtlasIndex.SKATER1_GLOW,
+		ENEMY_SKATER_3 = (int)AtlasIndex.SKATER1_OUTLINE,
+		ENEMY_SKATER_ARROW = (int)AtlasIndexN.SKATER1_NORMAL,
+		ENEMY_SPINNER_1 = (int)AtlasIndex.SPINNER1,
+		ENEMY_SPINNER_2 = (int)AtlasIndex.SPINNER1_GLOW,
+		ENEMY_SPINNER_3 = (int)AtlasIndex.SPINNER1_OUTLINE,
+		ENEMY_SPINNER_ARROW = (int)AtlasIndexN.SPINNER1_NORMAL,
+		ENEMY_WARPER_1 = (int)AtlasIndex.WARPER1,
+		ENEMY_WARPER_2 = (int)AtlasIndex.WARPER1_GLOW,
+		ENEMY_WARPER_3 = (int)AtlasIndex.WARPER1_OUTLINE,
+		ENEMY_WARPER_ARROW = (int)AtlasIndexN.WARPER1_NORMAL,
+		ENEMY_ROCKET_1 = (int)AtlasIndex.ROCKET1,
+		ENEMY_ROCKET_2 = (int)AtlasIndex.ROCKET1_OUTLINE,
+		ENEMY_ROCKET_ARROW = (int)AtlasIndexN.ROCKET1_NORMAL,
+		ENEMY_MINE_1 = (int)AtlasIndex.MINE1,
+		ENEMY_MINE_2 = (int)AtlasIndex.MINE1_GLOW,
+		ENEMY_MINE_4 = (int)AtlasIndex.MINE1_OUTLINE,
+		ENEMY_MINE_ARROW = (int)AtlasIndexN.MINE1_NORMAL,
+		ENEMY_MINI_SPINNER_1 = (int)AtlasIndex.MINISPIN1,
+		ENEMY_MINI_SPINNER_2 = (int)AtlasIndex.MINISPIN1_OUTLINE,
+		ENEMY_MINI_SPINNER_ARROW = (int)AtlasIndexN.MINISPIN1_NORMAL,
+		ENEMY_SWARM_1_UPDATE = (int)AtlasIndex.SWARM1,
+		ENEMY_SWARM_2_UPDATE = (int)AtlasIndex.SWARM1_OUTLINE,
+		ENEMY_LEAPER_2 = (int)AtlasIndex.LEAPER1_OUTLINE,
+		ENEMY_JAMMER_1 = (int)AtlasIndex.GENERATOR1,
+		ENEMY_JAMMER_2 = (int)AtlasIndex.GENERATOR1_OUTLINE,
+		ENEMY_JAMMER_ARROW = (int)AtlasIndexN.GENERATOR1_NORMAL,
+		ENEMY_BOSS_FACE_1 = (int)AtlasIndex.BOSS1,
+		ENEMY_BOSS_FACE_2 = (int)AtlasIndex.BOSS1_GLOW,
+		ENEMY_BOSS_FACE_3 = (int)AtlasIndex.BOSS1_OUTLINE,
+		ENEMY_BOSS_ARROW = (int)AtlasIndexN.BOSS1_NORMAL,
+		ENEMY_BOSS_FACE_7 = (int)AtlasIndex.BOSS3,
+		ENEMY_BOSS_FACE_9 = (int)AtlasIndex.BOSS3_OUTLINE,
+		ENEMY_BOSS_ARROW_2 = (int)AtlasIndexN.BOSS3_NORMAL,
+		ENEMY_BOSS_FACE_4 = (int)AtlasIndex.BOSS2,
+		ENEMY_BOSS_FACE_6 = (int)AtlasIndex.BOSS2_OUTLINE,
+		ENEMY_BOSS_ARROW_3 = (int)AtlasIndexN.BOSS2_NORMAL,
+		ENEMY_BOSS_FACE_8 = (int)AtlasIndex.BOSS4,
+		ENEMY_BOSS_FACE_5 = (int)AtlasIndex.BOSS4_OUTLINE,
+		ENEMY_BOSS_ARROW_4 = (int)AtlasIndexN.BOSS4_NORMAL
+	}
 }

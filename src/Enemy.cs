@@ -985,7 +985,7 @@ public class Enemy : EntityBase
 					game.ScreenFlash(0.2f);
 					game.bg_flash_blue = 1;
 					
-					game.ui_manager[(int)UIType.HUD].DestroyType(UIElementType.BOSS_HEALTH);
+					game.ui_manager[(int)UILayerTypes.FRONT].DestroyType(UIElementType.BOSS_HEALTH);
 				}else if(large){
 					
 					game.camera.PlayShake(CameraShakeType.ENEMY_DIE, 1f, false);
@@ -2205,10 +2205,10 @@ public class Enemy : EntityBase
 	/// Writes the boss health fraction into the first BOSS_HEALTH HUD element, if there is one.
 	/// </summary>
 	public void UpdateHealthMeter(){
-		int bosshp = game.ui_manager[(int)UIType.HUD].FirstOfType(UIElementType.BOSS_HEALTH);
+		int bosshp = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BOSS_HEALTH);
 		
 		if(bosshp > -1){
-			game.ui_manager[(int)UIType.HUD].ui_element[bosshp].anim_state3 = Health();
+			game.ui_manager[(int)UILayerTypes.FRONT].ui_element[bosshp].anim_state3 = Health();
 		}
 	}
 	

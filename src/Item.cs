@@ -37,7 +37,7 @@ namespace Ralvelia {
     /// particle effect. The alive check makes repeat calls do nothing, so num_items is decremented
     /// only once per item.
     /// </summary>
-    public void Destroy(int p) {
+    public void Destroy(int p = -1) {
       if (alive) {
         alive = false;
         if (p > -1) { // destroyed by a player, do effect

@@ -1431,21 +1431,21 @@ namespace Ralvelia
 
             if (refire <= 0)
             {
-                // Power picks the SUPER variant. Homing replaces the SHORT type with REFLECT or
-                // NORMAL depending on the weapon configuration.
-                ProjectileType proj = (upgrade_power <= 0 ? ProjectileType.SHORT :
-                                                            ProjectileType.SHORT_SUPER);
+                // Power picks the LASER variant. Homing replaces the VULCAN type with REFLEX or
+                // HOMING depending on the weapon configuration.
+                ProjectileType proj = (upgrade_power <= 0 ? ProjectileType.PLAYER_VULCAN :
+                                                            ProjectileType.PLAYER_LASER);
                 if (upgrade_homing > 0)
                 {
                     if (weapon_reflect)
                     {
-                        proj = (upgrade_power <= 0 ? ProjectileType.REFLECT :
-                                                     ProjectileType.REFLECT_SUPER);
+                        proj = (upgrade_power <= 0 ? ProjectileType.PLAYER_REFLEX :
+                                                     ProjectileType.PLAYER_REFLEX_LASER);
                     }
                     else
                     {
-                        proj = (upgrade_power <= 0 ? ProjectileType.NORMAL :
-                                                     ProjectileType.NORMAL_SUPER);
+                        proj = (upgrade_power <= 0 ? ProjectileType.PLAYER_HOMING :
+                                                     ProjectileType.PLAYER_HOMING_LASER);
                     }
                 }
 

@@ -398,8 +398,8 @@ namespace Ralvelia {
 		}
 
 		/// <summary>
-		/// Clears all three UI layers and resets gameplay. Scorched mode returns to START rather
-		/// than MENU.
+		/// Clears all three UI layers and resets gameplay. Scorched mode returns to the scorched menu
+		/// rather than the main menu.
 		/// </summary>
 		public void ReturnToMenu() {
 			ui_manager[2].DestroyAll();
@@ -408,7 +408,7 @@ namespace Ralvelia {
 			bg_demo = true;
 			bg_sub_state = BG_SUB_0_;
 			paused = false;
-			next_game_state = !scorched_mode ? GameState.MENU : GameState.START;
+			next_game_state = !scorched_mode ? GameState.GS_MAIN_MENU : GameState.GS_SCORCHED_MAIN;
 			sub_state = 0;
 			menu_selection = -1;
 			ResetGameplay(true, false);

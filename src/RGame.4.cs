@@ -6,7 +6,7 @@ namespace Ralvelia
 	/// Holds the shared mesh buffers. Quad n owns entries n*4 to n*4+3 of vertices, UVs and colors,
 	/// and quadIndex is the next free quad.
 	/// </summary>
-	public class RGame
+	public partial class RGame
 	{
 		public Vector2[] atlas_left_top;
 		public Vector2[] atlas_right_bottom;

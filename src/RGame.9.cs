@@ -389,7 +389,7 @@ namespace Ralvelia
 								else {
 									// Bonus achievements are indexed from 0, so wave 41 maps to
 									// entry 0.
-									achievements.AchieveVariety((int)LiftedAchievementType.BONUSLEVEL_LIST,wave_num - 41);
+									achievements.AchieveVariety((int)AchieveType.LEVEL_V_SECRET,wave_num - 41);
 								}
 								if(FinalWave()) {
 									next_game = true;
@@ -553,18 +553,18 @@ namespace Ralvelia
 		public void WaveDoneAchievements()
 		{
 			//increment stat - waves cleared
-			achievements.AchieveAdd((int)LiftedAchievementType.WAVE_COUNT);
+			achievements.AchieveAdd((int)AchieveType.LEVEL_TOTAL);
 			if(no_damage == true) {
-				achievements.AchieveAdd((int)LiftedAchievementType.NO_DAMAGE);
+				achievements.AchieveAdd((int)AchieveType.LEVEL_NO_DAMAGE);
 			}
 			if(ClearedLevel()) {
-				achievements.AchieveAdd((int)LiftedAchievementType.CLEAR_LEVEL);
+				achievements.AchieveAdd((int)AchieveType.LEVEL_CLEARED);
 			}
-			achievements.AchieveMax((int)LiftedAchievementType.KILL_MAX,level_kills);
-			achievements.AchieveMin((int)LiftedAchievementType.KILL_MIN,level_kills);
-			achievements.AchieveVariety((int)LiftedAchievementType.CONFIG_LIST,player_config);
+			achievements.AchieveMax((int)AchieveType.LEVEL_MAX_KILLS,level_kills);
+			achievements.AchieveMin((int)AchieveType.LEVEL_MIN_KILLS,level_kills);
+			achievements.AchieveVariety((int)AchieveType.LEVEL_V_SHIP_CONFIG,player_config);
 			if(difficulty == 2) {
-				achievements.AchieveVariety((int)LiftedAchievementType.HARD_LIST,wave_num - 1);
+				achievements.AchieveVariety((int)AchieveType.LEVEL_V_VOLCANIC,wave_num - 1);
 			}
 		}
 		
@@ -1062,8 +1062,8 @@ namespace Ralvelia
 			if(CanBuyItem(item)) {
 				switch(item){
 					case 0: for(int j = 0; j < 5; j++) {p.AddDrone();} AddTotalGold(-d_drone_price[difficulty]*5); break;
-					case 1: p.AddBomb(); achievements.AchieveAdd((int)LiftedAchievementType.BUY_BOMB_TOT); AddTotalGold(-d_bomb_price[difficulty]); break;
-					case 2: p.AddKey(); achievements.AchieveAdd((int)LiftedAchievementType.BUY_BOMB_TOT); AddTotalGold(-d_key_price[difficulty]); break;
+					case 1: p.AddBomb(); achievements.AchieveAdd((int)AchieveType.COUNT_BUY_KB); AddTotalGold(-d_bomb_price[difficulty]); break;
+					case 2: p.AddKey(); achievements.AchieveAdd((int)AchieveType.COUNT_BUY_KB); AddTotalGold(-d_key_price[difficulty]); break;
 				}
 				return true;
 			}

@@ -57,3 +57,76 @@ public enum SoundEffect
 	/// </summary>
 	NUM_SOUNDEFFECTS,
 }
+
+/// <summary>
+/// Slots of the audio layer's volume table, in the order InitVolumeLevels lists them; SND_MAX is the
+/// count, equal to the number of SoundEffect members.
+/// </summary>
+public enum SoundEffects
+{
+	SND_PUSH_GEM,
+	SND_TILE_FALL,
+	SND_TILE_SLIDE,
+	SND_SWIPE,
+	SND_COLLECTED,
+	SND_CRYSTAL,
+	SND_GEM_COMBO,
+	SND_SWIPE_START,
+	SND_COMBO,
+	SND_WIND,
+	SND_COIN,
+	SND_COIN2,
+	SND_COIN3,
+	SND_WARY,
+	SND_AWE,
+	SND_LAVA,
+	SND_LAVA2,
+	SND_COIN4,
+	SND_UP,
+	SND_DROP,
+	SND_POWERUP,
+	SND_LEVELUP,
+	SND_SUBLEVELUP,
+	SND_DISPEL,
+	SND_NADA,
+	SND_BOMBCOUNT,
+	SND_BOMBBURN,
+	SND_SFX2,
+	SND_MINE1,
+	SND_MINE2,
+	SND_MENUCLICK,
+	SND_CASHOUT,
+	SND_WATCHAD,
+	SND_SWIPEBOMB,
+	SND_LOWTIME,
+	SND_READY,
+	SND_READYIN,
+	SND_READYWARNING,
+	SND_3RDPLACE,
+	SND_2NDPLACE,
+	SND_1STPLACE,
+	SND_POINTSUP,
+	SND_POINTSDOWN,
+	SND_CONFIRM,
+	SND_POINTSENTER,
+	SND_TRANSITION,
+	SND_DELCHKPT,
+	SND_DELCNFRM,
+	SND_MAX
+}
+
+/// <summary>
+/// Music tracks in the order InitMusicVolume lists them; MusicTrack_MAX is the count.
+/// </summary>
+public enum MusicTracks
+{
+	MusicTrack_Intro,
+	MusicTrack_Tutorial,
+	MusicTrack_FourStream,
+	MusicTrack_MagmaStorm,
+	MusicTrack_MagmaSurge,
+	MusicTrack_MuseumMaelstrom,
+	MusicTrack_UnstableTower,
+	MusicTrack_Wake,
+	MusicTrack_MAX
+}

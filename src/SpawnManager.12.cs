@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /*
  *this assigns all the game parameters for each level, including wall positions, enemies, blockers, items 

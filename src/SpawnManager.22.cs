@@ -3,24 +3,8 @@ using UnityEngine;
 
 namespace Ralvelia
 {
-	public class SpawnManager
+	public partial class SpawnManager
 	{
-		// max enemies
-		public const int MAX_ENEMY_COUNT = 20;
-
-		public RGame game;
-
-		private int spawn_counter;
-
-		// scorched mode
-		public int s_count_bomb, s_count_key, s_count_drone, s_count_health, s_count_med_gold, s_count_lrg_gold;
-		public int s_max_bomb, s_max_key, s_max_drone, s_max_health, s_max_med_gold, s_max_lrg_gold;
-		public int[] s_count_enemy; // count the number to spawn
-		public int[] s_max_enemy; // count the number incoming
-		public Vector2[] s_pos_enemy;
-		public float[] s_rot_enemy;
-		public Vector2[] s_pos_bomb, s_pos_key, s_pos_drone, s_pos_health, s_pos_med_gold, s_pos_lrg_gold;
-
 		public void Level53 ()
 		{
 			// Half extents, not full size. The arena becomes 5200 by 2800 with a corner value of
@@ -560,7 +544,7 @@ namespace Ralvelia
 			game.blocker_manager.DestroyAll ();
 		}
 
-		public void PlayerStart (float x, float y, int r)
+		public void PlayerStart (float x, float y, int r = 0)
 		{
 			// r is counted in eighths of a turn: r = 2 gives 1.5708 radians and r = 4 gives
 			// 3.14159 radians.
@@ -571,7 +555,7 @@ namespace Ralvelia
 		/// The checks run in a fixed order: background demo first, then scorched mode, then normal
 		/// play. Only the first matching branch acts.
 		/// </summary>
-		public void AddItem (float x, float y, ItemType it, bool extra)
+		public void AddItem (float x, float y, ItemType it, bool extra = false)
 		{
 			// Only positions are recorded, and the item type and the extra flag are ignored. The
 			// counter stops at the last slot, so once the array is full every later position

@@ -51,7 +51,7 @@ namespace Ralvelia
 
 		// ================================ add enemy =================================
 
-		public void AddEnemy(float x, float y, int r, EnemyType et, bool ngp_only)
+		public void AddEnemy(float x, float y, int r, EnemyType et, bool ngp_only = false)
 		{ 
 			if(game.scorched_mode)
 			{
@@ -81,7 +81,7 @@ namespace Ralvelia
 
 		// =================================== blockers ===================================
 
-		public void AddBlockerCircle(float x, float y, float radius, bool trap)
+		public void AddBlockerCircle(float x, float y, float radius = 50f, bool trap = false)
 		{
 			
 			// The create call returns an index into the blocker array, and the trap flag is set on
@@ -90,31 +90,31 @@ namespace Ralvelia
 
 		}
 
-		public void AddBlockerLaserCircle(float x, float y, float radius)
+		public void AddBlockerLaserCircle(float x, float y, float radius = 50f)
 		{
 			game.blocker_manager.CreateCircleLaserBlocker(RGame.ARENA_CENTER + (Vector2.right * x) + (Vector2.up * y), radius);
 		}
 
-		public void AddBlockerBreakable(float x, float y, float radius)
+		public void AddBlockerBreakable(float x, float y, float radius = 50f)
 		{
 			game.blocker_manager.CreateBreakableBlocker(RGame.ARENA_CENTER + (Vector2.right * x) + (Vector2.up * y), radius);
 		}
 
-		public void AddBlockerCornerUL(float x, float y, float radius, bool trap)
+		public void AddBlockerCornerUL(float x, float y, float radius = 50f, bool trap = false)
 		{
 			
 			game.blocker_manager.blocker[game.blocker_manager.CreateCornerBlocker(RGame.ARENA_CENTER + (Vector2.right * x) + (Vector2.up * y), radius, CornerType.UPPER_LEFT)].trap = trap;
 
 		}
 
-		public void AddBlockerCornerUR(float x, float y, float radius, bool trap)
+		public void AddBlockerCornerUR(float x, float y, float radius = 50f, bool trap = false)
 		{
 			
 			game.blocker_manager.blocker[game.blocker_manager.CreateCornerBlocker(RGame.ARENA_CENTER + (Vector2.right * x) + (Vector2.up * y), radius, CornerType.UPPER_RIGHT)].trap = trap;
 			
 		}
 
-		public void AddBlockerCornerLL(float x, float y, float radius, bool trap)
+		public void AddBlockerCornerLL(float x, float y, float radius = 50f, bool trap = false)
 		{
 			
 			game.blocker_manager.blocker[game.blocker_manager.CreateCornerBlocker(RGame.ARENA_CENTER + (Vector2.right * x) + (Vector2.up * y), radius, CornerType.LOWER_LEFT)].trap = trap;
@@ -122,7 +122,7 @@ namespace Ralvelia
 		}
 
 
-		public void AddBlockerCornerLR(float x, float y, float radius, bool trap)
+		public void AddBlockerCornerLR(float x, float y, float radius = 50f, bool trap = false)
 		{
 			
 			game.blocker_manager.blocker[game.blocker_manager.CreateCornerBlocker(RGame.ARENA_CENTER + (Vector2.right * x) + (Vector2.up * y), radius, CornerType.LOWER_RIGHT)].trap = trap;
@@ -130,7 +130,7 @@ namespace Ralvelia
 		}
 
 
-		public void AddBlockerWide(float x, float y, float w, float h, bool trap)
+		public void AddBlockerWide(float x, float y, float w = 50f, float h = 50f, bool trap = false)
 		{
 			
 			// The final true selects the wide orientation, and AddBlockerTall passes false.
@@ -138,7 +138,7 @@ namespace Ralvelia
 
 		}
 
-		public void AddBlockerTall(float x, float y, float w, float h, bool trap)
+		public void AddBlockerTall(float x, float y, float w = 50f, float h = 50f, bool trap = false)
 		{
 			
 			game.blocker_manager.blocker[game.blocker_manager.CreateBoxBlocker(RGame.ARENA_CENTER + (Vector2.right * x) + (Vector2.up * y), w, h, false)].trap = trap;

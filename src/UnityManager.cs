@@ -47,7 +47,7 @@ public class UnityManager : MonoBehaviour
 	public GameObject main_camera;
 	[HideInInspector] public UnityCamera camera_script;
 	
-	public Camera overlay_camera;
+	public UnityEngine.Camera overlay_camera;
 	
 	public BoxCollider box;
 	
@@ -201,8 +201,8 @@ public class UnityManager : MonoBehaviour
 		audio_layer_script.InitAudio();
 		
 		
-		overlay_camera = GameObject.Find("Overlay Camera").GetComponent<Camera>();
-		Camera floor_camera = GameObject.Find("Floor Camera").GetComponent<Camera>();
+		overlay_camera = GameObject.Find("Overlay Camera").GetComponent<UnityEngine.Camera>();
+		UnityEngine.Camera floor_camera = GameObject.Find("Floor Camera").GetComponent<UnityEngine.Camera>();
 		
 		main_camera = GameObject.Find("Main Camera");
 		camera_script = main_camera.GetComponent<UnityCamera>();
