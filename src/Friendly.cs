@@ -5,6 +5,7 @@ namespace Ralvelia
 {
 	public class Friendly
 	{
+		public Friendly(RGame g) { }
 		public void AddMotionSmooth(Vector2 a0) { }
 		public bool ApplyDamage(Vector2 a0, bool a1) { return default(bool); }
 		public void Destroy(bool a0) { }

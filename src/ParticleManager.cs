@@ -5,6 +5,7 @@ namespace Ralvelia
 {
 	public class ParticleManager
 	{
+		public ParticleManager(RGame g, int texture_index, int max_particles) { }
 		public void CreateDirectionalStreaks(Vector2 a0, float a1, float a2, int a3, float a4, float a5, float a6, Color a7, Color a8, float a9, float a10, float a11, float a12, float a13, float a14) { }
 		public void CreateDotExplosion2(Vector2 a0, int a1, float a2, float a3, Color a4, Color a5, float a6, float a7, float a8, float a9, float a10, float a11) { }
 		public void CreateDotExplosionOffset(Vector2 a0, int a1, float a2, float a3, Color a4, Color a5, float a6, float a7, float a8, float a9, float a10, float a11, float a12) { }

@@ -5,6 +5,7 @@ namespace Ralvelia
 {
 	public class PlayerManager
 	{
+		public PlayerManager(RGame g) { }
 		public void CreatePlayers(Vector2 a0, float a1) { }
 		public void DestroyAll() { }
 		public void ForceExit() { }

@@ -5,6 +5,7 @@ namespace Ralvelia
 {
 	public class ProjectileManager
 	{
+		public ProjectileManager(RGame g) { }
 		public void CreateEnemyProjectile(Vector2 a0, float a1, ProjectileType a2, float a3, Color a4, Color a5) { }
 		public void CreatePlayerProjectile(Vector2 a0, float a1, ProjectileType a2, int a3, int a4, int a5, Player a6) { }
 		public void DestroyAll() { }
