@@ -504,18 +504,19 @@ namespace Ralvelia
 	}
 
 	/// <summary>
-	/// One particle manager each, in RGame.particle_manager.
+	/// Indices into RGame.particle_manager of the managers the enemies use by name; the others
+	/// (0, 1, 6) are used by number only. BOX is the normal-map manager.
 	/// </summary>
 	public enum ParticleManagerType
 	{
-		BOX,
-		BOX_ROTATING,
-		CIRCLE,
-		LIGHTNING,
-		RING,
-		SIMPLE,
-		STREAK,
-		STREAK_LARGE
+		BOX = 10,
+		BOX_ROTATING = 8,
+		CIRCLE = 7,
+		LIGHTNING = 5,
+		RING = 4,
+		SIMPLE = 3,
+		STREAK = 2,
+		STREAK_LARGE = 9
 	}
 
 	/// <summary>
