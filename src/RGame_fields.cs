@@ -418,13 +418,21 @@ namespace Ralvelia
 			cell_manager = new CellManager(this);
 			spawn_manager = new SpawnManager(this);
 
-			// Eleven particle managers, indexed 0 to 10 by the effects. Each one's texture and
-			// pool size are still to be chosen: texture 0 and 100 particles hold their place.
+			// Eleven particle managers, indexed 0 to 10 by the effects (ParticleManagerType names
+			// some); 0 and 1 draw in the base layer, 2 to 9 in the additive one, 10 in the
+			// normal-map layer.
 			particle_manager = new ParticleManager[11];
-			for(int i = 0; i < particle_manager.Length; i++)
-			{
-				particle_manager[i] = new ParticleManager(this, 0, 100);
-			}
+			particle_manager[0] = new ParticleManager(this, (int)AtlasIndex.DOT_GLOW1, 400);
+			particle_manager[1] = new ParticleManager(this, (int)AtlasIndex.STREAK3, 800);
+			particle_manager[2] = new ParticleManager(this, (int)AtlasIndex.STREAK1, 1000);
+			particle_manager[3] = new ParticleManager(this, (int)AtlasIndex.DOT_GLOW1, 500);
+			particle_manager[4] = new ParticleManager(this, (int)AtlasIndex.UI_RING_GRADIENT, 100);
+			particle_manager[5] = new ParticleManager(this, (int)AtlasIndex.LIGHTNING1, 100);
+			particle_manager[6] = new ParticleManager(this, (int)AtlasIndex.FLARE1, 50);
+			particle_manager[7] = new ParticleManager(this, (int)AtlasIndex.CIRCLE1, 500);
+			particle_manager[8] = new ParticleManager(this, (int)AtlasIndex.UI_RING_ARC, 150);
+			particle_manager[9] = new ParticleManager(this, (int)AtlasIndex.STREAK2, 300);
+			particle_manager[10] = new ParticleManager(this, (int)AtlasIndexN.NORMAL_CIRCLE_FADE, 300);
 
 			// The device save is read last: it fills the scorched arrays, the slots and input.
 			InitScorched();
