@@ -1,0 +1,59 @@
+using System;
+using System.IO;
+using System.Linq;
+using Ralvelia;
+using Xunit;
+
+// The game keeps state in statics, as it does in the engine, so the tests start it one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game the way the host does, with its own save file and the stand-in game list, and
+/// collects what it prints.
+/// </summary>
+public sealed class GameRun : IDisposable
+{
+	public static readonly string LIST = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/more_games.txt"));
+
+	public readonly GameHost host = new GameHost();
+	public readonly string prefs;
+	readonly StringWriter output = new StringWriter();
+	readonly TextWriter console = Console.Out;
+
+	public GameRun(string prefs_path = null)
+	{
+		prefs = prefs_path ?? Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid() + ".txt");
+		Environment.SetEnvironmentVariable(PreviewLabs.PlayerPrefs.PATH_SETTING, prefs);
+		Environment.SetEnvironmentVariable("RALVELIA_MORE_GAMES_URL", new Uri(LIST).AbsoluteUri);
+		UnityEngine.Random.InitState(1);
+		Console.SetOut(output);
+		host.Start();
+	}
+
+	public RGame game { get { return host.game; } }
+
+	/// <summary>Runs script lines (host commands); returns what was printed since the start.</summary>
+	public string Do(params string[] script)
+	{
+		host.Run(script, output);
+		return output.ToString();
+	}
+
+	/// <summary>The first screen, More Games, left through BACK, so the main menu is up.</summary>
+	public GameRun ToMainMenu()
+	{
+		Do("wait 30", "tap 640 655", "wait 5");
+		Assert.Equal(GameState.GS_MAIN_MENU, game.game_state);
+		return this;
+	}
+
+	public void Quit()
+	{
+		host.Quit();
+	}
+
+	public void Dispose()
+	{
+		Console.SetOut(console);
+	}
+}
