@@ -39,10 +39,29 @@ public sealed class GameRun : IDisposable
 		return output.ToString();
 	}
 
+	/// <summary>A tap at game point (x, y), turned into the screen pixel that shows it.</summary>
+	public string TapAt(float x, float y)
+	{
+		return Do(string.Format(System.Globalization.CultureInfo.InvariantCulture, "tap {0} {1}", Pixel(x, 640f), Pixel(y, 360f)));
+	}
+
+	/// <summary>Holds a touch at game point (x, y) from now on.</summary>
+	public string TouchAt(float x, float y)
+	{
+		return Do(string.Format(System.Globalization.CultureInfo.InvariantCulture, "touch {0} {1}", Pixel(x, 640f), Pixel(y, 360f)));
+	}
+
+	float Pixel(float v, float center)
+	{
+		return center + (v - center) * 360f / game.TOP_OFFSET;
+	}
+
 	/// <summary>The first screen, More Games, left through BACK, so the main menu is up.</summary>
 	public GameRun ToMainMenu()
 	{
-		Do("wait 30", "tap 640 655", "wait 5");
+		Do("wait 30");
+		TapAt(640f, 622.5f);
+		Do("wait 5");
 		Assert.Equal(GameState.GS_MAIN_MENU, game.game_state);
 		return this;
 	}
