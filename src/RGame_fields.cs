@@ -344,8 +344,8 @@ namespace Ralvelia
 		public int[] scorched_times_played;
 		public long[] scorched_best_gold;
 		public long[] scorched_total_gold;
-		// Seconds on a scorched level's timer, four times a bonus level's 30.
-		public const float SCORCHED_TIME = 120f;
+		// Seconds on a scorched level's timer, as the scorched menu says: "... IN 90 SECONDS".
+		public const float SCORCHED_TIME = 90f;
 		public long s_bonus_collected;
 		public long s_bonus_complete;
 		public long s_bonus_health;
