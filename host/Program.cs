@@ -42,6 +42,7 @@ public class GameHost
 		Input.SetTouches(touches);
 		Input.SetKeysDown(new KeyCode[0]);
 		Application.quit_requested = false;
+		PopupManager.open = false;
 		Screen.width = SCREEN_WIDTH;
 		Screen.height = SCREEN_HEIGHT;
 		Screen.dpi = PHONE_DPI;

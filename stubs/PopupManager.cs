@@ -1,5 +1,6 @@
 // Stand-in for the device's native message box, which the game shows its news in. It prints the
-// title and the text, and stays open (DRAWING_POPUP true) until the next touch begins.
+// title and the text, and stays open (DRAWING_POPUP true) until a touch begun after it is lifted:
+// that touch presses the box's button, so the game never sees it.
 using System;
 using UnityEngine;
 
@@ -7,14 +8,15 @@ namespace Ralvelia
 {
 	public static class PopupManager
 	{
-		static bool open;
+		/// <summary>Whether the box is up; the host clears it at a new start.</summary>
+		public static bool open;
 		static int touches_at_open;
 
 		public static bool DRAWING_POPUP
 		{
 			get
 			{
-				if (open && Input.touches_begun > touches_at_open) {
+				if (open && Input.touches_begun > touches_at_open && Input.touchCount == 0) {
 					open = false;
 				}
 				return open;
