@@ -37,6 +37,7 @@ namespace Ralvelia
 			games.Clear();
 			list_version = 0;
 			news_id = 0;
+			news_wait = -1f;
 			www = new WWW(list_url);
 		}
 
