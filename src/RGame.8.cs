@@ -288,7 +288,8 @@ public partial class RGame
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 		case 3:
-						// Sensitivity and buffer settings cycle 1, 2, 3, 4, 1 and never reach 0.
+						// Sensitivity cycles 1 to 4; the buffers cycle 0 to 3, the indices of
+						// aim_buffer_max.
 						input.ls_sensitivity = (input.ls_sensitivity%4)+1;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
@@ -317,12 +318,12 @@ public partial class RGame
 						break;
 					
 					case 8:
-						input.ls_buffer = (input.ls_buffer%4)+1;
+						input.ls_buffer = (input.ls_buffer+1)%4;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					
 					case 9:
-						input.rs_buffer = (input.rs_buffer%4)+1;
+						input.rs_buffer = (input.rs_buffer+1)%4;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					
