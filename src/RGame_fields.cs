@@ -418,6 +418,11 @@ namespace Ralvelia
 			cell_manager = new CellManager(this);
 			spawn_manager = new SpawnManager(this);
 
+			// The device save is read here: it fills the scorched arrays, the slots, input and the
+			// particle level that the particle managers read when they are made.
+			InitScorched();
+			InitializeGlobals();
+
 			// Eleven particle managers, indexed 0 to 10 by the effects (ParticleManagerType names
 			// some); 0 and 1 draw in the base layer, 2 to 9 in the additive one, 10 in the
 			// normal-map layer.
@@ -433,10 +438,6 @@ namespace Ralvelia
 			particle_manager[8] = new ParticleManager(this, (int)AtlasIndex.UI_RING_ARC, 150);
 			particle_manager[9] = new ParticleManager(this, (int)AtlasIndex.STREAK2, 300);
 			particle_manager[10] = new ParticleManager(this, (int)AtlasIndexN.NORMAL_CIRCLE_FADE, 300);
-
-			// The device save is read last: it fills the scorched arrays, the slots and input.
-			InitScorched();
-			InitializeGlobals();
 		}
 	}
 }
