@@ -297,7 +297,7 @@ public partial class RGame
 					case 4:
 						// The same options screen serves the main menu and the pause menu;
 						// sub-screens switch sub_state in the menu and pause_state when paused.
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 4;
 						}else{
 							pause_state = 7;
@@ -328,7 +328,7 @@ public partial class RGame
 						break;
 					
 					case 10:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							ui_manager[1].DestroyAll();
 							sub_state = 2;
 							state_timer = 0;
@@ -342,7 +342,7 @@ public partial class RGame
 						break;
 
 		case 11:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 5;
 						}else{
 							pause_state = 8;
@@ -354,7 +354,7 @@ public partial class RGame
 						break;
 
 		case 12:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 6;
 						}else{
 							pause_state = 10;
@@ -421,7 +421,7 @@ public partial class RGame
 						break;
 					
 					case 10:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 1;
 							menu_selection = -1;
 						}else{
@@ -460,7 +460,7 @@ public partial class RGame
 		{
 			//return to the menu
 			if( input.PushedSelect(0) && menu_selection == 0 ){
-				if( game_state == GameState.GS_MAIN_MENU ){
+				if( game_state == GameState.GS_OPTIONS ){
 					sub_state = 1;
 					menu_selection = -1;
 				}else{
@@ -502,7 +502,7 @@ public partial class RGame
 		{
 			//return to the menu
 			if( input.PushedSelect(-1) && menu_selection == 0 ){
-				if( game_state == GameState.GS_MAIN_MENU ){
+				if( game_state == GameState.GS_OPTIONS ){
 					sub_state = 1;
 					menu_selection = -1;
 				}else{
