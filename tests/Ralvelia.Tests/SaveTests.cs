@@ -1,0 +1,78 @@
+using System.IO;
+using System.Linq;
+using Ralvelia;
+using Xunit;
+
+/// <summary>Menu steps the option, save, sound and achievement tests share; taps are game points.</summary>
+static class DataSteps
+{
+	/// <summary>The main menu, waited on until the studio news (due 2 s after it opens) is up; the
+	/// next tap closes it and goes through.</summary>
+	public static GameRun Menu(this GameRun run)
+	{
+		run.ToMainMenu();
+		run.Do("wait 130");
+		return run;
+	}
+
+	/// <summary>Taps each (x, y) pair in turn, 10 frames apart.</summary>
+	public static string Taps(this GameRun run, params float[] xy)
+	{
+		for (int i = 0; i < xy.Length; i += 2) {
+			run.TapAt(xy[i], xy[i + 1]);
+			run.Do("wait 10");
+		}
+		return run.Do();
+	}
+
+	/// <summary>From the main menu: NEW GAME, a difficulty (0-2), an empty save slot (0-4), the first
+	/// ship, START; level 1 is then in play.</summary>
+	public static void NewGame(this GameRun run, int difficulty, int slot)
+	{
+		run.Taps(640f, 172.5f, 640f, 285f + 75f * difficulty, 640f, 210f + 75f * slot, 460f, 312.5f, 820f, 622.5f);
+		run.Do("wait 60");
+		Assert.Equal(GameState.GS_GAMEPLAY, run.game.game_state);
+	}
+}
+
+public class SaveTests
+{
+	[Fact]
+	public void A_game_started_in_a_slot_is_saved_and_continued_from_that_slot_at_the_next_start()
+	{
+		string prefs;
+		using (GameRun run = new GameRun().Menu()) {
+			prefs = run.prefs;
+			run.NewGame(2, 2);
+			run.Quit();
+		}
+		using (GameRun run = new GameRun(prefs).Menu()) {
+			Assert.True(run.game.can_continue);
+			Assert.Equal(new[] { 1, 2 }, new[] { run.game.slot[2].level, run.game.slot[2].difficulty });
+			// CONTINUE, then the third slot
+			run.Taps(640f, 322.5f, 640f, 360f);
+			run.Do("wait 60");
+			Assert.Equal(GameState.GS_GAMEPLAY, run.game.game_state);
+			Assert.Equal(new[] { 1, 2 }, new[] { run.game.wave_num, run.game.difficulty });
+		}
+	}
+
+	[Fact]
+	public void Every_saved_key_is_read_back_by_the_next_start()
+	{
+		string prefs;
+		using (GameRun run = new GameRun()) {
+			prefs = run.prefs;
+			run.Quit();
+		}
+		// Each value the game saved is changed (bools flipped, numbers raised by one); a second
+		// start that reads them all back saves them unchanged.
+		string[] changed = File.ReadAllLines(prefs).Select(l => l.Split('\t')).Select(p => p[0] + "\t" + p[1] + "\t"
+			+ (p[0] == "bool" ? (p[2] == "True" ? "False" : "True") : (long.Parse(p[2]) + 1).ToString())).ToArray();
+		File.WriteAllLines(prefs, changed);
+		using (GameRun run = new GameRun(prefs)) {
+			run.Quit();
+		}
+		Assert.Equal(changed, File.ReadAllLines(prefs).Take(changed.Length));
+	}
+}
