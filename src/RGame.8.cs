@@ -288,7 +288,8 @@ public partial class RGame
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 		case 3:
-						// Sensitivity and buffer settings cycle 1, 2, 3, 4, 1 and never reach 0.
+						// Sensitivity cycles 1 to 4; the buffers cycle 0 to 3, the indices of
+						// aim_buffer_max.
 						input.ls_sensitivity = (input.ls_sensitivity%4)+1;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
@@ -296,7 +297,7 @@ public partial class RGame
 					case 4:
 						// The same options screen serves the main menu and the pause menu;
 						// sub-screens switch sub_state in the menu and pause_state when paused.
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 4;
 						}else{
 							pause_state = 7;
@@ -317,17 +318,17 @@ public partial class RGame
 						break;
 					
 					case 8:
-						input.ls_buffer = (input.ls_buffer%4)+1;
+						input.ls_buffer = (input.ls_buffer+1)%4;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					
 					case 9:
-						input.rs_buffer = (input.rs_buffer%4)+1;
+						input.rs_buffer = (input.rs_buffer+1)%4;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					
 					case 10:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							ui_manager[1].DestroyAll();
 							sub_state = 2;
 							state_timer = 0;
@@ -341,7 +342,7 @@ public partial class RGame
 						break;
 
 		case 11:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 5;
 						}else{
 							pause_state = 8;
@@ -353,7 +354,7 @@ public partial class RGame
 						break;
 
 		case 12:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 6;
 						}else{
 							pause_state = 10;
@@ -420,7 +421,7 @@ public partial class RGame
 						break;
 					
 					case 10:
-						if( game_state == GameState.GS_MAIN_MENU ){
+						if( game_state == GameState.GS_OPTIONS ){
 							sub_state = 1;
 							menu_selection = -1;
 						}else{
@@ -459,7 +460,7 @@ public partial class RGame
 		{
 			//return to the menu
 			if( input.PushedSelect(0) && menu_selection == 0 ){
-				if( game_state == GameState.GS_MAIN_MENU ){
+				if( game_state == GameState.GS_OPTIONS ){
 					sub_state = 1;
 					menu_selection = -1;
 				}else{
@@ -501,7 +502,7 @@ public partial class RGame
 		{
 			//return to the menu
 			if( input.PushedSelect(-1) && menu_selection == 0 ){
-				if( game_state == GameState.GS_MAIN_MENU ){
+				if( game_state == GameState.GS_OPTIONS ){
 					sub_state = 1;
 					menu_selection = -1;
 				}else{
