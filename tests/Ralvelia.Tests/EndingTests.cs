@@ -15,9 +15,10 @@ public class EndingTests
 	[Fact]
 	public void The_wave_40_exit_brings_the_end_and_credits_and_new_game_plus_stays_unlocked_at_the_next_start()
 	{
-		// Slot 0 as the game stores it at the start of wave 40 (HOT), with a key for the exit's laser ring.
+		// Slot 0 as the game stores it at the start of wave 40 (HOT), with a key for the exit's laser
+		// ring; the studio news was shown before.
 		string prefs = Path.Combine(Path.GetTempPath(), "ralvelia-" + Guid.NewGuid() + ".txt");
-		File.WriteAllText(prefs, "bool\tcan_continue\tTrue\nint\tS0level\t40\nint\tS0difficulty\t1\nint\tS0player_keys0\t1\n");
+		File.WriteAllText(prefs, "bool\tcan_continue\tTrue\nint\tS0level\t40\nint\tS0difficulty\t1\nint\tS0player_keys0\t1\nint\tmore_games_news\t1\n");
 		using (GameRun run = new GameRun(prefs).ToMainMenu()) {
 			RGame g = run.game;
 			Assert.False(g.can_new_game_plus);

@@ -6,12 +6,12 @@ using Xunit;
 /// <summary>Menu steps the option, save, sound and achievement tests share; taps are game points.</summary>
 static class DataSteps
 {
-	/// <summary>The main menu, waited on until the studio news (due 2 s after it opens) is up; the
-	/// next tap closes it and goes through.</summary>
+	/// <summary>The main menu, waited on until the studio news (due 2 s after it opens) is up, and
+	/// the news closed by a tap in a corner.</summary>
 	public static GameRun Menu(this GameRun run)
 	{
 		run.ToMainMenu();
-		run.Do("wait 130");
+		run.Do("wait 130", "tap 5 5", "wait 2");
 		return run;
 	}
 
