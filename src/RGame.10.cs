@@ -878,6 +878,7 @@ namespace Ralvelia {
 			case GamePlatform.AMAZON:
 				UnityManager.DebugOut("Starting Amazon services");
 				GameServices.InitAchievements(null);
+				GameServices.InitLeaderboards(ios_lb_names);
 				GameServices.InitGameServices();
 				break;	
 			}

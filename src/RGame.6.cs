@@ -984,6 +984,10 @@ namespace Ralvelia
 
 		public void UpdateAllLeaderboards()
 		{
+			// One leaderboard per scorched level, holding its best gold.
+			for (int i = 0; i < scorched_best_gold.Length; i++) {
+				GameServices.SendGSScore(scorched_best_gold[i], i);
+			}
 		}
 
 		/// <summary>

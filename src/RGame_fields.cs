@@ -370,7 +370,8 @@ namespace Ralvelia
 		public bool option_sfx;
 		public int option_volume_music;
 		public int option_volume_sfx;
-		public string[] ios_lb_names;
+		// The leaderboards, one per scorched level (UpdateAllLeaderboards).
+		public string[] ios_lb_names = { "SCORCHED_SWARMS", "SCORCHED_DETONATOR", "SCORCHED_ORBITAL" };
 
 		// Sound: per-frame cue counters, and the music crossfade. No track is playing yet, as in
 		// UnityAudioLayer, so the first frame starts one before its volume is set.

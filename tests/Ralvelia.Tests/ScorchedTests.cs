@@ -41,6 +41,7 @@ public class ScorchedTests
 			Assert.True(score > 0);
 			Assert.Equal(score, run.game.scorched_best_gold[0]);
 			Assert.Equal(1, run.game.scorched_unlocked);
+			Assert.Contains("AGSLeaderboardsClient.SubmitScore SCORCHED_SWARMS " + score, run.Do());
 			run.TapAt(640f, 622.5f);
 			run.Do("wait 5");
 			Assert.Equal(GameState.GS_SCORCHED_MAIN, run.game.game_state);
