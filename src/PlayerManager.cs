@@ -43,10 +43,12 @@ namespace Ralvelia
 			}
 		}
 
-		// Every ship in play starts on the level's start point.
+		// Every ship in play starts on the level's start point with full health (health is not
+		// saved in a slot, so a restarted or continued level starts healed too).
 		public void CreatePlayers(Vector2 pos, float rot) {
 			for(int i = 0; i < num_players; i++) {
 				player[i].Create(pos, rot, i);
+				player[i].SpawnHeal();
 			}
 		}
 
