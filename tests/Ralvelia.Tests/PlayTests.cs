@@ -80,6 +80,13 @@ public class PlayTests
 			Assert.Equal(4, g.sub_state);
 			Assert.Equal(gold, g.total_gold);
 			Assert.True(ship.alive);
+
+			// Level 2's generators send swarms at the ship.
+			run.Do("wait 180");
+			Enemy swarm = g.enemy_manager.enemy.First(e => e.alive && e.type == EnemyType.SWARM && e.onscreen);
+			Vector2 was = swarm.position;
+			run.Do("wait 10");
+			Assert.True((swarm.position - was).magnitude > 10f);
 		}
 	}
 
