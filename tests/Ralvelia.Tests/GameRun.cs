@@ -66,6 +66,19 @@ public sealed class GameRun : IDisposable
 		return this;
 	}
 
+	/// <summary>From the main menu: NEW GAME, a difficulty (0-2), a save slot (0-4), a ship (0-3) and
+	/// START; a second later level 1 is in play.</summary>
+	public void NewGame(int difficulty, int slot, int ship = 0)
+	{
+		TapAt(640f, 172.5f);
+		TapAt(640f, 285f + 75f * difficulty);
+		TapAt(640f, 210f + 75f * slot);
+		TapAt(ship < 2 ? 460f : 820f, ship % 2 == 0 ? 312.5f : 537.5f);
+		TapAt(820f, 622.5f);
+		Do("wait 60");
+		Assert.Equal(GameState.GS_GAMEPLAY, game.game_state);
+	}
+
 	public void Quit()
 	{
 		host.Quit();

@@ -13,17 +13,6 @@ public class MenuTests
 	static readonly string[] LIST = File.ReadAllLines(GameRun.LIST);
 	static readonly string[][] GAMES = LIST.Select(l => l.Split('|')).Where(f => f.Length == 5).ToArray();
 
-	// NEW GAME, then the difficulty (WARM, HOT, VOLCANIC), the save slot (0-4), the ship (0-3) and START.
-	static void NewGame(GameRun run, int difficulty, int slot, int ship)
-	{
-		run.TapAt(640f, 172.5f);
-		run.TapAt(640f, 285f + 75f * difficulty);
-		run.TapAt(640f, 210f + 75f * slot);
-		run.TapAt(ship < 2 ? 460f : 820f, ship % 2 == 0 ? 312.5f : 537.5f);
-		run.TapAt(820f, 622.5f);
-		run.Do("wait 5");
-	}
-
 	static int UiQuads(GameRun run)
 	{
 		return run.host.manager.render_layer_script[4].quadIndex;
@@ -130,7 +119,7 @@ public class MenuTests
 		using (GameRun run = new GameRun()) {
 			run.ToMainMenu();
 			Assert.Equal(GameState.GS_MAIN_MENU, run.game.game_state);
-			NewGame(run, 2, 3, 1);
+			run.NewGame(2, 3, 1);
 			Assert.Equal(GameState.GS_GAMEPLAY, run.game.game_state);
 			Assert.Equal(new[] { 2, 3, 1, 1 }, new[] { run.game.difficulty, run.game.save_slot, run.game.player_config, run.game.wave_num });
 			run.Quit();
@@ -234,7 +223,7 @@ public class MenuTests
 				run.ToMainMenu();
 				run.Do("pause", "wait 1");
 				Assert.False(run.game.paused);
-				NewGame(run, 0, 0, 0);
+				run.NewGame(0, 0);
 				run.Do("pause", "wait 1");
 				Assert.True(run.game.paused);
 			}

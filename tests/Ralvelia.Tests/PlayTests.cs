@@ -9,13 +9,8 @@ public class PlayTests
 	static void StartNewGame(GameRun run)
 	{
 		run.ToMainMenu();
-		run.TapAt(640f, 172.5f);
-		run.TapAt(640f, 285f);
-		run.TapAt(640f, 210f);
-		run.TapAt(460f, 312.5f);
-		run.TapAt(820f, 622.5f);
-		run.Do("wait 90");
-		Assert.Equal(GameState.GS_GAMEPLAY, run.game.game_state);
+		run.NewGame(0, 0);
+		run.Do("wait 30");
 		Assert.Equal(4, run.game.sub_state);
 	}
 

@@ -24,15 +24,6 @@ static class DataSteps
 		}
 		return run.Do();
 	}
-
-	/// <summary>From the main menu: NEW GAME, a difficulty (0-2), an empty save slot (0-4), the first
-	/// ship, START; level 1 is then in play.</summary>
-	public static void NewGame(this GameRun run, int difficulty, int slot)
-	{
-		run.Taps(640f, 172.5f, 640f, 285f + 75f * difficulty, 640f, 210f + 75f * slot, 460f, 312.5f, 820f, 622.5f);
-		run.Do("wait 60");
-		Assert.Equal(GameState.GS_GAMEPLAY, run.game.game_state);
-	}
 }
 
 public class SaveTests
