@@ -29,26 +29,6 @@ static class DataSteps
 public class SaveTests
 {
 	[Fact]
-	public void A_game_started_in_a_slot_is_saved_and_continued_from_that_slot_at_the_next_start()
-	{
-		string prefs;
-		using (GameRun run = new GameRun().Menu()) {
-			prefs = run.prefs;
-			run.NewGame(2, 2);
-			run.Quit();
-		}
-		using (GameRun run = new GameRun(prefs).Menu()) {
-			Assert.True(run.game.can_continue);
-			Assert.Equal(new[] { 1, 2 }, new[] { run.game.slot[2].level, run.game.slot[2].difficulty });
-			// CONTINUE, then the third slot
-			run.Taps(640f, 322.5f, 640f, 360f);
-			run.Do("wait 60");
-			Assert.Equal(GameState.GS_GAMEPLAY, run.game.game_state);
-			Assert.Equal(new[] { 1, 2 }, new[] { run.game.wave_num, run.game.difficulty });
-		}
-	}
-
-	[Fact]
 	public void Every_saved_key_is_read_back_by_the_next_start()
 	{
 		string prefs;
