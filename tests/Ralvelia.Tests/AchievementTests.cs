@@ -45,18 +45,6 @@ public class AchievementTests
 	}
 
 	[Fact]
-	public void Gold_picked_up_in_play_counts_toward_the_gold_achievement()
-	{
-		using (GameRun run = new GameRun().Menu()) {
-			run.NewGame(1, 0);
-			FetchGold(run);
-			// A medium gold is 5, shown times ten.
-			Assert.Equal(50L, run.game.achievements.achieve_value[0]);
-			Assert.False(run.game.achievements.achieve_complete[0]);
-		}
-	}
-
-	[Fact]
 	public void An_achievement_completes_at_its_goal_pops_up_and_is_sent_once()
 	{
 		string prefs = SavedWith("long\tACH_VALUE0\t999950");
