@@ -38,12 +38,12 @@ public struct Cell {
 
 
 	/// <summary>
-	/// The full-cell check only logs, so a 65th add still writes at index MAX_OBJECTS and throws an
-	/// index error.
+	/// The full-cell check logs and skips the add, so a 65th object is not stored in the cell.
 	/// </summary>
 	public void Add(int obj_index, EntityType obj_type) {
 		if(num_objs == MAX_OBJECTS) {
 			Debug.Log("BIG FAIL: You tried to add an object to a cell that is maxed out");
+			return;
 		}
 		object_nums[num_objs] = obj_index;
 		object_types[num_objs] = obj_type;
@@ -183,14 +183,14 @@ public class CellManager
 
 
 	/// <summary>
-	/// Positions are shifted by CELL_OFFSET, then one cell is subtracted; e.g. (75, -25) becomes
-	/// (150, 50), giving x = 2, y = 0, cell 2.
+	/// Positions are shifted by CELL_OFFSET, then divided by CELL_SIZE; e.g. (75, -25) becomes
+	/// (150, 50), giving x = 3, y = 1, cell 130.
 	/// </summary>
 	public int GetCellFromPosition(Vector2 pos) {
 		Vector2 p = pos + CELL_OFFSET;
 
-		int x = (int)p.x / CELL_SIZE - 1;
-		int y = (int)p.y / CELL_SIZE - 1;
+		int x = (int)p.x / CELL_SIZE;
+		int y = (int)p.y / CELL_SIZE;
 		return x + y * cell_rows;
 	}
 

@@ -31,8 +31,8 @@ namespace Ralvelia
 
 		// Screen: the UI works on a 1280x720 screen
 		public static Vector2 SCREEN_CENTER = new Vector2(640f, 360f);
-		// The middle of CellManager's 127x87 grid of 50-unit cells (x -25..6325, y -25..4325), so
-		// the largest arena (half extents 2700 by 1600) stays inside the grid.
+		// Near the middle of CellManager's 127x87 grid of 50-unit cells (x -75..6275, y -75..4275),
+		// so the largest arena (half extents 2700 by 1600) stays inside the grid.
 		public static Vector2 ARENA_CENTER = new Vector2(3150f, 2150f);
 		// Half the visible overlay width and height, set in the constructor.
 		public float SIDE_OFFSET;
