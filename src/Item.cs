@@ -293,12 +293,11 @@ namespace Ralvelia {
 
       // how close does the player have to be ?
       float add_dist;
-      // The loop does not stop after a pickup, so one pass can still reach later players. Destroy
-      // ignores repeat calls once alive is false, but the rewards and sounds in the switch are not
-      // guarded by alive.
+      // Once a pickup destroys the item, later players in the same pass are skipped, so the
+      // rewards and sounds in the switch are only reached while alive is true.
       for (int p = 0; p < PlayerManager.MAX_PLAYERS; p++) {
         // Players who are dead or fully faded out cannot collect items.
-        if (game.player_manager.player[p].alive && game.player_manager.player[p].alpha > 0) {
+        if (alive && game.player_manager.player[p].alive && game.player_manager.player[p].alpha > 0) {
           p_to_e = game.player_manager.player[p].position - position;
           sqr_dist = p_to_e.SqrMagnitude();
           // A player's reach is 1.5 times their size beyond the item's own size.
