@@ -32,9 +32,9 @@ namespace Ralvelia
 			position.x -= middle_w*0.5f;
 			position.y -= middle_h*0.5f;
 			
-			// When quadIndex is within two of numTotalQuads, the whole frame is skipped rather
+			// When fewer than eight quads remain free, the whole frame is skipped rather
 			// than partly written.
-			if(quadIndex < numTotalQuads - 2)
+			if(quadIndex <= numTotalQuads - 8)
 			{
 				// Vertex y is the negated screen y, so screen y grows downward. Each quad's
 				// corners go bottom-left, top-left, top-right, bottom-right.
