@@ -180,8 +180,8 @@ namespace Ralvelia
 			float angle = a1;
 			float sin = Mathf.Sin(angle);
 			float cos = Mathf.Cos(angle);
-			// Room is reserved for twenty quads, but the loop emits one quad per ARC_SEGMENT of
-			// sweep and does not check capacity again.
+			// Room is reserved for twenty quads, and the loop emits one quad per ARC_SEGMENT of
+			// sweep, checking capacity again before each one.
 			if (quadIndex >= numTotalQuads - 20)
 			{
 				return;
@@ -192,6 +192,10 @@ namespace Ralvelia
 			// that single quad runs straight from a1 to a2.
 			do
 			{
+				if (quadIndex >= numTotalQuads - 1)
+				{
+					break;
+				}
 				float previousAngle = angle;
 				angle = previousAngle + ARC_SEGMENT;
 				// The last step is clamped to a2, so the arc ends exactly there rather than on a
