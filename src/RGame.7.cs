@@ -295,8 +295,8 @@ namespace Ralvelia {
         }
 
         /// <summary>
-        /// Angle 0 points to (0, -1), and angles increase toward +x. VectorToAngle is the inverse
-        /// of this mapping.
+        /// Angle 0 points to (0, -1), and angles increase toward +x. VectorToAngle gives the
+        /// opposite angle, so its callers add π (or negate the vector) to invert this mapping.
         /// </summary>
         public Vector2 AngleToVector(float angle) {
             Vector2 ret = Vector2.zero;
@@ -547,7 +547,7 @@ namespace Ralvelia {
                     // dist = 0 would produce NaN motion.
                     if(dif < rng2) {
                         dist = (float)Mathf.Sqrt(dif);
-                        temp = temp / dist;
+                        temp = (dist > 0.0f ? temp / dist : Vector2.zero);
                         // Falloff is linear, from 1 at the centre to 0 at the edge. Large enemies
                         // take 30% of the push and no refire delay.
                         dist = (range - dist) / range;
