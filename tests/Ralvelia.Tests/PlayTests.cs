@@ -138,6 +138,27 @@ public class PlayTests
 	}
 
 	[Fact]
+	public void Sixty_five_enemies_on_one_spot_play_on_and_a_stun_right_on_one_leaves_it_whole()
+	{
+		using (GameRun run = new GameRun()) {
+			StartNewGame(run);
+			RGame g = run.game;
+			// A cell holds 64 objects; the 65th is left out of it rather than written past its end.
+			Vector2 spot = new Vector2(3300f, 2500f);
+			for (int i = 0; i < 65; i++) {
+				Assert.NotEqual(-1, g.enemy_manager.CreateEnemy(spot, 0f, EnemyType.SWARM));
+			}
+			run.Do("wait 30");
+			Assert.Equal(GameState.GS_GAMEPLAY, g.game_state);
+
+			Enemy under = g.enemy_manager.enemy.First(e => e.alive && !e.stationary);
+			under.movement = Vector2.zero;
+			g.StunNearbyEnemies(under.position, 100f, 5f);
+			Assert.False(float.IsNaN(under.movement.x) || float.IsNaN(under.movement.y));
+		}
+	}
+
+	[Fact]
 	public void Touches_low_on_the_left_move_low_on_the_right_aim_and_on_a_button_press_it()
 	{
 		using (GameRun run = new GameRun()) {
