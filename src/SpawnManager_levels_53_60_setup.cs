@@ -594,11 +594,11 @@ namespace Ralvelia
 					break;
 				case ItemType.HINT:
 					if (!game.new_game_plus) {
-						int _item_index;
-						_item_index = game.item_manager.CreateItem (RGame.ARENA_CENTER + Vector2.right * x + Vector2.up * y, it);
+						int hint_index;
+						hint_index = game.item_manager.CreateItem (RGame.ARENA_CENTER + Vector2.right * x + Vector2.up * y, it);
 						// The index returned by CreateItem is used directly to mark the hint as
 						// alternate.
-						game.item_manager.item [_item_index].alternate = true;
+						game.item_manager.item [hint_index].alternate = true;
 					}
 					break;
 				case ItemType.UPGRADE_STATION:
@@ -647,8 +647,8 @@ namespace Ralvelia
 			if (!extra) {
 				s_count_enemy [(int)et] += 1;
 			}
-			s_pos_enemy [EnemyX ((int)et, s_max_enemy [(int)et])] = pos;
-			s_rot_enemy [EnemyX ((int)et, s_max_enemy [(int)et])] = rot;
+			s_pos_enemy [EnemySlot ((int)et, s_max_enemy [(int)et])] = pos;
+			s_rot_enemy [EnemySlot ((int)et, s_max_enemy [(int)et])] = rot;
 			s_max_enemy [(int)et] += 1;
 		}
 
@@ -740,56 +740,56 @@ namespace Ralvelia
 		/// </summary>
 		public void ScorchedSpawnComplete ()
 		{
-			int _r = 0;
-			int _ii;
+			int pick = 0;
+			int slot;
 
 			for (int ii = 0; ii < s_count_bomb; ii++) {
-				// Random.Range with int bounds excludes the maximum, so _r always names a filled
+				// Random.Range with int bounds excludes the maximum, so pick always names a filled
 				// slot while s_max_bomb is greater than zero.
-				_r = UnityEngine.Random.Range (0, s_max_bomb);
-				game.item_manager.CreateItem (s_pos_bomb [_r], ItemType.AMMO_BOMB);
-				for (_ii = _r; _ii < s_max_bomb; _ii++) {
-					s_pos_bomb [_ii] = s_pos_bomb [_ii + 1];
+				pick = UnityEngine.Random.Range (0, s_max_bomb);
+				game.item_manager.CreateItem (s_pos_bomb [pick], ItemType.AMMO_BOMB);
+				for (slot = pick; slot < s_max_bomb; slot++) {
+					s_pos_bomb [slot] = s_pos_bomb [slot + 1];
 				}
 				s_max_bomb--;
 			}
 			for (int ii = 0; ii < s_count_key; ii++) {
-				_r = UnityEngine.Random.Range (0, s_max_key);
-				game.item_manager.CreateItem (s_pos_key [_r], ItemType.AMMO_KEY);
-				for (_ii = _r; _ii < s_max_key; _ii++) {
-					s_pos_key [_ii] = s_pos_key [_ii + 1];
+				pick = UnityEngine.Random.Range (0, s_max_key);
+				game.item_manager.CreateItem (s_pos_key [pick], ItemType.AMMO_KEY);
+				for (slot = pick; slot < s_max_key; slot++) {
+					s_pos_key [slot] = s_pos_key [slot + 1];
 				}
 				s_max_key--;
 			}
 			for (int ii = 0; ii < s_count_drone; ii++) {
-				_r = UnityEngine.Random.Range (0, s_max_drone);
-				game.item_manager.CreateItem (s_pos_drone [_r], ItemType.AMMO_DRONE);
-				for (_ii = _r; _ii < s_max_drone; _ii++) {
-					s_pos_drone [_ii] = s_pos_drone [_ii + 1];
+				pick = UnityEngine.Random.Range (0, s_max_drone);
+				game.item_manager.CreateItem (s_pos_drone [pick], ItemType.AMMO_DRONE);
+				for (slot = pick; slot < s_max_drone; slot++) {
+					s_pos_drone [slot] = s_pos_drone [slot + 1];
 				}
 				s_max_drone--;
 			}
 			for (int ii = 0; ii < s_count_health; ii++) {
-				_r = UnityEngine.Random.Range (0, s_max_health);
-				game.item_manager.CreateItem (s_pos_health [_r], ItemType.HEALTH);
-				for (_ii = _r; _ii < s_max_health; _ii++) {
-					s_pos_health [_ii] = s_pos_health [_ii + 1];
+				pick = UnityEngine.Random.Range (0, s_max_health);
+				game.item_manager.CreateItem (s_pos_health [pick], ItemType.HEALTH);
+				for (slot = pick; slot < s_max_health; slot++) {
+					s_pos_health [slot] = s_pos_health [slot + 1];
 				}
 				s_max_health--;
 			}
 			for (int ii = 0; ii < s_count_med_gold; ii++) {
-				_r = UnityEngine.Random.Range (0, s_max_med_gold);
-				game.item_manager.CreateItem (s_pos_med_gold [_r], ItemType.GOLD_MED);
-				for (_ii = _r; _ii < s_max_med_gold; _ii++) {
-					s_pos_med_gold [_ii] = s_pos_med_gold [_ii + 1];
+				pick = UnityEngine.Random.Range (0, s_max_med_gold);
+				game.item_manager.CreateItem (s_pos_med_gold [pick], ItemType.GOLD_MED);
+				for (slot = pick; slot < s_max_med_gold; slot++) {
+					s_pos_med_gold [slot] = s_pos_med_gold [slot + 1];
 				}
 				s_max_med_gold--;
 			}
 			for (int ii = 0; ii < s_count_lrg_gold; ii++) {
-				_r = UnityEngine.Random.Range (0, s_max_lrg_gold);
-				game.item_manager.CreateItem (s_pos_lrg_gold [_r], ItemType.GOLD_LARGE);
-				for (_ii = _r; _ii < s_max_lrg_gold; _ii++) {
-					s_pos_lrg_gold [_ii] = s_pos_lrg_gold [_ii + 1];
+				pick = UnityEngine.Random.Range (0, s_max_lrg_gold);
+				game.item_manager.CreateItem (s_pos_lrg_gold [pick], ItemType.GOLD_LARGE);
+				for (slot = pick; slot < s_max_lrg_gold; slot++) {
+					s_pos_lrg_gold [slot] = s_pos_lrg_gold [slot + 1];
 				}
 				s_max_lrg_gold--;
 			}
@@ -799,18 +799,18 @@ namespace Ralvelia
 
 			for (int ii = 0; ii < 21; ii++) {
 				for (int jj = 0; jj < s_count_enemy [ii]; jj++) {
-					_r = UnityEngine.Random.Range (0, s_max_enemy [ii]);
+					pick = UnityEngine.Random.Range (0, s_max_enemy [ii]);
 					enemy_spawn_sum += 1;
 					// Types 8 to 14 are created through CreateEnemySpawner. All other types are
 					// created directly.
 					if (ii > 7 && ii < 15) {
-						game.enemy_manager.CreateEnemySpawner (s_pos_enemy [EnemyX (ii, _r)], s_rot_enemy [EnemyX (ii, _r)], (EnemyType)ii);
+						game.enemy_manager.CreateEnemySpawner (s_pos_enemy [EnemySlot (ii, pick)], s_rot_enemy [EnemySlot (ii, pick)], (EnemyType)ii);
 					} else {
-						game.enemy_manager.CreateEnemy (s_pos_enemy [EnemyX (ii, _r)], s_rot_enemy [EnemyX (ii, _r)], (EnemyType)ii);
+						game.enemy_manager.CreateEnemy (s_pos_enemy [EnemySlot (ii, pick)], s_rot_enemy [EnemySlot (ii, pick)], (EnemyType)ii);
 					}
-					for (_ii = _r; _ii < s_max_enemy [ii]; _ii++) {
-						s_pos_enemy [EnemyX (ii, _ii)] = s_pos_enemy [EnemyX (ii, _ii + 1)];
-						s_rot_enemy [EnemyX (ii, _ii)] = s_rot_enemy [EnemyX (ii, _ii + 1)];
+					for (slot = pick; slot < s_max_enemy [ii]; slot++) {
+						s_pos_enemy [EnemySlot (ii, slot)] = s_pos_enemy [EnemySlot (ii, slot + 1)];
+						s_rot_enemy [EnemySlot (ii, slot)] = s_rot_enemy [EnemySlot (ii, slot + 1)];
 					}
 					s_max_enemy [ii]--;
 				}
@@ -822,7 +822,7 @@ namespace Ralvelia
 		/// Maps a type and its index within that type to a slot in the flat arrays. For example,
 		/// type 3, index 5 gives 5 + 3 × 20 = 65.
 		/// </summary>
-		public int EnemyX(int et, int sub_index)
+		public int EnemySlot(int et, int sub_index)
 		{
 			return sub_index + et * MAX_ENEMY_COUNT;
 		}
