@@ -65,7 +65,7 @@ namespace Ralvelia
 
 			// Enemy types 8 through 14 inclusive are placed as spawners rather than as single
 			// enemies.
-			if((int)et >= 8 && (int)et <= 14)
+			if(et >= EnemyType.CHASER && et <= EnemyType.MINISPIN)
 			{ 
 				// x and y are offsets from the arena centre, and r counts eighth turns. For
 				// example, r = 2 gives PI/2 radians.

@@ -548,7 +548,7 @@ namespace Ralvelia
 		{
 			// r is counted in eighths of a turn: r = 2 gives 1.5708 radians and r = 4 gives
 			// 3.14159 radians.
-			game.player_manager.CreatePlayers (RGame.ARENA_CENTER + Vector2.right * x + Vector2.up * y, 0.7853982f * (float)r);
+			game.player_manager.CreatePlayers (RGame.ARENA_CENTER + Vector2.right * x + Vector2.up * y, 0.7853982f * r);
 		}
 
 		/// <summary>
@@ -727,7 +727,7 @@ namespace Ralvelia
 			s_max_lrg_gold = 0;
 
 			// 21 enemy type slots are cleared here, matching the loop in ScorchedSpawnComplete.
-			for (int i = 0; i < 21; i++) {
+			for (int i = 0; i < (int)EnemyType.NUM_ENEMY_TYPES; i++) {
 				s_count_enemy [i] = 0;
 				s_max_enemy [i] = 0;
 			}
@@ -797,13 +797,13 @@ namespace Ralvelia
 			// Only counts enemies placed this way, for the log line below.
 			int enemy_spawn_sum = 0;
 
-			for (int ii = 0; ii < 21; ii++) {
+			for (int ii = 0; ii < (int)EnemyType.NUM_ENEMY_TYPES; ii++) {
 				for (int jj = 0; jj < s_count_enemy [ii]; jj++) {
 					pick = UnityEngine.Random.Range (0, s_max_enemy [ii]);
 					enemy_spawn_sum += 1;
 					// Types 8 to 14 are created through CreateEnemySpawner. All other types are
 					// created directly.
-					if (ii > 7 && ii < 15) {
+					if (ii >= (int)EnemyType.CHASER && ii <= (int)EnemyType.MINISPIN) {
 						game.enemy_manager.CreateEnemySpawner (s_pos_enemy [EnemySlot (ii, pick)], s_rot_enemy [EnemySlot (ii, pick)], (EnemyType)ii);
 					} else {
 						game.enemy_manager.CreateEnemy (s_pos_enemy [EnemySlot (ii, pick)], s_rot_enemy [EnemySlot (ii, pick)], (EnemyType)ii);
