@@ -55,16 +55,16 @@ namespace Ralvelia
 			alpha = 0;
 			pulse = 0;
 
-			game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.3f, 0.02f, 0.035f, 1.0f, 1.2f, 1.0f);
-			game.particle_manager[3].CreateDotExplosion2(position, 10, 1.0f, 2.5f,
+			game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.3f, 0.02f, 0.035f, 1.0f, 1.2f, 1.0f);
+			game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 10, 1.0f, 2.5f,
 			                                             color, color2, 0.15f, 0.2f, -0.003f, 0.7f, 1.0f, 1.0f);
-			game.audio.PlayCuePos(3, position);
+			game.audio.PlayCuePos((int)SoundEffect.drone_spawn, position);
 		}
 
 		public void Update(Vector2 target)
 		{
 			alpha = Mathf.Min(1.0f, alpha + 2.0f * RGame.FRAMETIME_ACTUAL);
-			pulse = (pulse + 0.05f * RGame.FRAMETIME_RATIO) % (Mathf.PI * 2);
+			pulse = (pulse + 0.05f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
 			pulse_out = 0.5f + (Mathf.Sin(pulse) * 0.5f);
 			rotation = player.rotation; // Aims with the ship, as it fires with it.
 
@@ -83,12 +83,12 @@ namespace Ralvelia
 			color3 = player.color3;
 		}
 
-		public void Fire(ProjectileType proj, float nondev_val, int rapid, int homing, int power, int spread)
+		public void Fire(ProjectileType proj, float aim_jitter, int rapid, int homing, int power, int spread)
 		{
 			// One shot per spread level more than none, 0.15 radians apart around the aim.
 			for(int i = 0; i <= spread; i++)
 			{
-				game.projectile_manager.CreatePlayerProjectile(position, rotation + (i - spread * 0.5f) * 0.15f + Random.Range(-nondev_val, nondev_val),
+				game.projectile_manager.CreatePlayerProjectile(position, rotation + (i - spread * 0.5f) * 0.15f + Random.Range(-aim_jitter, aim_jitter),
 				                                               proj, rapid, homing, power, player);
 			}
 		}
@@ -103,11 +103,11 @@ namespace Ralvelia
 			}
 			if(proj) // Reflect an enemy projectile, as a phased ship does.
 			{
-				game.particle_manager[2].CreateStreakExplosion(pos, !game.slow_frametime ? 8 : 4, 3.0f, 5.0f,
+				game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(pos, !game.slow_frametime ? 8 : 4, 3.0f, 5.0f,
 				                                               color2, color, -0.015f, -0.012f, Vector2.right * 0.35f + Vector2.up * 0.6f);
 				if(game.sound_player_shield < 1)
 				{
-					game.audio.PlayCue(38);
+					game.audio.PlayCue((int)SoundEffect.player_shield_hit);
 					game.sound_player_shield++;
 				}
 			}
@@ -121,27 +121,27 @@ namespace Ralvelia
 			respawn_timer = 2.0f;
 			if(effects)
 			{
-				game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.15f, 0.02f, 0.025f, 1.0f, 1.5f, 1.0f);
-				game.particle_manager[3].CreateDotExplosion2(position, 12, 0.5f, 4.0f,
+				game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.15f, 0.02f, 0.025f, 1.0f, 1.5f, 1.0f);
+				game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 12, 0.5f, 4.0f,
 				                                             color, color2, 0.15f, 0.25f, -0.002f, 0.8f, 1.2f, 1.0f);
-				game.particle_manager[10].CreateDotExplosion2(position, 10, 2.5f, 4.5f,
+				game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 10, 2.5f, 4.5f,
 				                                              Color.white, Color.white, 0.2f, 0.25f, -0.004f, 0.4f, 0.7f, 1.5f);
-				game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color, color2,
+				game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color, color2,
 				                                                  0.08f, 0.12f, 0.1f, 0.1f, 0.12f, 1.0f, 1.4f, 0.8f);
-				game.audio.PlayCuePos(2, position);
+				game.audio.PlayCuePos((int)SoundEffect.drone_die, position);
 			}
 		}
 
 		public void Shield()
 		{
 			shield = true;
-			game.particle_manager[4].CreateSimpleExplosion(position, 1, color2, color, 0.3f, -0.01f, -0.015f, -2.0f, -1.5f, 0);
+			game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 1, color2, color, 0.3f, -0.01f, -0.015f, -2.0f, -1.5f, 0);
 		}
 
 		public void ShieldOff()
 		{
 			shield = false;
-			game.particle_manager[4].CreateSimpleExplosion(position, 1, color2, color, 0.2f, 0.02f, 0.03f, 1.3f, 1.7f, 1.0f);
+			game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 1, color2, color, 0.2f, 0.02f, 0.03f, 1.3f, 1.7f, 1.0f);
 		}
 	}
 }
