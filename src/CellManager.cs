@@ -93,40 +93,40 @@ public class CellManager
 
 	public CellManager(RGame g) {
 		game = g;
-		cell_rows = 127;
-		cell_cols = 87;
+		cell_cols = 127;
+		cell_rows = 87;
 
 		num_cells = cell_rows * cell_cols;
 
 		// Offsets of the 3x3 neighbourhood in the flat array, ordered top-left to bottom-right
-		// with 4 as the cell itself; a row step is cell_rows.
+		// with 4 as the cell itself; a row step is cell_cols.
 		cell_offset = new int[9];
 
-		cell_offset[0] = -cell_rows - 1; 
-		cell_offset[1] = -cell_rows; 
-		cell_offset[2] = -cell_rows + 1; 
+		cell_offset[0] = -cell_cols - 1; 
+		cell_offset[1] = -cell_cols; 
+		cell_offset[2] = -cell_cols + 1; 
 
 		cell_offset[3] = - 1; 
 		cell_offset[4] = 0; 
 		cell_offset[5] = 1; 
 
-		cell_offset[6] = cell_rows - 1; 
-		cell_offset[7] = cell_rows; 
-		cell_offset[8] = cell_rows + 1; 
+		cell_offset[6] = cell_cols - 1; 
+		cell_offset[7] = cell_cols; 
+		cell_offset[8] = cell_cols + 1; 
 
 		cells = new Cell[num_cells];
 
 
-		int a;
-		int b;
-		// Index i splits into a = i / cell_rows and b = the remainder; e.g. i = 130 gives a = 1, b
-		// = 3, so pos = (3*50-75, 1*50-75) = (75, -25).
+		int row;
+		int col;
+		// Index i splits into row = i / cell_cols and col = the remainder; e.g. i = 130 gives row = 1,
+		// col = 3, so pos = (3*50-75, 1*50-75) = (75, -25).
 		for(int i = 0; i < num_cells; i++) {
 			cells[i].Initialize();
-			a = i / cell_rows;
-			b = i - (a * cell_rows);
-			cells[i].pos.x = (b * CELL_CENTER.x *2) - CELL_OFFSET.x;
-			cells[i].pos.y = (a * CELL_CENTER.y *2) - CELL_OFFSET.y;
+			row = i / cell_cols;
+			col = i - (row * cell_cols);
+			cells[i].pos.x = (col * CELL_CENTER.x *2) - CELL_OFFSET.x;
+			cells[i].pos.y = (row * CELL_CENTER.y *2) - CELL_OFFSET.y;
 		}
 		
 	}
@@ -159,20 +159,20 @@ public class CellManager
 	/// check is made.
 	/// </summary>
 	public void FlashCells(int cell, float strength) {
-		float close = 0.3f;
-		cells[cell + cell_offset[0]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[0]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[0]].fade);
-		cells[cell + cell_offset[2]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[2]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[2]].fade);
-		cells[cell + cell_offset[6]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[6]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[6]].fade);
-		cells[cell + cell_offset[8]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[8]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[8]].fade);
+		float weight = 0.3f;
+		cells[cell + cell_offset[0]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[0]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[0]].fade);
+		cells[cell + cell_offset[2]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[2]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[2]].fade);
+		cells[cell + cell_offset[6]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[6]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[6]].fade);
+		cells[cell + cell_offset[8]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[8]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[8]].fade);
 
-		close = 0.6f;
-		cells[cell + cell_offset[1]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[1]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[1]].fade);
-		cells[cell + cell_offset[3]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[3]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[3]].fade);
-		cells[cell + cell_offset[5]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[5]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[5]].fade);
-		cells[cell + cell_offset[7]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[7]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[7]].fade);
+		weight = 0.6f;
+		cells[cell + cell_offset[1]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[1]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[1]].fade);
+		cells[cell + cell_offset[3]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[3]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[3]].fade);
+		cells[cell + cell_offset[5]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[5]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[5]].fade);
+		cells[cell + cell_offset[7]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[7]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[7]].fade);
 		
-		close = 1.0f;
-		cells[cell + cell_offset[4]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[4]].fade + (FADE_INC * close), close * strength), cells[cell + cell_offset[4]].fade);
+		weight = 1.0f;
+		cells[cell + cell_offset[4]].fade = Mathf.Max(Mathf.Min(cells[cell + cell_offset[4]].fade + (FADE_INC * weight), weight * strength), cells[cell + cell_offset[4]].fade);
 
 
 
@@ -191,7 +191,7 @@ public class CellManager
 
 		int x = (int)p.x / CELL_SIZE;
 		int y = (int)p.y / CELL_SIZE;
-		return x + y * cell_rows;
+		return x + y * cell_cols;
 	}
 
 	public void AddEntity(int cell_num, int entity_num, EntityType entity_type) {
