@@ -312,7 +312,7 @@ public class Blocker {
   /// Starts a one-unit death fade; MaybeDie clears alive once it runs out. Every deactivation also
   /// counts toward achievement 2, "open doors".
   /// </summary>
-  public void  Deactivate(bool flash) {
+  public void  Deactivate(bool with_flash) {
     dying = true;
     death_timer = 1f;
     if (type == BlockerType.LASER_CIRCLE) {
@@ -336,8 +336,7 @@ public class Blocker {
       game.particle_manager[2].CreateDirectionalStreaks( position, 10, box.y, 20, 0f, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f,.4f, .8f, 1f, .5f );
       game.particle_manager[2].CreateDirectionalStreaks( position, 10, box.y, 20, Mathf.PI, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f, .4f, .8f, 1f, .5f );
     }
-    // The flash parameter shadows the field of the same name, so this reads the argument.
-    if (flash) {
+    if (with_flash) {
       game.ScreenFlash(.8f);
       game.bg_flash_blue = .4f;
       

@@ -46,7 +46,7 @@ public class Camera {
     
     public float zoom_in;
     
-    Vector2 cs;
+    Vector2 shake_offset;
 
   /// <summary>
   /// Shakes live in a ring of MAX_ACTIVE_SHAKES slots. Slots are never switched off, so an old
@@ -228,9 +228,9 @@ public class Camera {
       case CameraShakeType.TRAP:
       return Vector2.right*(current_strength * Random.Range(-5f,5f));
       default:{
-      cs.x = current_strength * Random.Range(-5f,5f);
-      cs.y = current_strength * Random.Range(-5f,5f);
-      return cs;
+      shake_offset.x = current_strength * Random.Range(-5f,5f);
+      shake_offset.y = current_strength * Random.Range(-5f,5f);
+      return shake_offset;
       }
     }
   }

@@ -56,7 +56,7 @@ public class Enemy : EntityBase
 	
 	public bool shield;
 	public int gold;
-	public float randomizer;
+	public float move_angle;
 	public bool spawner;
 	
 	public Vector2 target_dir;
@@ -699,7 +699,7 @@ public class Enemy : EntityBase
 					exp_modifier = 1.3f;
 				}
 				// This random angle is the circling phase for MoveCircular.
-				randomizer = Random.Range(0,6.2831853f);
+				move_angle = Random.Range(0,6.2831853f);
 			break;
 			
 			case EnemyType.JAMMER:
@@ -1041,30 +1041,30 @@ public class Enemy : EntityBase
 							0.2f, 0.25f, 0.3f);
 							
 					if(type==EnemyType.MINE){
-						float num_types = 0f;
-                        // This splits a ring into evenly spaced shots. num_cs2 is the spacing in
+						float start_angle = 0f;
+                        // This splits a ring into evenly spaced shots. shot_spacing is the spacing in
                         // degrees, and 0.017453292 converts degrees to radians. For example, a
                         // table value of 20 gives 18 shots 20° apart in normal play; in new game
                         // plus the same value gives 9 shots 40° apart, which still covers the full
                         // 360°. The table value must not be zero, or the division throws.
-                        int num_cs = (!game.new_game_plus ? 360 : 180) / game.d_enemy_mine[game.difficulty];
-                        float num_cs2 = (!game.new_game_plus ? 1 : 2) * game.d_enemy_mine[game.difficulty];
-                        float speed = 7f;
+                        int num_shots = (!game.new_game_plus ? 360 : 180) / game.d_enemy_mine[game.difficulty];
+                        float shot_spacing = (!game.new_game_plus ? 1 : 2) * game.d_enemy_mine[game.difficulty];
+                        float shot_speed = 7f;
                         if (game.new_game_plus)
                         {
-							for(int m = 0; m < num_cs; m++){
+							for(int m = 0; m < num_shots; m++){
 								game.projectile_manager.CreateEnemyProjectile(position,
-										num_types+(float)(m*num_cs2)*0.017453292f,
+										start_angle+(float)(m*shot_spacing)*0.017453292f,
 										ProjectileType.ENEMY_NORMAL,
-										speed,
+										shot_speed,
 										color, color4);
 							}
 						}else{
-							for(int m = 0; m < num_cs; m++){
+							for(int m = 0; m < num_shots; m++){
 								game.projectile_manager.CreateEnemyProjectile(position,
-										num_types+(float)(m*num_cs2)*0.017453292f,
+										start_angle+(float)(m*shot_spacing)*0.017453292f,
 										ProjectileType.ENEMY_NORMAL,
-										speed,
+										shot_speed,
 										color2, color3);
 							}
 						}
@@ -1170,58 +1170,58 @@ public class Enemy : EntityBase
 		if(game.bg_demo)
 			return;
 		
-		int temp;
+		int new_item;
 			if(!boss){
 				if(game.scorched_mode){
 					for (int i = 0; i < gold/2; i++)
 					{
 						//spawn medium
-						temp = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
+						new_item = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
 						// CreateItem returns an index into the item array; this code assumes that
 						// index is always a valid slot.
-						game.item_manager.item[temp].speed = Random.Range(0.5f, 3f);
-						game.item_manager.item[temp].direction = game.RandomUnitVector();
+						game.item_manager.item[new_item].speed = Random.Range(0.5f, 3f);
+						game.item_manager.item[new_item].direction = game.RandomUnitVector();
 					}
 					
 					for (int i = 0; i < gold; i++)
 					{
 						//spawn small
-						temp = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-						game.item_manager.item[temp].speed = Random.Range(1.5f, 3.5f);
-						game.item_manager.item[temp].direction = game.RandomUnitVector();
+						new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+						game.item_manager.item[new_item].speed = Random.Range(1.5f, 3.5f);
+						game.item_manager.item[new_item].direction = game.RandomUnitVector();
 					}
 				}else{
 					for (int i = 0; i < gold; i++)
 					{
 						//spawn small
-						temp = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-						game.item_manager.item[temp].speed = Random.Range(0.5f, 2f);
-						game.item_manager.item[temp].direction = game.RandomUnitVector();
+						new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+						game.item_manager.item[new_item].speed = Random.Range(0.5f, 2f);
+						game.item_manager.item[new_item].direction = game.RandomUnitVector();
 					}
 				}
             }else{
                 for (int i = 0; i < gold; i++)
                 {
                     //spawn small
-                    temp = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-                    game.item_manager.item[temp].speed = Random.Range(1.5f, 5f);
-                    game.item_manager.item[temp].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+                    game.item_manager.item[new_item].speed = Random.Range(1.5f, 5f);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 }
                 
                 for (int i = 0; i < gold/2; i++)
                 {
                     //spawn medium
-                    temp = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
-                    game.item_manager.item[temp].speed = Random.Range(1f, 3.5f);
-                    game.item_manager.item[temp].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
+                    game.item_manager.item[new_item].speed = Random.Range(1f, 3.5f);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 }
                 
                 for (int i = 0; i < gold/4; i++)
                 {
                     //spawn large
-                    temp = game.item_manager.CreateItem(position, ItemType.GOLD_LARGE);
-                    game.item_manager.item[temp].speed = Random.Range(0.5f, 2f);
-                    game.item_manager.item[temp].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_LARGE);
+                    game.item_manager.item[new_item].speed = Random.Range(0.5f, 2f);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 }
 				// A boss kill opens all doors, except in scorched mode.
 				if(!game.scorched_mode)
@@ -1274,11 +1274,11 @@ public class Enemy : EntityBase
 		if(respawn<=0){
 			if(game.enemy_manager.CanSpawnMore()){
 				if(game.enemy_manager.ChildrenCount(enemy_num)<max_spawns){
-					float num_types = Random.Range(0f,6.2831853f);
-					Vector2 offset = game.AngleToVector(num_types);
+					float spawn_angle = Random.Range(0f,6.2831853f);
+					Vector2 offset = game.AngleToVector(spawn_angle);
 					int sp = game.enemy_manager.CreateEnemy(
 						position+offset*0.5f, 
-						num_types,
+						spawn_angle,
 						spawn_type);
 					// The owner is recorded so ChildrenCount can count this child against
 					// max_spawns.
@@ -1433,16 +1433,16 @@ public class Enemy : EntityBase
                     refire = Random.Range(9f, 12f)*game.d_enemy_refire[game.difficulty];
 				break;
 				case EnemyType.SKATER:
-					float num_types1;
+					float fan_angle;
                     for (int c = 0; c < 13; c++)
                     {
                         // This fans 13 shots in 10° steps, from +60° to -60°, relative to the
                         // facing. Each shot starts 25 units out along its own angle.
-                        num_types1 = (float)Mathf.PI/3f-c*0.17453292f;
-                        offset = game.AngleToVector(num_types1)*25;
+                        fan_angle = (float)Mathf.PI/3f-c*0.17453292f;
+                        offset = game.AngleToVector(fan_angle)*25;
                         
 						game.projectile_manager.CreateEnemyProjectile(position+offset, 
-                            rotation + num_types1,
+                            rotation + fan_angle,
                             ProjectileType.ENEMY_NORMAL, 
                             7f, color2, color3);
                         
@@ -1452,15 +1452,15 @@ public class Enemy : EntityBase
 				break;
 				
                 case EnemyType.MINE:
-					float a = game.ClosestPlayerDistance(position);
+					float player_dist = game.ClosestPlayerDistance(position);
 					// A mine hurts itself when a player is within 200 units: 2 damage at the edge,
 					// up to 62 at contact. Dividing by the hp table cancels the difficulty hp
 					// scaling, so the kill time does not depend on difficulty.
-					if(a<200){
-						ApplyDamageBypass((2f+((200-a)/200f)*60f)/game.d_enemy_hp[game.difficulty],position,Vector2.zero);
+					if(player_dist<200){
+						ApplyDamageBypass((2f+((200-player_dist)/200f)*60f)/game.d_enemy_hp[game.difficulty],position,Vector2.zero);
 						game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, 
 							color2, 0.4f, 0.03f, 0.035f,
-							1.6f,1.8f,0.6f+0.8f*((200-a)/200f));
+							1.6f,1.8f,0.6f+0.8f*((200-player_dist)/200f));
 					}
                     refire = 3;
                 break;
@@ -1697,7 +1697,7 @@ public class Enemy : EntityBase
 			
 			case EnemyType.SKATER:
 				AddMotionSmooth(game.AngleToVector(rotation+2.0943952f)*0.4f);
-				SmoothTurnTowardsRotation(0.8f,0.2f, randomizer);
+				SmoothTurnTowardsRotation(0.8f,0.2f, move_angle);
 			break;
 			
 			// BOSS1 runs a cycle: charge behind its shield for 3 s, turn for 0.5 s, drop the
@@ -1796,18 +1796,18 @@ public class Enemy : EntityBase
 							0.03f*game.d_enemy_turn[game.difficulty],
 							game.ClosestPlayerPosition(position)-position);
 					if(refire<=0){
-						float p = rotation + Random.Range(-0.35f,-0.2f);
-						Vector2 q = game.AngleToVector(p) * 100;
+						float shot_angle = rotation + Random.Range(-0.35f,-0.2f);
+						Vector2 muzzle = game.AngleToVector(shot_angle) * 100;
 						Color f1=game.EnemyColor2Red(0.5f), f2=game.EnemyColor4Red(0.5f);
-						game.projectile_manager.CreateEnemyProjectile(position+q,
-							p,
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_NORMAL,
 							8f, f1, f2);
 							
-						p = rotation + Random.Range(0.2f,0.35f);
-						q = game.AngleToVector(p) * 100;
-						game.projectile_manager.CreateEnemyProjectile(position+q,
-							p,
+						shot_angle = rotation + Random.Range(0.2f,0.35f);
+						muzzle = game.AngleToVector(shot_angle) * 100;
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_NORMAL,
 							8f, f1, f2);
 						refire = 3f;
@@ -1987,11 +1987,11 @@ public class Enemy : EntityBase
 				}
 				
 				if(fire_time <= 0){
-					float num_types = Random.Range(0f,6.2831855f);
-					offset = game.AngleToVector(num_types);
+					float shot_angle = Random.Range(0f,6.2831855f);
+					offset = game.AngleToVector(shot_angle);
 					game.projectile_manager.CreateEnemyProjectile(
                         position+offset*90f,
-                        num_types,
+                        shot_angle,
                         ProjectileType.ENEMY_NORMAL, 8f, color, color4);
 						
 					// While shielded, BOSS3 fires one random-direction shot every 7 ideal frames.
@@ -2045,10 +2045,10 @@ public class Enemy : EntityBase
 							
 				if(refire<=0){
 					for(int j = 0; j < 3; j++){
-						float j2 = rotation + Mathf.PI/12 - j * (Mathf.PI/12);
-						Vector2 aa = game.AngleToVector(j2) * 100;
-						game.projectile_manager.CreateEnemyProjectile(position+aa,
-							j2,
+						float shot_angle = rotation + Mathf.PI/12 - j * (Mathf.PI/12);
+						Vector2 muzzle = game.AngleToVector(shot_angle) * 100;
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_REFLECT,
 							10f, color2, color3);
 					}
@@ -2110,10 +2110,10 @@ public class Enemy : EntityBase
 					if(refire<=0){
 						for(int j = 0; j < 16; j++){
 							// 16 homing shots fan out from +90° in 12° steps, ending at -90°.
-							float j2 = rotation + Mathf.PI/2 - j * (Mathf.PI/15f);
-							Vector2 aa = game.AngleToVector(j2) * 100;
-							game.projectile_manager.CreateEnemyProjectile(position+aa,
-								j2,
+							float shot_angle = rotation + Mathf.PI/2 - j * (Mathf.PI/15f);
+							Vector2 muzzle = game.AngleToVector(shot_angle) * 100;
+							game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+								shot_angle,
 								ProjectileType.ENEMY_HOMING,
 								11f, color2, color3);
 						}
@@ -2137,10 +2137,10 @@ public class Enemy : EntityBase
 					AddMotionSmooth(game.AngleToVector(rotation+(!alternate ? -Mathf.PI*0.5f: Mathf.PI*0.5f))*0.2f*game.d_enemy_move[game.difficulty]);
 					MoveTowardsPlayerFar(0.1f*game.d_enemy_move[game.difficulty], 500f);
 					if(refire<=0){
-						float p = rotation + 0.7853982f * (float)Mathf.Sin(fire_time * 1);
-						Vector2 q = game.AngleToVector(p) * 80;
-						game.projectile_manager.CreateEnemyProjectile(position+q,
-							p,
+						float shot_angle = rotation + 0.7853982f * (float)Mathf.Sin(fire_time * 1);
+						Vector2 muzzle = game.AngleToVector(shot_angle) * 80;
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_NORMAL,
 							9f, color2, color3);
 						refire = 3;
@@ -2164,11 +2164,11 @@ public class Enemy : EntityBase
 					if(alpha <= 0){
 						for(int j = 0; j < 20; j++){
 							if(game.enemy_manager.num_enemies<80){
-								float num_types = ((float)j)*(Mathf.PI/6f);
-								offset = game.AngleToVector(num_types);
+								float leaper_angle = ((float)j)*(Mathf.PI/6f);
+								offset = game.AngleToVector(leaper_angle);
 								// j*π/6 repeats after 12, so 20 leapers share 12 directions.
 								// Random radii keep them from stacking exactly.
-								game.enemy_manager.CreateEnemy(position+offset*Random.Range(20f,50f), num_types, EnemyType.LEAPER);
+								game.enemy_manager.CreateEnemy(position+offset*Random.Range(20f,50f), leaper_angle, EnemyType.LEAPER);
 							}
 						}
 						stage = 3;
@@ -2205,10 +2205,10 @@ public class Enemy : EntityBase
 	/// Writes the boss health fraction into the first BOSS_HEALTH HUD element, if there is one.
 	/// </summary>
 	public void UpdateHealthMeter(){
-		int bosshp = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BOSS_HEALTH);
+		int meter_id = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BOSS_HEALTH);
 		
-		if(bosshp > -1){
-			game.ui_manager[(int)UILayerTypes.FRONT].ui_element[bosshp].anim_state3 = Health();
+		if(meter_id > -1){
+			game.ui_manager[(int)UILayerTypes.FRONT].ui_element[meter_id].anim_state3 = Health();
 		}
 	}
 	
@@ -2259,7 +2259,7 @@ public class Enemy : EntityBase
 			if(collide_normal.SqrMagnitude()>0.1f){
 				// The skater turns to face away from the surface it hit. A tiny normal is ignored,
 				// since its angle would be meaningless.
-				randomizer = game.VectorToAngle(collide_normal) + Mathf.PI;
+				move_angle = game.VectorToAngle(collide_normal) + Mathf.PI;
 			}
 			break;
 		}
@@ -2308,10 +2308,10 @@ public class Enemy : EntityBase
     public void AddRotation(float rot){
         rotation = (rotation + rot*RGame.FRAMETIME_RATIO)%(6.2831855f);
     }
-    public void MoveCircular(float speed, float rot){
-        randomizer = (randomizer + rot * RGame.FRAMETIME_RATIO) % (6.2831855f);
-        Vector2 temp_dir = game.AngleToVector(randomizer);
-        AddMotionSmooth(temp_dir * speed);
+    public void MoveCircular(float strength, float rot){
+        move_angle = (move_angle + rot * RGame.FRAMETIME_RATIO) % (6.2831855f);
+        Vector2 temp_dir = game.AngleToVector(move_angle);
+        AddMotionSmooth(temp_dir * strength);
     }
 	public void AvoidPlayerFiring(float strength, float range){
 		Player p = game.ClosestPlayer(position);
@@ -2497,11 +2497,11 @@ public class Enemy : EntityBase
 					target_dir.Normalize();
 					target_mod = 1;
 				}else{
-					float target_dist = (float)Mathf.Sqrt(target_dist_sq);
+					float dist = (float)Mathf.Sqrt(target_dist_sq);
 					// The strength falls linearly from 1 at range to 0 at range2. For example,
 					// with range 600 and range2 1200, a player at 900 units gives 0.5.
-					target_mod = (range2-target_dist)/(range2-range);
-					target_dir /= target_dist;
+					target_mod = (range2-dist)/(range2-range);
+					target_dir /= dist;
 				}
 			}
 		}
@@ -2620,45 +2620,45 @@ public class Enemy : EntityBase
 	/// </summary>
 	public void PushEnemies () {
         int current_cell;
-        int kount_obj, e_num;
-        float dist, h;
+        int num_objs, obj_num;
+        float dist_sq, min_dist_sq;
         bool result;
         Vector2 distance;
 		if(!boss){
 			for (int i = 0; i < 9; i++) {
 				current_cell = cell + game.cell_manager.cell_offset[i];
 				
-				kount_obj = game.cell_manager.cells[current_cell].num_objs;
-				for (int j = 0; j < kount_obj; j++) {
+				num_objs = game.cell_manager.cells[current_cell].num_objs;
+				for (int j = 0; j < num_objs; j++) {
 					//object is an enemy
 					if (game.cell_manager.cells[current_cell].object_types[j] == EntityType.ENEMY) {
-						e_num = game.cell_manager.cells[current_cell].object_nums[j];
-						if (e_num > enemy_num) {
-							distance = game.enemy_manager.enemy[e_num].position - position;
-							dist = distance.SqrMagnitude();
-							h = (size + game.enemy_manager.enemy[e_num].size) * (size + game.enemy_manager.enemy[e_num].size);
-							if (dist < h) {
-								float strfin = 0.1f + (h - dist) / h;
+						obj_num = game.cell_manager.cells[current_cell].object_nums[j];
+						if (obj_num > enemy_num) {
+							distance = game.enemy_manager.enemy[obj_num].position - position;
+							dist_sq = distance.SqrMagnitude();
+							min_dist_sq = (size + game.enemy_manager.enemy[obj_num].size) * (size + game.enemy_manager.enemy[obj_num].size);
+							if (dist_sq < min_dist_sq) {
+								float strfin = 0.1f + (min_dist_sq - dist_sq) / min_dist_sq;
 								distance.Normalize();
 								AddMotionSmooth(distance * -avoidance * strfin);
-								game.enemy_manager.enemy[e_num].AddMotionSmooth(distance * (game.enemy_manager.enemy[e_num].avoidance * strfin));
+								game.enemy_manager.enemy[obj_num].AddMotionSmooth(distance * (game.enemy_manager.enemy[obj_num].avoidance * strfin));
 							}
 						}
 					//object is a projectile
 					}else if (game.cell_manager.cells[current_cell].object_types[j] == EntityType.PROJECTILE) {
-						e_num = game.cell_manager.cells[current_cell].object_nums[j];
-						if(game.projectile_manager.projectile[e_num].team == 0){
-                            distance = position - game.projectile_manager.projectile[e_num].position;
-                            if (distance.SqrMagnitude() < (game.projectile_manager.projectile[e_num].size + 5.0f + size) * (game.projectile_manager.projectile[e_num].size + 5.0f + size)) {
-                                float dmg = game.projectile_manager.projectile[e_num].damage;
+						obj_num = game.cell_manager.cells[current_cell].object_nums[j];
+						if(game.projectile_manager.projectile[obj_num].team == 0){
+                            distance = position - game.projectile_manager.projectile[obj_num].position;
+                            if (distance.SqrMagnitude() < (game.projectile_manager.projectile[obj_num].size + 5.0f + size) * (game.projectile_manager.projectile[obj_num].size + 5.0f + size)) {
+                                float dmg = game.projectile_manager.projectile[obj_num].damage;
 								
                                 // Damage is scaled by the player count. The multiplier table must
                                 // have an entry for each count, up to the maximum.
                                 dmg *= game.damage_multiplier[game.player_manager.num_players];
-								result = ApplyDamage(dmg, game.projectile_manager.projectile[e_num].position, game.projectile_manager.projectile[e_num].direction, game.projectile_manager.projectile[e_num].stun);
+								result = ApplyDamage(dmg, game.projectile_manager.projectile[obj_num].position, game.projectile_manager.projectile[obj_num].direction, game.projectile_manager.projectile[obj_num].stun);
                                 // A shield block (result false) reaches the projectile's Destroy
                                 // as a different flag from a hit.
-                                game.projectile_manager.projectile[e_num].Destroy(result);
+                                game.projectile_manager.projectile[obj_num].Destroy(result);
                             }
                         }
 					}
@@ -2668,30 +2668,30 @@ public class Enemy : EntityBase
 		}else{
 			for(int i = 0; i < EnemyManager.MAX_ENEMIES; i++){
 				if(game.enemy_manager.enemy[i].alive && i!=enemy_num){
-					e_num = i;
-					distance = game.enemy_manager.enemy[e_num].position - position;
-					dist = distance.SqrMagnitude();
-					h = (size + game.enemy_manager.enemy[e_num].size) * (size + game.enemy_manager.enemy[e_num].size);
-					if (dist < h) {
+					obj_num = i;
+					distance = game.enemy_manager.enemy[obj_num].position - position;
+					dist_sq = distance.SqrMagnitude();
+					min_dist_sq = (size + game.enemy_manager.enemy[obj_num].size) * (size + game.enemy_manager.enemy[obj_num].size);
+					if (dist_sq < min_dist_sq) {
 						// Bosses push only the other enemy, with a higher base and with avoidance
 						// plus 1, so even enemies with zero avoidance are shoved.
-						float strfin = 0.5f + (h - dist) / h;
+						float strfin = 0.5f + (min_dist_sq - dist_sq) / min_dist_sq;
 						distance.Normalize();
-						game.enemy_manager.enemy[e_num].AddMotionSmooth(distance * ((1+game.enemy_manager.enemy[e_num].avoidance) * strfin));
+						game.enemy_manager.enemy[obj_num].AddMotionSmooth(distance * ((1+game.enemy_manager.enemy[obj_num].avoidance) * strfin));
 					}
 				}
 			}
 			
 			for(int i = 0; i < ProjectileManager.MAX_PROJECTILES; i++){
 				if(game.projectile_manager.projectile[i].alive && game.projectile_manager.projectile[i].team == 0){
-					e_num = i;
-					distance = position - game.projectile_manager.projectile[e_num].position;
-					if (distance.SqrMagnitude() < (game.projectile_manager.projectile[e_num].size + 5.0f + size) * (game.projectile_manager.projectile[e_num].size + 5.0f + size)) {
-						float dmg = game.projectile_manager.projectile[e_num].damage;
+					obj_num = i;
+					distance = position - game.projectile_manager.projectile[obj_num].position;
+					if (distance.SqrMagnitude() < (game.projectile_manager.projectile[obj_num].size + 5.0f + size) * (game.projectile_manager.projectile[obj_num].size + 5.0f + size)) {
+						float dmg = game.projectile_manager.projectile[obj_num].damage;
 						
 						dmg *= game.damage_multiplier[game.player_manager.num_players];
-						result = ApplyDamage(dmg, game.projectile_manager.projectile[e_num].position, game.projectile_manager.projectile[e_num].direction, game.projectile_manager.projectile[e_num].stun);
-						game.projectile_manager.projectile[e_num].Destroy(result);
+						result = ApplyDamage(dmg, game.projectile_manager.projectile[obj_num].position, game.projectile_manager.projectile[obj_num].direction, game.projectile_manager.projectile[obj_num].stun);
+						game.projectile_manager.projectile[obj_num].Destroy(result);
 					}
 				}
 			}
@@ -2709,16 +2709,16 @@ public class Enemy : EntityBase
 				size2 = game.player_manager.player[i].size * (game.player_manager.player[i].phased ? 1f : 0.25f);
 				if (game.player_manager.player[i].alive && game.player_manager.player[i].alpha > 0.99f) {
 					distance = game.player_manager.player[i].position - position;
-					float d = distance.SqrMagnitude();
+					float dist_sq = distance.SqrMagnitude();
 					// A dashing player arcs lightning up to twice per frame, across 70 units plus
 					// 20 per push upgrade. The lightning counter is shared across enemies, so it
 					// must be reset elsewhere each frame.
 					if (game.player_manager.player[i].dash_active && game.player_manager.player[i].lightning_count<2 && !shield){
-						float h = size+70 + 20*game.player_manager.player[i].upgrade_push;
-						if (d < h*h) {
-							Vector2 tdist = distance;
+						float arc_range = size+70 + 20*game.player_manager.player[i].upgrade_push;
+						if (dist_sq < arc_range*arc_range) {
+							Vector2 to_player = distance;
 							distance.Normalize();
-							if (d < (size + size2) * (size + size2)) {
+							if (dist_sq < (size + size2) * (size + size2)) {
 								if (large) {
 									game.player_manager.player[i].AddMotionSmooth(distance * 2);
 								}else if(!shield && !game.player_manager.player[i].phased){
@@ -2735,10 +2735,10 @@ public class Enemy : EntityBase
 								electro_damage[game.player_manager.player[i].upgrade_push], position,
                                     Vector2.zero, 0);
 							game.particle_manager[(int)ParticleManagerType.LIGHTNING].CreateLinkLightning(position, 
-								tdist,0.5f,0.7f, game.player_manager.player[i].color0, 
+								to_player,0.5f,0.7f, game.player_manager.player[i].color0, 
 								game.player_manager.player[i].color, 2.5f,3.5f);
 						}
-					} else if (d < (size + size2) * (size + size2)) {
+					} else if (dist_sq < (size + size2) * (size + size2)) {
 						if (large) {
 							distance.Normalize();
 							game.player_manager.player[i].AddMotionSmooth(distance * 2);

@@ -55,11 +55,11 @@ namespace Ralvelia
 
 		public void DestroyAllExplode()
 		{
-			for(int e_count = 0; e_count < MAX_ENEMIES; e_count++)
+			for(int i = 0; i < MAX_ENEMIES; i++)
 			{
-				if(enemy[e_count].alive)
+				if(enemy[i].alive)
 				{
-					enemy[e_count].Destroy(true);
+					enemy[i].Destroy(true);
 				}
 			}
 			num_enemies = 0;
@@ -162,32 +162,32 @@ namespace Ralvelia
 		public void Update()
 		{
 			bool collided;
-			for(int e_count = 0; e_count < MAX_ENEMIES; e_count++)
+			for(int i = 0; i < MAX_ENEMIES; i++)
 			{
-				if(enemy[e_count].alive)
+				if(enemy[i].alive)
 				{
 					// Large enemies use a wider on-screen margin, 400 against 250, and bosses
 					// always update. Off-screen enemies skip Update and player collisions but
 					// still push others and hit borders.
-					if(enemy[e_count].boss ||  game.OnScreen(enemy[e_count].position, enemy[e_count].large ? 400f : 250f)) {
-						enemy[e_count].onscreen = true;
-						enemy[e_count].Update();
-						enemy[e_count].CollideWithPlayers();
+					if(enemy[i].boss ||  game.OnScreen(enemy[i].position, enemy[i].large ? 400f : 250f)) {
+						enemy[i].onscreen = true;
+						enemy[i].Update();
+						enemy[i].CollideWithPlayers();
 					}
 					else {
-						enemy[e_count].onscreen = false;
+						enemy[i].onscreen = false;
 					}
 
-					enemy[e_count].PushEnemies();
+					enemy[i].PushEnemies();
 
-					if(enemy[e_count].border_collide) {
-						collided = enemy[e_count].CollideWithBlockers();
+					if(enemy[i].border_collide) {
+						collided = enemy[i].CollideWithBlockers();
 						// Both collision checks always run; the ternary keeps a hit from either
 						// one.
-						collided = enemy[e_count].CollideWithBorders() ? true : collided;
+						collided = enemy[i].CollideWithBorders() ? true : collided;
 						
 						if(collided) {
-							enemy[e_count].CollideReaction();
+							enemy[i].CollideReaction();
 						}
 					}
 
@@ -210,9 +210,9 @@ namespace Ralvelia
 				if(enemy[sorter[i]].shield == false) {
 					attempt = enemy[sorter[i]].position - pos;
 					if(Mathf.Abs(attempt.x) < range && Mathf.Abs(attempt.y) < range) {
-						float dis = attempt.SqrMagnitude();
-						if(dis < best) {
-							best = dis;
+						float dist_sq = attempt.SqrMagnitude();
+						if(dist_sq < best) {
+							best = dist_sq;
 							closest = attempt;
 						}
 					}
@@ -238,9 +238,9 @@ namespace Ralvelia
 			for(int i = 0; i < num_enemies; i++) {
 				if(enemy[sorter[i]].shield == false) {
 					attempt = enemy[sorter[i]].position - pos;
-					float dis = attempt.SqrMagnitude();
-					if(dis < best) {
-						best = dis;
+					float dist_sq = attempt.SqrMagnitude();
+					if(dist_sq < best) {
+						best = dist_sq;
 						closest = attempt;
 					}
 				}
@@ -271,9 +271,9 @@ namespace Ralvelia
 			for(int i = 0; i < num_enemies; i++) {
 				if(enemy[sorter[i]].shield == false) {
 					attempt = enemy[sorter[i]].position - pos;
-					float dis = attempt.SqrMagnitude();
-					if(dis < best) {
-						best = dis;
+					float dist_sq = attempt.SqrMagnitude();
+					if(dist_sq < best) {
+						best = dist_sq;
 						closest = attempt;
 					}
 				}
@@ -292,9 +292,9 @@ namespace Ralvelia
 			for(int i = 0; i < num_enemies; i++) {
 				if(enemy[sorter[i]].type == EnemyType.GENERATOR) {
 					Vector2 attempt = pos - enemy[sorter[i]].position;
-					float dis = attempt.sqrMagnitude;
-					if(dis < best) {
-						best = dis;
+					float dist_sq = attempt.sqrMagnitude;
+					if(dist_sq < best) {
+						best = dist_sq;
 					}
 				}
 			}

@@ -288,7 +288,7 @@ namespace Ralvelia {
     }
 
     public void CollideWithPlayers() {
-      Vector2 p_to_e = Vector2.zero;
+      Vector2 to_player = Vector2.zero;
       float sqr_dist, sum;
 
       // how close does the player have to be ?
@@ -298,8 +298,8 @@ namespace Ralvelia {
       for (int p = 0; p < PlayerManager.MAX_PLAYERS; p++) {
         // Players who are dead or fully faded out cannot collect items.
         if (alive && game.player_manager.player[p].alive && game.player_manager.player[p].alpha > 0) {
-          p_to_e = game.player_manager.player[p].position - position;
-          sqr_dist = p_to_e.SqrMagnitude();
+          to_player = game.player_manager.player[p].position - position;
+          sqr_dist = to_player.SqrMagnitude();
           // A player's reach is 1.5 times their size beyond the item's own size.
           add_dist = game.player_manager.player[p].size * 1.5f;
           if (sqr_dist < (size + add_dist) * (size + add_dist)) {
@@ -407,8 +407,8 @@ namespace Ralvelia {
             // plus player size 10 times 1.5 gives 35, so small gold drifts from 35 * sqrt(20),
             // about 156.
             if (sqr_dist < (size + add_dist) * (size + add_dist) * (type != ItemType.GOLD_SMALL ? 16f : 20f)) {
-              p_to_e.Normalize();
-              AddMotionSmooth(p_to_e * (type != ItemType.GOLD_SMALL ? 0.3f : 0.4f));
+              to_player.Normalize();
+              AddMotionSmooth(to_player * (type != ItemType.GOLD_SMALL ? 0.3f : 0.4f));
             }
           }
         }

@@ -10,7 +10,7 @@ namespace Ralvelia
 		public Color color, color2;
 		public Vector2 scale, scale2;
 		public float rot_spd;
-		public Vector2 draw_vec1, draw_vec2;
+		public Vector2 trail_scale, trail_scale_speed;
 		public float damage, timer, homing_power;
 		public int bounces, stun;
 		public ProjectileType type;
@@ -34,10 +34,10 @@ namespace Ralvelia
 				game.projectile_manager.num_projectiles--;
 			}
 		}
-		public void Destroy(bool damage) {
+		public void Destroy(bool hit) {
 			if(alive){
 				RemoveFromCell ();
-				if(damage){
+				if(hit){
 					game.particle_manager[0].CreateDotExplosion2(position,2, 1.5f, 3, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
 					// Stun particles are added only for damaging hits, and their count equals the
 					// stun level.
@@ -195,10 +195,10 @@ namespace Ralvelia
 				size=5;
 				scale.x=0.12f;
 				scale.y=0.45f;
-				draw_vec1=new Vector2(0.5f,0.6f);
+				trail_scale=new Vector2(0.5f,0.6f);
 				// The trail offset is a bit longer when the game runs at the slow frame time,
 				// which keeps the trail spacing the same.
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 
 				damage=10.1f;
 				bounces=2-p.upgrade_homing;
@@ -215,8 +215,8 @@ namespace Ralvelia
 				size=5;
 				scale.x=0.12f;
 				scale.y=0.5f;
-				draw_vec1=new Vector2(0.55f,0.6f);
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale=new Vector2(0.55f,0.6f);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 				
 				damage=power==2 ? 15.1f : 12.6f;
 				bounces=2-p.upgrade_homing;
@@ -235,8 +235,8 @@ namespace Ralvelia
 				damage=10.1f;
 				max_speed=speed;
 				min_speed=speed*0.8f;
-				draw_vec1=new Vector2(0.55f,0.6f);
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale=new Vector2(0.55f,0.6f);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 				homing_power=homing==2 ? 0.07f : 0.035f;
 				
 				team=TeamType.PLAYER;
@@ -253,8 +253,8 @@ namespace Ralvelia
 				damage=power==2 ? 15.1f : 12.6f;
 				max_speed=speed;
 				min_speed=speed*0.8f;
-				draw_vec1=new Vector2(0.55f,0.6f);
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale=new Vector2(0.55f,0.6f);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 				homing_power=homing==2 ? 0.07f : 0.035f;
 				
 				team=TeamType.PLAYER;
@@ -289,7 +289,7 @@ namespace Ralvelia
 				CollideWithBordersDie();
 				tail_fade=Mathf.Min(1,tail_fade+RGame.FRAMETIME_RATIO*0.2f);
 				if(UnityManager.particle_trails){
-					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,6, 0,rotation,0, draw_vec1,draw_vec2, color,1);
+					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,6, 0,rotation,0, trail_scale,trail_scale_speed, color,1);
 				}
 				break;
 			case ProjectileType.PLAYER_VULCAN:
@@ -298,7 +298,7 @@ namespace Ralvelia
 				CollideWithBordersDie();
 				tail_fade=Mathf.Min(1,tail_fade+RGame.FRAMETIME_RATIO*0.2f);
 				if(UnityManager.particle_trails){
-					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, draw_vec1,draw_vec2, color,1);
+					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, trail_scale,trail_scale_speed, color,1);
 				}
 				break;
 			case ProjectileType.PLAYER_REFLEX:
@@ -308,7 +308,7 @@ namespace Ralvelia
 				CollideWithBordersBounce();
 				tail_fade=Mathf.Min(1,tail_fade+RGame.FRAMETIME_RATIO*0.2f);
 				if(UnityManager.particle_trails){
-					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, draw_vec1,draw_vec2, color,1);
+					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, trail_scale,trail_scale_speed, color,1);
 				}
 				break;
 			case ProjectileType.ENEMY_NORMAL:
@@ -378,7 +378,7 @@ namespace Ralvelia
 		public void CollideWithThings()
 		{
 			Vector2 diff=Vector2.zero;
-			bool ret;
+			bool hit;
 
 			switch(team){
 			case TeamType.ENEMY:
@@ -394,10 +394,10 @@ namespace Ralvelia
 						// Squared distances avoid a square root. A hit happens when the distance
 						// is below the sum of both radii.
 						if(diff.SqrMagnitude() < (size+psize)*(size+psize)){
-							ret=p.ApplyDamage(position,direction,true);
+							hit=p.ApplyDamage(position,direction,true);
 							// Destroy plays its damage effects only when ApplyDamage reports a
 							// hit. The projectile is removed either way.
-							Destroy(ret);
+							Destroy(hit);
 						}
 					}
 				}
@@ -406,8 +406,8 @@ namespace Ralvelia
 					if(game.friendly_manager.friendly[i].alive && game.friendly_manager.friendly[i].active){
 						diff=game.friendly_manager.friendly[i].position-position;
 						if(diff.SqrMagnitude() < (size+psize)*(size+psize)){
-							ret=game.friendly_manager.friendly[i].ApplyDamage(position,true);
-							Destroy(ret);
+							hit=game.friendly_manager.friendly[i].ApplyDamage(position,true);
+							Destroy(hit);
 						}
 					}
 				}
@@ -428,17 +428,17 @@ namespace Ralvelia
 		}
 		//bounce off screen
 		public void CollideWithBordersBounce() {
-			bool did=false;
+			bool bounced=false;
 			if(CollideWithBordersSimple()){
 				bounces++;
-				did=true;
+				bounced=true;
 			}else{
 				if(CollideWithBlockers()){
 					bounces++;
-					did=true;
+					bounced=true;
 				}
 			}
-			if(did){
+			if(bounced){
 				// A shot dies on its third wall or blocker hit. Player vulcan and laser shots
 				// start with bounces at 2 minus upgrade_homing, so each homing upgrade buys one
 				// more rebound before that limit.

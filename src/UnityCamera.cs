@@ -62,9 +62,9 @@ public class UnityCamera : MonoBehaviour {
 		
 		
 		// A zoom above 1 narrows the field of view; a zoom of 0 would divide by zero.
-		float cur_zoom = default_fov/zoom;
+		float cur_fov = default_fov/zoom;
 		
-		camera.fov = cur_zoom;
-		floor_camera.fov = cur_zoom;
+		camera.fov = cur_fov;
+		floor_camera.fov = cur_fov;
 	}
 }
