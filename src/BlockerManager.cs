@@ -301,7 +301,7 @@ public class Blocker {
     corner = c;
     sprite_rotation = GetCornerRotation(c);
     // The edge is at a quarter turn from the sprite rotation.
-    edge_rotation = sprite_rotation + (float)(Mathf.PI/2f);
+    edge_rotation = sprite_rotation + Mathf.PI/2f;
     // Shifts the sprite by half the size toward the corner's open side. For example, UPPER_RIGHT
     // with sz 100 gives (50, -50).
     sprite_offset = GetCornerOffset(c) * sz * .5f;

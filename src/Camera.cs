@@ -130,10 +130,10 @@ public class Camera {
   
   public void UpdateCamera() {
     if (game.bg_demo) {
-      game.game_manager.camera_script.UpdateCamera( RGame.ARENA_CENTER * 1f + (shake), scale );
+      game.game_manager.camera_script.UpdateCamera( RGame.ARENA_CENTER + (shake), scale );
       game.audio.UpdateCamera( RGame.ARENA_CENTER );
     } else {
-      game.game_manager.camera_script.UpdateCamera( game.player_manager.player[0].position * 1f + (shake), scale );
+      game.game_manager.camera_script.UpdateCamera( game.player_manager.player[0].position + (shake), scale );
       game.audio.UpdateCamera( game.player_manager.player[0].position );
     }
   }
@@ -183,9 +183,8 @@ public class Camera {
     shake = Vector2.zero;
     for (int i=0; i < MAX_ACTIVE_SHAKES; ++i) {
       if (shake_active[i]) {
-        int cst = (int)shake_type[i];
         float t = shake_time[i];
-        float current_strength = GetCameraShakeStrength(cst, t);
+        float current_strength = GetCameraShakeStrength((int)shake_type[i], t);
         current_strength *= shake_strength[i];
         
         shake += ProcessShake(shake_type[i], t, current_strength);

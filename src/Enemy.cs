@@ -1054,7 +1054,7 @@ public class Enemy : EntityBase
                         {
 							for(int m = 0; m < num_shots; m++){
 								game.projectile_manager.CreateEnemyProjectile(position,
-										start_angle+(float)(m*shot_spacing)*0.017453292f,
+										start_angle+m*shot_spacing*0.017453292f,
 										ProjectileType.ENEMY_NORMAL,
 										shot_speed,
 										color, color4);
@@ -1062,7 +1062,7 @@ public class Enemy : EntityBase
 						}else{
 							for(int m = 0; m < num_shots; m++){
 								game.projectile_manager.CreateEnemyProjectile(position,
-										start_angle+(float)(m*shot_spacing)*0.017453292f,
+										start_angle+m*shot_spacing*0.017453292f,
 										ProjectileType.ENEMY_NORMAL,
 										shot_speed,
 										color2, color3);
@@ -1260,7 +1260,7 @@ public class Enemy : EntityBase
 				}
 			}
             
-			pulse_out = 0.5f+0.5f*(float)Mathf.Sin(game.pulse*3+pulse_offset);
+			pulse_out = 0.5f+0.5f*Mathf.Sin(game.pulse*3+pulse_offset);
 			flash = Mathf.Max(flash - RGame.FRAMETIME_ACTUAL * 2.5f, 0f);
 	}
 	
@@ -1438,7 +1438,7 @@ public class Enemy : EntityBase
                     {
                         // This fans 13 shots in 10° steps, from +60° to -60°, relative to the
                         // facing. Each shot starts 25 units out along its own angle.
-                        fan_angle = (float)Mathf.PI/3f-c*0.17453292f;
+                        fan_angle = Mathf.PI/3f-c*0.17453292f;
                         offset = game.AngleToVector(fan_angle)*25;
                         
 						game.projectile_manager.CreateEnemyProjectile(position+offset, 
@@ -1772,7 +1772,7 @@ public class Enemy : EntityBase
 						if(game.enemy_manager.num_enemies<80){
 							// 16 swarms are placed 22.5° apart on a 100-unit ring. A spawn is
 							// skipped once there are 80 or more enemies.
-							float n = ((float)l)*Mathf.PI*0.25f*0.5f;
+							float n = l*Mathf.PI*0.25f*0.5f;
 							Vector2 o = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+o*100f, n, EnemyType.SWARM);
 						}
@@ -1853,7 +1853,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 8; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*Mathf.PI*0.25f;
+								float n = m*Mathf.PI*0.25f;
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.SWARM);
 							}
@@ -1863,7 +1863,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 4; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*Mathf.PI*0.5f;
+								float n = m*Mathf.PI*0.5f;
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*110f, n, EnemyType.LEAPER);
 							}
@@ -1884,7 +1884,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 6; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*(Mathf.PI/3f);
+								float n = m*(Mathf.PI/3f);
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.LEAPER);
 							}
@@ -1893,7 +1893,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 6; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*(Mathf.PI/3f) + Mathf.PI*(1f/6f);
+								float n = m*(Mathf.PI/3f) + Mathf.PI*(1f/6f);
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.SWARM);
 							}
@@ -1911,7 +1911,7 @@ public class Enemy : EntityBase
 					for(int m = 0; m < 4; m++){
 						//spawn lots of enemies
 						if(game.enemy_manager.num_enemies<100){
-							float n = ((float)m)*Mathf.PI*0.5f;
+							float n = m*Mathf.PI*0.5f;
 							offset = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.CHASER);
 						}
@@ -1920,7 +1920,7 @@ public class Enemy : EntityBase
 					for(int m = 0; m < 4; m++){
 						//spawn lots of enemies
 						if(game.enemy_manager.num_enemies<100){
-							float n = ((float)m)*Mathf.PI*0.5f+Mathf.PI*0.25f;
+							float n = m*Mathf.PI*0.5f+Mathf.PI*0.25f;
 							offset = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+offset*110f, n, EnemyType.LEAPER);
 						}
@@ -1936,7 +1936,7 @@ public class Enemy : EntityBase
 					for(int m = 0; m < 8; m++){
 						//spawn lots of enemies
 						if(game.enemy_manager.num_enemies<100){
-							float n = ((float)m)*Mathf.PI*0.25f;
+							float n = m*Mathf.PI*0.25f;
 							offset = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.SWARM);
 						}
@@ -2137,7 +2137,7 @@ public class Enemy : EntityBase
 					AddMotionSmooth(game.AngleToVector(rotation+(!alternate ? -Mathf.PI*0.5f: Mathf.PI*0.5f))*0.2f*game.d_enemy_move[game.difficulty]);
 					MoveTowardsPlayerFar(0.1f*game.d_enemy_move[game.difficulty], 500f);
 					if(refire<=0){
-						float shot_angle = rotation + 0.7853982f * (float)Mathf.Sin(fire_time * 1);
+						float shot_angle = rotation + 0.7853982f * Mathf.Sin(fire_time);
 						Vector2 muzzle = game.AngleToVector(shot_angle) * 80;
 						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
 							shot_angle,
@@ -2164,7 +2164,7 @@ public class Enemy : EntityBase
 					if(alpha <= 0){
 						for(int j = 0; j < 20; j++){
 							if(game.enemy_manager.num_enemies<80){
-								float leaper_angle = ((float)j)*(Mathf.PI/6f);
+								float leaper_angle = j*(Mathf.PI/6f);
 								offset = game.AngleToVector(leaper_angle);
 								// j*π/6 repeats after 12, so 20 leapers share 12 directions.
 								// Random radii keep them from stacking exactly.
@@ -2310,8 +2310,7 @@ public class Enemy : EntityBase
     }
     public void MoveCircular(float strength, float rot){
         move_angle = (move_angle + rot * RGame.FRAMETIME_RATIO) % (6.2831855f);
-        Vector2 temp_dir = game.AngleToVector(move_angle);
-        AddMotionSmooth(temp_dir * strength);
+        AddMotionSmooth(game.AngleToVector(move_angle) * strength);
     }
 	public void AvoidPlayerFiring(float strength, float range){
 		Player p = game.ClosestPlayer(position);
@@ -2405,7 +2404,7 @@ public class Enemy : EntityBase
 		}
 		AddMotionSmooth(target_dir_normal*t_strength);
 		if(target_player!=null){
-			float range2 = (float)Mathf.Max(range, target_dist);
+			float range2 = Mathf.Max(range, target_dist);
 			Vector2 v = target_player.position + range2 * 
 					game.AngleToVector(target_player.rotation);
 			MoveAwayPosition(v, a_strength, range);
@@ -2497,7 +2496,7 @@ public class Enemy : EntityBase
 					target_dir.Normalize();
 					target_mod = 1;
 				}else{
-					float dist = (float)Mathf.Sqrt(target_dist_sq);
+					float dist = Mathf.Sqrt(target_dist_sq);
 					// The strength falls linearly from 1 at range to 0 at range2. For example,
 					// with range 600 and range2 1200, a player at 900 units gives 0.5.
 					target_mod = (range2-dist)/(range2-range);

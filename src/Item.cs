@@ -73,10 +73,10 @@ namespace Ralvelia {
               game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 2f, 2.2f, 0.8f);
               game.particle_manager[6].CreateParticles(position, 1, Vector2.zero, 0f, 2f, 0f, 0f, 0f, Vector2.one * 0.8f, Vector2.one * 0.01f, color, color2, 1.2f); // position, particle_num, position_offset, position_random, speed, speed_random, angle, angle_random, inscale, endscale, incolor, endcolor, alpha
               game.particle_manager[6].CreateParticles(position, 1, Vector2.zero, 0f, 1f, 0f, 0f, 0f, Vector2.one * 1.2f, Vector2.one * 0.02f, color3, color4, 1f); // position, particle_num, position_offset, position_random, speed, speed_random, angle, angle_random, inscale, endscale, incolor, endcolor, alpha
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, (float)Mathf.PI*0.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, (float)Mathf.PI*1.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, (float)Mathf.PI*0.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, (float)Mathf.PI*1.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*0.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*1.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*0.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*1.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
               break;
             case ItemType.GOLD_SMALL:
               game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.2f, 0.02f, 0.035f, 1.6f, 1.8f, 1f);
@@ -289,7 +289,7 @@ namespace Ralvelia {
 
     public void CollideWithPlayers() {
       Vector2 to_player = Vector2.zero;
-      float sqr_dist, sum;
+      float sqr_dist;
 
       // how close does the player have to be ?
       float add_dist;

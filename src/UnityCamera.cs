@@ -52,8 +52,7 @@ public class UnityCamera : MonoBehaviour {
 		cam_focus.z = 0;
 		cam_position.z = CAM_CENTER_Z * camera_dist_mod;
 		
-		Vector3 dir = cam_focus - cam_position;
-		cam_rotation = Quaternion.LookRotation(dir);
+		cam_rotation = Quaternion.LookRotation(cam_focus - cam_position);
 		
 		
 		camera.transform.position = cam_position;
