@@ -240,7 +240,7 @@ public class Enemy : EntityBase
 		push = 1f;
 		// The phase is randomised over a full 2π so that pulsing enemies do not animate in
 		// lockstep.
-		pulse_offset = Random.Range(0, 6.2831855f);
+		pulse_offset = Random.Range(0, RGame.DEGREES_360);
         spawn_type = EnemyType.NONE;
         // An owner of -1 means no parent spawner. MaybeSpawn overwrites it for children so
         // ChildrenCount can count them.
@@ -699,7 +699,7 @@ public class Enemy : EntityBase
 					exp_modifier = 1.3f;
 				}
 				// This random angle is the circling phase for MoveCircular.
-				move_angle = Random.Range(0,6.2831853f);
+				move_angle = Random.Range(0,RGame.DEGREES_360);
 			break;
 			
 			case EnemyType.JAMMER:
@@ -1135,7 +1135,7 @@ public class Enemy : EntityBase
 								4f,
 								color2, color4);
 						game.projectile_manager.CreateEnemyProjectile(position,
-								rotation+3.1415927f,
+								rotation+RGame.DEGREES_180,
 								ProjectileType.ENEMY_NORMAL,
 								4f,
 								color2, color4);
@@ -1274,7 +1274,7 @@ public class Enemy : EntityBase
 		if(respawn<=0){
 			if(game.enemy_manager.CanSpawnMore()){
 				if(game.enemy_manager.ChildrenCount(enemy_num)<max_spawns){
-					float spawn_angle = Random.Range(0f,6.2831853f);
+					float spawn_angle = Random.Range(0f,RGame.DEGREES_360);
 					Vector2 offset = game.AngleToVector(spawn_angle);
 					int sp = game.enemy_manager.CreateEnemy(
 						position+offset*0.5f, 
@@ -1987,7 +1987,7 @@ public class Enemy : EntityBase
 				}
 				
 				if(fire_time <= 0){
-					float shot_angle = Random.Range(0f,6.2831855f);
+					float shot_angle = Random.Range(0f,RGame.DEGREES_360);
 					offset = game.AngleToVector(shot_angle);
 					game.projectile_manager.CreateEnemyProjectile(
                         position+offset*90f,
@@ -2147,7 +2147,7 @@ public class Enemy : EntityBase
 					}
 					// The BOSS2 weave phase lasts one full sine period, 2π seconds, so the shot
 					// angle sweeps ±45° and returns.
-					if(fire_time>6.2831855f){
+					if(fire_time>RGame.DEGREES_360){
 						stage = 2;
 						fire_time = 0;
 						game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, 
@@ -2306,10 +2306,10 @@ public class Enemy : EntityBase
     /// The result stays within ±2π. C# % keeps the sign, so negative rotations stay negative.
     /// </summary>
     public void AddRotation(float rot){
-        rotation = (rotation + rot*RGame.FRAMETIME_RATIO)%(6.2831855f);
+        rotation = (rotation + rot*RGame.FRAMETIME_RATIO)%(RGame.DEGREES_360);
     }
     public void MoveCircular(float strength, float rot){
-        move_angle = (move_angle + rot * RGame.FRAMETIME_RATIO) % (6.2831855f);
+        move_angle = (move_angle + rot * RGame.FRAMETIME_RATIO) % (RGame.DEGREES_360);
         AddMotionSmooth(game.AngleToVector(move_angle) * strength);
     }
 	public void AvoidPlayerFiring(float strength, float range){
@@ -2335,7 +2335,7 @@ public class Enemy : EntityBase
 			diff = cap;
 		}
 		
-		rotation = (rotation-diff)%(6.2831855f);
+		rotation = (rotation-diff)%(RGame.DEGREES_360);
 	
 	}
 	
@@ -2356,7 +2356,7 @@ public class Enemy : EntityBase
 			diff = cap;
 		}
 		
-		rotation = (rotation-diff)%(6.2831855f);
+		rotation = (rotation-diff)%(RGame.DEGREES_360);
 	}
     
     public void SmoothTurnTowardsDirection(float cap, float accel, Vector2 dir){
@@ -2372,7 +2372,7 @@ public class Enemy : EntityBase
             diff = cap;
         }
         
-        rotation = (rotation-diff)%(6.2831855f);
+        rotation = (rotation-diff)%(RGame.DEGREES_360);
     }
 	
 	public void MoveAwayPosition(Vector2 v, float strength, float range){
