@@ -342,7 +342,7 @@ public class Blocker {
       
       game.audio.PlayCuePos( 1, position);
     }
-    game.achievements.AchieveAdd( 2 );
+    game.achievements.AchieveAdd( (int)AchieveType.COUNT_DOORS );
     
   }
   

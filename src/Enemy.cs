@@ -918,7 +918,7 @@ public class Enemy : EntityBase
 				// it.
 				size = 0;
 				scale *= 1.1f;
-				game.achievements.AchieveAdd(1);
+				game.achievements.AchieveAdd((int)AchieveType.COUNT_KILLS);
 				game.level_kills++;
 				
 				//make things pretty on destroy
@@ -2646,7 +2646,7 @@ public class Enemy : EntityBase
 					//object is a projectile
 					}else if (game.cell_manager.cells[current_cell].object_types[j] == EntityType.PROJECTILE) {
 						obj_num = game.cell_manager.cells[current_cell].object_nums[j];
-						if(game.projectile_manager.projectile[obj_num].team == 0){
+						if(game.projectile_manager.projectile[obj_num].team == TeamType.PLAYER){
                             distance = position - game.projectile_manager.projectile[obj_num].position;
                             if (distance.SqrMagnitude() < (game.projectile_manager.projectile[obj_num].size + 5.0f + size) * (game.projectile_manager.projectile[obj_num].size + 5.0f + size)) {
                                 float dmg = game.projectile_manager.projectile[obj_num].damage;
@@ -2682,7 +2682,7 @@ public class Enemy : EntityBase
 			}
 			
 			for(int i = 0; i < ProjectileManager.MAX_PROJECTILES; i++){
-				if(game.projectile_manager.projectile[i].alive && game.projectile_manager.projectile[i].team == 0){
+				if(game.projectile_manager.projectile[i].alive && game.projectile_manager.projectile[i].team == TeamType.PLAYER){
 					obj_num = i;
 					distance = position - game.projectile_manager.projectile[obj_num].position;
 					if (distance.SqrMagnitude() < (game.projectile_manager.projectile[obj_num].size + 5.0f + size) * (game.projectile_manager.projectile[obj_num].size + 5.0f + size)) {

@@ -337,19 +337,19 @@ namespace Ralvelia {
               // gold value.
               case ItemType.GOLD_SMALL:
                 game.player_manager.player[p].AddGold(game.gold_small);
-                game.achievements.AchieveAddValue(0, game.gold_small * 10);
+                game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_small * 10);
                 Destroy(p);
                 game.audio.PlayCuePos(24, position);
                 break;
               case ItemType.GOLD_MED:
                 game.player_manager.player[p].AddGold(game.gold_medium);
-                game.achievements.AchieveAddValue(0, game.gold_medium * 10);
+                game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_medium * 10);
                 Destroy(p);
                 game.audio.PlayCuePos(26, position);
                 break;
               case ItemType.GOLD_LARGE:
                 game.player_manager.player[p].AddGold(game.gold_large);
-                game.achievements.AchieveAddValue(0, game.gold_large * 10);
+                game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_large * 10);
                 Destroy(p);
                 game.audio.PlayCuePos(25, position);
                 break;
@@ -387,12 +387,12 @@ namespace Ralvelia {
                 // The prompt is reused if one exists. Its death timer is set to 0.05 on every
                 // frame the player is in range, so it stays up while the player is near and lapses
                 // soon after they leave.
-                button_id = game.ui_manager[1].FirstOfType(UIElementType.BUTTON_MESSAGE);
+                button_id = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BUTTON_MESSAGE);
                 if (button_id == -1) {
-                  button_id = game.ui_manager[1].CreateUIElement(RGame.SCREEN_CENTER, 8000, UIElementType.BUTTON_MESSAGE, "ENTER SHOP", "UPGRADES AND ITEMS");
+                  button_id = game.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(RGame.SCREEN_CENTER, UIManager.SORT_HIGH3, UIElementType.BUTTON_MESSAGE, "ENTER SHOP", "UPGRADES AND ITEMS");
                 }
                 if (button_id > -1) {
-                  game.ui_manager[1].ui_element[button_id].death_timer = 0.05f;
+                  game.ui_manager[(int)UILayerTypes.FRONT].ui_element[button_id].death_timer = 0.05f;
                 }
                 break;
               case ItemType.HINT:
