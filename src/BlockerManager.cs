@@ -340,7 +340,7 @@ public class Blocker {
       game.ScreenFlash(.8f);
       game.bg_flash_blue = .4f;
       
-      game.audio.PlayCuePos( 1, position);
+      game.audio.PlayCuePos( (int)SoundEffect.door_open, position);
     }
     game.achievements.AchieveAdd( (int)AchieveType.COUNT_DOORS );
     
@@ -393,7 +393,7 @@ public class Blocker {
 
         game.camera.PlayShake(CameraShakeType.ENEMY_DIE, .3f, false);
 
-        game.audio.PlayCuePos(0, position);
+        game.audio.PlayCuePos((int)SoundEffect.breakable_die, position);
 
         Destroy();
 
@@ -412,7 +412,7 @@ public class Blocker {
       game.ScreenFlash(1f);
       game.bg_flash_blue = .5f;
       game.camera.PlayShake(CameraShakeType.TRAP, 1f, false);
-      game.audio.PlayCue(41);
+      game.audio.PlayCue((int)SoundEffect.trigger_trap);
       
       
       

@@ -891,7 +891,7 @@ public class Enemy : EntityBase
             if (!large && game.sound_spawn < 1)
             {
                 game.sound_spawn += 1;
-				game.audio.PlayCuePos(15, position);
+				game.audio.PlayCuePos((int)SoundEffect.enemy_spawn, position);
             }
         }
 		
@@ -928,8 +928,8 @@ public class Enemy : EntityBase
 					game.boss_active = false;
 					
 					game.camera.PlayShake(CameraShakeType.BOSS_DIE, 1f, false);
-					game.audio.PlayCuePos(4, position);
-					game.audio.PlayCuePitchedVolume(4, -0.4f, 0.9f);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_die, position);
+					game.audio.PlayCuePitchedVolume((int)SoundEffect.enemy_boss_die, -0.4f, 0.9f);
 					
 					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1,
                         color,color2, 0.6f, 0.08f, 0.1f,
@@ -1071,7 +1071,7 @@ public class Enemy : EntityBase
 						
 						if (game.sound_large_die < 1){
 							game.sound_large_die += 1;
-							game.audio.PlayCuePos(8, position);
+							game.audio.PlayCuePos((int)SoundEffect.enemy_die_bomb, position);
 						}
 					}else{
 						if(!game.slow_frametime && !bomb){
@@ -1088,13 +1088,13 @@ public class Enemy : EntityBase
 						}
 						if (game.sound_large_die < 1){
 							game.sound_large_die += 1;
-							game.audio.PlayCuePos(9, position);
+							game.audio.PlayCuePos((int)SoundEffect.enemy_die_large, position);
 						}
 					}
 					SpewGold();
 				}else{
 					if (game.sound_small_die < 1){
-						game.audio.PlayCuePos(10, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_die_small, position);
                         game.sound_small_die += 1;
 					}
 					
@@ -1448,7 +1448,7 @@ public class Enemy : EntityBase
                         
                     }
                     refire = Random.Range(80f, 100f)*game.d_enemy_refire[game.difficulty];
-					game.audio.PlayCuePos(14, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_skater_blast, position);
 				break;
 				
                 case EnemyType.MINE:
@@ -1575,7 +1575,7 @@ public class Enemy : EntityBase
 						game.PushNearbyPlayers(position, 250, 1100, 15*game.d_enemy_pulsar[game.difficulty]);
 						fire_time = 2.5f;
 						refire = Random.Range(75f,90f);
-						game.audio.PlayCuePos(13, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_pulsar, position);
 						
 					}
 				}else{
@@ -1623,7 +1623,7 @@ public class Enemy : EntityBase
 							color2, 0.25f, 0.02f, 0.025f,
 							1,1.5f,1f);
 							
-						game.audio.PlayCuePos(16, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_warp, position);
 					}
 				}else if(stage == 2){
 					alpha = Mathf.Min(alpha+0.04f * RGame.FRAMETIME_RATIO, 1);
@@ -1720,7 +1720,7 @@ public class Enemy : EntityBase
 							color2, 2, -0.03f, 0.03f,
 							1.5f,1.8f,1.5f);
 					shield = true;
-					game.audio.PlayCuePos(6, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_up, position);
 					AddMotionSmooth(game.AngleToVector(rotation)*0.8f*game.d_enemy_move[game.difficulty]);
 					deceleration = 0.02f;
 					stage = 1;
@@ -1763,7 +1763,7 @@ public class Enemy : EntityBase
 					color3 = game.EnemyColor3(0.75f);
 					color4 = game.EnemyColor4(0.5f);
 					shield = false;
-					game.audio.PlayCuePos(5, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_down, position);
 					game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 3, color, 
 							color2, 2, 0.01f, 0.05f,
 							1.5f,1.8f,1f);
@@ -1983,7 +1983,7 @@ public class Enemy : EntityBase
 					alternate = true;
 					game.ScreenFlash(0.4f);
 					game.bg_flash_blue = 0.2f;
-					game.audio.PlayCuePos(6, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_up, position);
 				}
 				
 				if(fire_time <= 0){
@@ -2006,7 +2006,7 @@ public class Enemy : EntityBase
 					alternate = false;
 					game.ScreenFlash(0.3f);
 					game.bg_flash_blue = 0.2f;
-					game.audio.PlayCuePos(5, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_down, position);
 				}
 				color = game.EnemyColor1(0.25f);
 				color2 = game.EnemyColor2(0.75f);
@@ -2181,7 +2181,7 @@ public class Enemy : EntityBase
 						game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, 
 							color2, 1.8f, 0.03f, 0.035f,
 							0.8f,1f,1f);
-						game.audio.PlayCuePos(7, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_boss_warp, position);
 					}
 				break;
 				
@@ -2560,7 +2560,7 @@ public class Enemy : EntityBase
 			
 			if (game.sound_hit < 1){
 				game.sound_hit++;
-				game.audio.PlayCuePos(11, position);
+				game.audio.PlayCuePos((int)SoundEffect.enemy_hit, position);
 			}
 			
 			if (hp <= 0)
@@ -2578,7 +2578,7 @@ public class Enemy : EntityBase
 						2.5f, 3f, 1.2f);
 			if (game.sound_shield < 1){
 				game.sound_shield += 1;
-				game.audio.PlayCuePos(12, position);
+				game.audio.PlayCuePos((int)SoundEffect.enemy_hit_shield, position);
 			}
 			return false;
 		}
@@ -2596,7 +2596,7 @@ public class Enemy : EntityBase
 		if (game.sound_hit < 1)
         {
             game.sound_hit += 1;
-            game.audio.PlayCuePos(11, position);
+            game.audio.PlayCuePos((int)SoundEffect.enemy_hit, position);
         }
 		if (hp <= 0)
 			Destroy(false);

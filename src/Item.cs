@@ -309,26 +309,26 @@ namespace Ralvelia {
                 // otherwise the item stays in the world and is tested again next frame.
                 if (game.player_manager.player[p].AddKey()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(28, position);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_key, position);
                 }
                 break;
               case ItemType.AMMO_BOMB:
                 if (game.player_manager.player[p].AddBomb()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(22, position);
-                  game.audio.PlayCuePitchedVolume(22, -0.6f, 0.8f);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_bomb, position);
+                  game.audio.PlayCuePitchedVolume((int)SoundEffect.pickup_bomb, -0.6f, 0.8f);
                 }
                 break;
               case ItemType.AMMO_DRONE:
                 if (game.player_manager.player[p].AddDrone()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(23, position);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_drone, position);
                 }
                 break;
               case ItemType.HEALTH:
                 if (game.player_manager.player[p].AddHealth()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(27, position);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_item, position);
                   game.flash_health = 1f;
                   game.bg_flash_yellow = 0.2f;
                 }
@@ -339,19 +339,19 @@ namespace Ralvelia {
                 game.player_manager.player[p].AddGold(game.gold_small);
                 game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_small * 10);
                 Destroy(p);
-                game.audio.PlayCuePos(24, position);
+                game.audio.PlayCuePos((int)SoundEffect.pickup_gold, position);
                 break;
               case ItemType.GOLD_MED:
                 game.player_manager.player[p].AddGold(game.gold_medium);
                 game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_medium * 10);
                 Destroy(p);
-                game.audio.PlayCuePos(26, position);
+                game.audio.PlayCuePos((int)SoundEffect.pickup_gold_med, position);
                 break;
               case ItemType.GOLD_LARGE:
                 game.player_manager.player[p].AddGold(game.gold_large);
                 game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_large * 10);
                 Destroy(p);
-                game.audio.PlayCuePos(25, position);
+                game.audio.PlayCuePos((int)SoundEffect.pickup_gold_large, position);
                 break;
               // Exits are not destroyed here; touching one removes the other exit kind instead, so
               // the player cannot take both. These cases run every frame the player stays in
@@ -373,7 +373,7 @@ namespace Ralvelia {
                   game.paused = true;
                   game.show_shop = true;
                   game.player_manager.GatherLevelGold();
-                  game.audio.PlayCue(21);
+                  game.audio.PlayCue(AudioCues.MENU_SELECT);
                   // alternate makes the door opening happen on the first shop visit only. Wave 2
                   // outside new game plus opens the nearest door.
                   if (!alternate) {
