@@ -317,24 +317,24 @@ public class Blocker {
     death_timer = 1f;
     if (type == BlockerType.LASER_CIRCLE) {
       //kaboom
-      game.particle_manager[8].CreateSimpleExplosionRot( position, 1, game.C_ui_fg2, game.C_ff2, .1f, .2f, scale.x*1.02f, .006f, .008f, 1f, 1.2f, 1f);
-      game.particle_manager[8].CreateSimpleExplosionRot( position, 1, game.C_ui_fg2, game.C_ff2, -.2f, -.1f, scale.x*.98f, -.008f, .006f, 1f, 1.2f, 1f);
+      game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot( position, 1, game.C_ui_fg2, game.C_ff2, .1f, .2f, scale.x*1.02f, .006f, .008f, 1f, 1.2f, 1f);
+      game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot( position, 1, game.C_ui_fg2, game.C_ff2, -.2f, -.1f, scale.x*.98f, -.008f, .006f, 1f, 1.2f, 1f);
       
-      game.particle_manager[2].CreateGradientDebris( position, 40, .15f, .25f, game.C_ui_fg2, game.C_ff2, -.01f, -.015f, .3f, .5f, .7f, 0f, 0f, size*1.02f);
-      game.particle_manager[2].CreateGradientDebris( position, 40, 0f, .15f, game.C_ui_fg2, game.C_ff2, -.01f, -.015f, .3f, .5f, .7f, 0f, 0f, size*0.97f);
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateGradientDebris( position, 40, .15f, .25f, game.C_ui_fg2, game.C_ff2, -.01f, -.015f, .3f, .5f, .7f, 0f, 0f, size*1.02f);
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateGradientDebris( position, 40, 0f, .15f, game.C_ui_fg2, game.C_ff2, -.01f, -.015f, .3f, .5f, .7f, 0f, 0f, size*0.97f);
       
     } else if (horizontal) {
       game.particle_manager[6].CreateParticles( position, 1, Vector2.zero, 0f, .7f, 0f, 0f, 0f, Vector2.up*1f+Vector2.right*scale.x, Vector2.right*.03f, game.C_ff1, game.C_ff2, .8f );
       game.particle_manager[6].CreateParticles( position, 1, Vector2.zero, 0f, .7f, 0f, 0f, 0f, Vector2.up*1.5f+Vector2.right*scale.x*1.5f, Vector2.right*.01f, game.C_ui_fg1, game.C_ui_fg2, .8f );
       
-      game.particle_manager[2].CreateDirectionalStreaks( position, box.x, 10f, 20, Mathf.PI/2f, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f, .4f, .8f, 1f, .5f);
-      game.particle_manager[2].CreateDirectionalStreaks( position, box.x, 10f, 20, 3*Mathf.PI/2f, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f, .4f, .8f, 1f, .5f);
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks( position, box.x, 10f, 20, Mathf.PI/2f, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f, .4f, .8f, 1f, .5f);
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks( position, box.x, 10f, 20, 3*Mathf.PI/2f, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f, .4f, .8f, 1f, .5f);
     } else {
       game.particle_manager[6].CreateParticles( position, 1, Vector2.zero, 0f, .7f, 0f, Mathf.PI/2f, 0f, Vector2.up*1f+Vector2.right*scale.x, Vector2.right*.03f, game.C_ff1, game.C_ff2, .8f );
       game.particle_manager[6].CreateParticles( position, 1, Vector2.zero, 0f, .7f, 0f, Mathf.PI/2f, 0f, Vector2.up*1.5f+Vector2.right*scale.x*1.5f, Vector2.right*.01f, game.C_ui_fg1, game.C_ui_fg2, .8f );
       
-      game.particle_manager[2].CreateDirectionalStreaks( position, 10, box.y, 20, 0f, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f,.4f, .8f, 1f, .5f );
-      game.particle_manager[2].CreateDirectionalStreaks( position, 10, box.y, 20, Mathf.PI, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f, .4f, .8f, 1f, .5f );
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks( position, 10, box.y, 20, 0f, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f,.4f, .8f, 1f, .5f );
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks( position, 10, box.y, 20, Mathf.PI, 1f, 7, game.C_ui_fg2, game.C_ff2, -.02f, -.015f, .4f, .8f, 1f, .5f );
     }
     if (with_flash) {
       game.ScreenFlash(.8f);
@@ -372,11 +372,11 @@ public class Blocker {
   
   public void SpawnParticles() {
     if (type == BlockerType.LASER_CIRCLE) {
-      game.particle_manager[2].CreateGradientDebris( position, 2, -.2f, .2f, color, color, -.008f,-.006f,.3f, .002f*size, .003f*size, -.001f,.001f, size);
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateGradientDebris( position, 2, -.2f, .2f, color, color, -.008f,-.006f,.3f, .002f*size, .003f*size, -.001f,.001f, size);
     }else if (horizontal) {
-      game.particle_manager[2].CreateSpreadGradient( position, box.x, 2f, 2, Mathf.PI/2f, -.2f, .2f, color, color, -.02f,-.015f,.35f, .002f*box.x, .003f*box.x);
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateSpreadGradient( position, box.x, 2f, 2, Mathf.PI/2f, -.2f, .2f, color, color, -.02f,-.015f,.35f, .002f*box.x, .003f*box.x);
     } else {
-      game.particle_manager[2].CreateSpreadGradient( position, 2f, box.y, 2, 0, -.2f, .2f, color, color, -.02f,-.015f,.35f, .002f*box.y, .003f*box.y);
+      game.particle_manager[(int)ParticleManagerType.STREAK].CreateSpreadGradient( position, 2f, box.y, 2, 0, -.2f, .2f, color, color, -.02f,-.015f,.35f, .002f*box.y, .003f*box.y);
     }
   }
   
@@ -386,9 +386,9 @@ public class Blocker {
     if (alive)
     {
         //kaboom
-        game.particle_manager[8].CreateSimpleExplosionRot(position, 2, game.C_ui_bg2, game.C_ui_bg3, -.1f, .1f, scale.x * 4f, .03f, .06f, 1.2f, 1.5f, .7f);
-        game.particle_manager[10].CreateDotExplosionOffset(position, 12, 4f, 6.5f, game.C_white, game.C_white, .2f, .3f, -.005f, .5f, .7f, 1.5f, scale.x * 8f);
-        game.particle_manager[10].CreateSimpleExplosion(position, 1, game.C_white, game.C_white, scale.x * 1.9f, -.01f, -.008f, .05f, .1f, 1f);
+        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 2, game.C_ui_bg2, game.C_ui_bg3, -.1f, .1f, scale.x * 4f, .03f, .06f, 1.2f, 1.5f, .7f);
+        game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosionOffset(position, 12, 4f, 6.5f, game.C_white, game.C_white, .2f, .3f, -.005f, .5f, .7f, 1.5f, scale.x * 8f);
+        game.particle_manager[(int)ParticleManagerType.BOX].CreateSimpleExplosion(position, 1, game.C_white, game.C_white, scale.x * 1.9f, -.01f, -.008f, .05f, .1f, 1f);
         game.particle_manager[0].CreateSimpleExplosion(position, 1, game.C_ui_fg1, game.C_ui_fg2, scale.x * 6f, .02f, .03f, 1f, 1.2f, .9f);
 
         game.camera.PlayShake(CameraShakeType.ENEMY_DIE, .3f, false);

@@ -44,58 +44,58 @@ namespace Ralvelia {
           switch (type) {
             case ItemType.EXIT:
             case ItemType.BONUS_EXIT:
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.02f, 0.03f, 1.2f, 1.4f, 1f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.55f, 0.03f, 0.04f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.02f, 0.03f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.55f, 0.03f, 0.04f, 1.2f, 1.4f, 1f);
               break;
             case ItemType.HEALTH:
               game.particle_manager[6].CreateFlareExplosion(position, color3, color2, 0.05f, 0.07f, Vector2.right * 1.2f + Vector2.up * 0.8f, 2.5f);
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color, 1f, 0.1f, 0.12f, 3f, 3.5f, 1f);
               // Fewer particles are spawned when the game reports slow frame times.
-              game.particle_manager[3].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 0.5f, 2.5f, color, color2, 0.4f, 0.5f, -0.006f, 0.8f, 0.9f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
-              game.particle_manager[3].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 1.5f, 3.5f, color3, color4, 0.3f, 0.35f, -0.005f, 0.7f, 0.8f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 0.5f, 2.5f, color, color2, 0.4f, 0.5f, -0.006f, 0.8f, 0.9f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 1.5f, 3.5f, color3, color4, 0.3f, 0.35f, -0.005f, 0.7f, 0.8f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
               break;
             case ItemType.AMMO_DRONE:
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color4, 0.3f, 0.02f, 0.035f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color4, 0.3f, 0.02f, 0.035f, 1f, 1.2f, 1f);
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0.02f, 0.03f, 3f, 3.5f, 1.2f);
               game.particle_manager[0].CreateDotExplosionOffset(position, (game.slow_frametime ? 20 : 30), 1f, 2f, color3, color4, 0.12f, 0.16f, -0.003f, 0.7f, 1f, 1f, 25f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha, distance
               game.particle_manager[0].CreateDotExplosion2(position, (game.slow_frametime ? 20 : 30), 3f, 4f, color3, color4, 0.10f, 0.12f, -0.002f, 0.7f, 1f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
               break;
             case ItemType.AMMO_BOMB:
-              game.particle_manager[7].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0f, 0f, 4f, 5f, 1.2f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0f, 0f, 4f, 5f, 1.2f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 1f, 1.2f, 1f);
               game.particle_manager[6].CreateFlareExplosion(position, color, color2, 0.03f, 0.04f, Vector2.right * 1.5f + Vector2.up * 1.5f, 2f);
-              game.particle_manager[2].CreateStreakExplosion(position, 50, 2f, 5f, color, color2, -0.012f, -0.007f, Vector2.right * 0.3f + Vector2.up * 0.7f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, 50, 2f, 5f, color, color2, -0.012f, -0.007f, Vector2.right * 0.3f + Vector2.up * 0.7f);
               game.particle_manager[0].CreateDotExplosion2(position, 10, 0f, 1.25f, color3, color4, 0.25f, 0.35f, -0.001f, 0.8f, 1f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
-              game.particle_manager[7].CreateDotExplosionOffset(position, 20, 1.5f, 2.5f, color, color2, 0.13f, 0.16f, -0.002f, 0.9f, 1.2f, 1f, 15f);  // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha, distance
+              game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosionOffset(position, 20, 1.5f, 2.5f, color, color2, 0.13f, 0.16f, -0.002f, 0.9f, 1.2f, 1f, 15f);  // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha, distance
               break;
             case ItemType.AMMO_KEY:
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color3, color4, 1f, 0.01f, 0.015f, 2f, 2.5f, 1f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 2f, 2.2f, 0.8f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 2f, 2.2f, 0.8f);
               game.particle_manager[6].CreateParticles(position, 1, Vector2.zero, 0f, 2f, 0f, 0f, 0f, Vector2.one * 0.8f, Vector2.one * 0.01f, color, color2, 1.2f); // position, particle_num, position_offset, position_random, speed, speed_random, angle, angle_random, inscale, endscale, incolor, endcolor, alpha
               game.particle_manager[6].CreateParticles(position, 1, Vector2.zero, 0f, 1f, 0f, 0f, 0f, Vector2.one * 1.2f, Vector2.one * 0.02f, color3, color4, 1f); // position, particle_num, position_offset, position_random, speed, speed_random, angle, angle_random, inscale, endscale, incolor, endcolor, alpha
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*0.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*1.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*0.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*1.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*0.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*1.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*0.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*1.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
               break;
             case ItemType.GOLD_SMALL:
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.2f, 0.02f, 0.035f, 1.6f, 1.8f, 1f);
-              game.particle_manager[9].CreateSimpleExplosionRot(position, 1, color, color2, 0.02f, 0.04f, 0.1f, 0.015f, 0.02f, 1.6f, 1.8f, 1f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 8 : 15), 3f, 4f, color2, color, -0.015f, -0.012f, Vector2.right * 0.3f + Vector2.up * 0.3f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.2f, 0.02f, 0.035f, 1.6f, 1.8f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK_LARGE].CreateSimpleExplosionRot(position, 1, color, color2, 0.02f, 0.04f, 0.1f, 0.015f, 0.02f, 1.6f, 1.8f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 8 : 15), 3f, 4f, color2, color, -0.015f, -0.012f, Vector2.right * 0.3f + Vector2.up * 0.3f);
               break;
             case ItemType.GOLD_MED:
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 1f, 0.01f, 0.015f, 4f, 5f, 1.2f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.3f, 0.015f, 0.035f, 1.2f, 1.4f, 1f);
-              game.particle_manager[9].CreateSimpleExplosionRot(position, 2, color, color2, 0.03f, 0.07f, 0.15f, 0.015f, 0.02f, 1.2f, 1.4f, 1f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 12 : 25), 3.5f, 5f, color3, color4, -0.015f, -0.012f, Vector2.right * 0.35f + Vector2.up * 0.4f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.3f, 0.015f, 0.035f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK_LARGE].CreateSimpleExplosionRot(position, 2, color, color2, 0.03f, 0.07f, 0.15f, 0.015f, 0.02f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 12 : 25), 3.5f, 5f, color3, color4, -0.015f, -0.012f, Vector2.right * 0.35f + Vector2.up * 0.4f);
               break;
             case ItemType.GOLD_LARGE:
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0.01f, 0.015f, 4f, 5f, 1.2f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.015f, 0.025f, 1f, 1.2f, 1f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.6f, 0.025f, 0.035f, 1f, 1.2f, 1f);
-              game.particle_manager[9].CreateSimpleExplosionRot(position, 3, color, color2, 0.05f, 0.09f, 0.2f, 0.015f, 0.02f, 1f, 1.2f, 1f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 4f, 5.5f, color2, color, -0.015f, -0.012f, Vector2.right * 0.4f + Vector2.up * 0.5f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 6f, 8.5f, color3, color4, -0.016f, -0.013f, Vector2.right * 0.4f + Vector2.up * 0.6f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.015f, 0.025f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.6f, 0.025f, 0.035f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK_LARGE].CreateSimpleExplosionRot(position, 3, color, color2, 0.05f, 0.09f, 0.2f, 0.015f, 0.02f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 4f, 5.5f, color2, color, -0.015f, -0.012f, Vector2.right * 0.4f + Vector2.up * 0.5f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 6f, 8.5f, color3, color4, -0.016f, -0.013f, Vector2.right * 0.4f + Vector2.up * 0.6f);
               break;
           }
         }

@@ -42,7 +42,7 @@ namespace Ralvelia
 					// Stun particles are added only for damaging hits, and their count equals the
 					// stun level.
 					if(stun>0){
-						game.particle_manager[8].CreateSimpleExplosionRot(position,stun, color,color2, -0.06f,0.06f, 0.1f,0.02f,0.03f, 1.8f,2.5f,0.8f);
+						game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position,stun, color,color2, -0.06f,0.06f, 0.1f,0.02f,0.03f, 1.8f,2.5f,0.8f);
 					}
 				}
 				switch(type) {
@@ -50,22 +50,22 @@ namespace Ralvelia
 				case ProjectileType.PLAYER_HOMING:
 				case ProjectileType.PLAYER_REFLEX:
 					game.particle_manager[0].CreateSimpleExplosion(position,1, color,color, 0.1f,0.01f,0.015f, 2.5f,3,1f);
-					game.particle_manager[7].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
-					game.particle_manager[7].CreateDotExplosion2(position,3, 0.25f, 1f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,3, 0.25f, 1f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
 					break;
 				case ProjectileType.PLAYER_LASER:
 				case ProjectileType.PLAYER_HOMING_LASER:
 				case ProjectileType.PLAYER_REFLEX_LASER:
 					game.particle_manager[0].CreateSimpleExplosion(position,1, color,color, 0.1f,0.01f,0.015f, 2.5f,3,1f);
-					game.particle_manager[7].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
-					game.particle_manager[7].CreateDotExplosion2(position,4, 0.5f, 1.5f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,4, 0.5f, 1.5f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
 					break;
 				case ProjectileType.ENEMY_NORMAL:
 				case ProjectileType.ENEMY_HOMING:
 				case ProjectileType.ENEMY_REFLECT:
-					game.particle_manager[3].CreateSimpleExplosion(position,1, color,color2, 0.07f,0.01f,0.015f, 2.5f,3,1f);
-					game.particle_manager[7].CreateDotExplosion2(position,5, 1, 1.2f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
-					game.particle_manager[7].CreateDotExplosion2(position,1, 0, 0.5f, color,color2, 0.15f,0.2f, 0.015f, 2f,3,1);
+					game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position,1, color,color2, 0.07f,0.01f,0.015f, 2.5f,3,1f);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,5, 1, 1.2f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,1, 0, 0.5f, color,color2, 0.15f,0.2f, 0.015f, 2f,3,1);
 					break;
 				}
 				alive=false;
@@ -445,8 +445,8 @@ namespace Ralvelia
 				if(bounces>2){
 					Destroy(false);
 				}else{
-					game.particle_manager[7].       CreateSimpleExplosion(position,1,color,color2,0.05f,0.02f,0.025f,2.5f,3.5f,1);
-					game.particle_manager[3].       CreateSimpleExplosion(position,1, color,color, 0.07f,0.01f,0.012f, 2,3,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].       CreateSimpleExplosion(position,1,color,color2,0.05f,0.02f,0.025f,2.5f,3.5f,1);
+					game.particle_manager[(int)ParticleManagerType.SIMPLE].       CreateSimpleExplosion(position,1, color,color, 0.07f,0.01f,0.012f, 2,3,1);
 					// Mirrors the travel direction about the wall normal: the reflected angle is
 					// the incoming angle plus twice its difference from the normal.
 					float ang_vec=game.VectorToAngle(-direction)+Mathf.PI;
