@@ -131,7 +131,7 @@ namespace Ralvelia {
 
       switch(type) {
         case ItemType.AMMO_KEY:
-          texture_index = 52; // gold key
+          texture_index = (int)AtlasIndex.AMMO_ICON_KEY; // gold key
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.4f;
@@ -142,7 +142,7 @@ namespace Ralvelia {
           color4 = game.C_ui_fg1;
           break;
         case ItemType.AMMO_BOMB:
-          texture_index = 48; // ammo bomb
+          texture_index = (int)AtlasIndex.AMMO_ICON_BOMB; // ammo bomb
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.4f;
@@ -153,7 +153,7 @@ namespace Ralvelia {
           color4 = game.C_ui_fg1;
           break;
         case ItemType.AMMO_DRONE:
-          texture_index = 49; // ammo drone
+          texture_index = (int)AtlasIndex.AMMO_ICON_DRONE; // ammo drone
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.5f;
           scale2.x = scale2.y = 0.275f;
@@ -164,7 +164,7 @@ namespace Ralvelia {
           color4 = game.C_friendly2;
           break;
         case ItemType.UPGRADE_STATION:
-          texture_index = 35; // upgrade station
+          texture_index = (int)AtlasIndex.STATION1; // upgrade station
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.775f;
@@ -175,7 +175,7 @@ namespace Ralvelia {
           color4 = game.C_friendly1;
           break;
         case ItemType.HEALTH:
-          texture_index = 51; // health
+          texture_index = (int)AtlasIndex.AMMO_ICON_HEALTH; // health
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.5f;
           scale2.x = scale2.y = 0.275f;
@@ -186,7 +186,7 @@ namespace Ralvelia {
           color4 = game.C_friendly1;
           break;
         case ItemType.HINT:
-          texture_index = 26; // hint
+          texture_index = (int)AtlasIndex.INFO1; // hint
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.775f;
@@ -198,10 +198,10 @@ namespace Ralvelia {
           break;
         case ItemType.EXIT:
         case ItemType.BONUS_EXIT:
-          texture_index = 22; // exit
+          texture_index = (int)AtlasIndex.EXIT1; // exit
           texture_index2 = 3; // ruff 3
           if (type == ItemType.BONUS_EXIT) {
-            texture_index = 23; // bonus exit
+            texture_index = (int)AtlasIndex.EXIT2; // bonus exit
           }
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.775f;
@@ -213,7 +213,7 @@ namespace Ralvelia {
           break;
         case ItemType.GOLD_SMALL:
           texture_index = 2; // coin
-          texture_index2 = 25; // gold ball
+          texture_index2 = (int)AtlasIndex.GOLD1; // gold ball
           scale.x = scale.y = 0.24f;
           scale2.x = scale2.y = 0.4f;
           size = 20f;
@@ -226,7 +226,7 @@ namespace Ralvelia {
           break;
         case ItemType.GOLD_MED:
           texture_index = 2; // coin
-          texture_index2 = 25; // gold ball
+          texture_index2 = (int)AtlasIndex.GOLD1; // gold ball
           scale.x = scale.y = 0.36f;
           scale2.x = scale2.y = 0.6f;
           size = 30f;
@@ -238,7 +238,7 @@ namespace Ralvelia {
           break;
         case ItemType.GOLD_LARGE:
           texture_index = 2; // coin
-          texture_index2 = 25; // gold ball
+          texture_index2 = (int)AtlasIndex.GOLD1; // gold ball
           scale.x = scale.y = 0.48f;
           scale2.x = scale2.y = 0.8f;
           size = 40f;

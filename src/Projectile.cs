@@ -99,8 +99,8 @@ namespace Ralvelia
 			
 			switch(type){
 			case ProjectileType.ENEMY_HOMING:
-				texture_index=96;
-				texture_index2=2;
+				texture_index=(int)AtlasIndex.DOT_GLOW2;
+				texture_index2=(int)AtlasIndex.UI_RING_GRADIENT;
 				
 				// Enemy shot speed is scaled by the per-difficulty table, using the separate new
 				// game plus table when that mode is on.
@@ -117,8 +117,8 @@ namespace Ralvelia
 				min_speed=speed*0.8f;
 				break;
 			case ProjectileType.ENEMY_NORMAL:
-				texture_index=96;
-				texture_index2=2;
+				texture_index=(int)AtlasIndex.DOT_GLOW2;
+				texture_index2=(int)AtlasIndex.UI_RING_GRADIENT;
 				
 				speed=spd*(game.new_game_plus ? game.d_enemy_ngp_shots[game.difficulty] : game.d_enemy_shots[game.difficulty]);
 				
@@ -128,8 +128,8 @@ namespace Ralvelia
 				scale2.y=12;
 				break;
 			case ProjectileType.ENEMY_REFLECT:
-				texture_index=2;
-				texture_index2=2;
+				texture_index=(int)AtlasIndex.UI_RING_GRADIENT;
+				texture_index2=(int)AtlasIndex.UI_RING_GRADIENT;
 				
 				speed=spd*(game.new_game_plus ? game.d_enemy_ngp_shots[game.difficulty] : game.d_enemy_shots[game.difficulty]);
 				
@@ -188,7 +188,7 @@ namespace Ralvelia
 			switch(type){
 			case ProjectileType.PLAYER_VULCAN:
 			case ProjectileType.PLAYER_REFLEX:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 				
@@ -208,7 +208,7 @@ namespace Ralvelia
 				break;
 			case ProjectileType.PLAYER_LASER:
 			case ProjectileType.PLAYER_REFLEX_LASER:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 
@@ -225,7 +225,7 @@ namespace Ralvelia
 				stun=p.upgrade_stun;
 				break;
 			case ProjectileType.PLAYER_HOMING:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 				
@@ -243,7 +243,7 @@ namespace Ralvelia
 				stun=p.upgrade_stun;
 				break;
 			case ProjectileType.PLAYER_HOMING_LASER:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 				
@@ -267,7 +267,7 @@ namespace Ralvelia
 			tail_offset=scale.y*30;
 			scale2.x=scale.x*5.5f;
 			scale2.y=scale.y*2.2f;
-			texture_index2=135;
+			texture_index2=(int)AtlasIndex.STREAK3;
 			movement.x=speed*direction.x;
 			movement.y=speed*direction.y;
 			old_rotation=rotation;
