@@ -56,7 +56,7 @@ public class Enemy : EntityBase
 	
 	public bool shield;
 	public int gold;
-	public float randomizer;
+	public float move_angle;
 	public bool spawner;
 	
 	public Vector2 target_dir;
@@ -240,7 +240,7 @@ public class Enemy : EntityBase
 		push = 1f;
 		// The phase is randomised over a full 2π so that pulsing enemies do not animate in
 		// lockstep.
-		pulse_offset = Random.Range(0, 6.2831855f);
+		pulse_offset = Random.Range(0, RGame.DEGREES_360);
         spawn_type = EnemyType.NONE;
         // An owner of -1 means no parent spawner. MaybeSpawn overwrites it for children so
         // ChildrenCount can count them.
@@ -699,7 +699,7 @@ public class Enemy : EntityBase
 					exp_modifier = 1.3f;
 				}
 				// This random angle is the circling phase for MoveCircular.
-				randomizer = Random.Range(0,6.2831853f);
+				move_angle = Random.Range(0,RGame.DEGREES_360);
 			break;
 			
 			case EnemyType.JAMMER:
@@ -891,7 +891,7 @@ public class Enemy : EntityBase
             if (!large && game.sound_spawn < 1)
             {
                 game.sound_spawn += 1;
-				game.audio.PlayCuePos(15, position);
+				game.audio.PlayCuePos((int)SoundEffect.enemy_spawn, position);
             }
         }
 		
@@ -918,7 +918,7 @@ public class Enemy : EntityBase
 				// it.
 				size = 0;
 				scale *= 1.1f;
-				game.achievements.AchieveAdd(1);
+				game.achievements.AchieveAdd((int)AchieveType.COUNT_KILLS);
 				game.level_kills++;
 				
 				//make things pretty on destroy
@@ -928,8 +928,8 @@ public class Enemy : EntityBase
 					game.boss_active = false;
 					
 					game.camera.PlayShake(CameraShakeType.BOSS_DIE, 1f, false);
-					game.audio.PlayCuePos(4, position);
-					game.audio.PlayCuePitchedVolume(4, -0.4f, 0.9f);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_die, position);
+					game.audio.PlayCuePitchedVolume((int)SoundEffect.enemy_boss_die, -0.4f, 0.9f);
 					
 					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1,
                         color,color2, 0.6f, 0.08f, 0.1f,
@@ -1041,37 +1041,37 @@ public class Enemy : EntityBase
 							0.2f, 0.25f, 0.3f);
 							
 					if(type==EnemyType.MINE){
-						float num_types = 0f;
-                        // This splits a ring into evenly spaced shots. num_cs2 is the spacing in
+						float start_angle = 0f;
+                        // This splits a ring into evenly spaced shots. shot_spacing is the spacing in
                         // degrees, and 0.017453292 converts degrees to radians. For example, a
                         // table value of 20 gives 18 shots 20° apart in normal play; in new game
                         // plus the same value gives 9 shots 40° apart, which still covers the full
                         // 360°. The table value must not be zero, or the division throws.
-                        int num_cs = (!game.new_game_plus ? 360 : 180) / game.d_enemy_mine[game.difficulty];
-                        float num_cs2 = (!game.new_game_plus ? 1 : 2) * game.d_enemy_mine[game.difficulty];
-                        float speed = 7f;
+                        int num_shots = (!game.new_game_plus ? 360 : 180) / game.d_enemy_mine[game.difficulty];
+                        float shot_spacing = (!game.new_game_plus ? 1 : 2) * game.d_enemy_mine[game.difficulty];
+                        float shot_speed = 7f;
                         if (game.new_game_plus)
                         {
-							for(int m = 0; m < num_cs; m++){
+							for(int m = 0; m < num_shots; m++){
 								game.projectile_manager.CreateEnemyProjectile(position,
-										num_types+(float)(m*num_cs2)*0.017453292f,
+										start_angle+m*shot_spacing*0.017453292f,
 										ProjectileType.ENEMY_NORMAL,
-										speed,
+										shot_speed,
 										color, color4);
 							}
 						}else{
-							for(int m = 0; m < num_cs; m++){
+							for(int m = 0; m < num_shots; m++){
 								game.projectile_manager.CreateEnemyProjectile(position,
-										num_types+(float)(m*num_cs2)*0.017453292f,
+										start_angle+m*shot_spacing*0.017453292f,
 										ProjectileType.ENEMY_NORMAL,
-										speed,
+										shot_speed,
 										color2, color3);
 							}
 						}
 						
 						if (game.sound_large_die < 1){
 							game.sound_large_die += 1;
-							game.audio.PlayCuePos(8, position);
+							game.audio.PlayCuePos((int)SoundEffect.enemy_die_bomb, position);
 						}
 					}else{
 						if(!game.slow_frametime && !bomb){
@@ -1088,13 +1088,13 @@ public class Enemy : EntityBase
 						}
 						if (game.sound_large_die < 1){
 							game.sound_large_die += 1;
-							game.audio.PlayCuePos(9, position);
+							game.audio.PlayCuePos((int)SoundEffect.enemy_die_large, position);
 						}
 					}
 					SpewGold();
 				}else{
 					if (game.sound_small_die < 1){
-						game.audio.PlayCuePos(10, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_die_small, position);
                         game.sound_small_die += 1;
 					}
 					
@@ -1135,7 +1135,7 @@ public class Enemy : EntityBase
 								4f,
 								color2, color4);
 						game.projectile_manager.CreateEnemyProjectile(position,
-								rotation+3.1415927f,
+								rotation+RGame.DEGREES_180,
 								ProjectileType.ENEMY_NORMAL,
 								4f,
 								color2, color4);
@@ -1170,58 +1170,58 @@ public class Enemy : EntityBase
 		if(game.bg_demo)
 			return;
 		
-		int temp;
+		int new_item;
 			if(!boss){
 				if(game.scorched_mode){
 					for (int i = 0; i < gold/2; i++)
 					{
 						//spawn medium
-						temp = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
+						new_item = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
 						// CreateItem returns an index into the item array; this code assumes that
 						// index is always a valid slot.
-						game.item_manager.item[temp].speed = Random.Range(0.5f, 3f);
-						game.item_manager.item[temp].direction = game.RandomUnitVector();
+						game.item_manager.item[new_item].speed = Random.Range(0.5f, 3f);
+						game.item_manager.item[new_item].direction = game.RandomUnitVector();
 					}
 					
 					for (int i = 0; i < gold; i++)
 					{
 						//spawn small
-						temp = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-						game.item_manager.item[temp].speed = Random.Range(1.5f, 3.5f);
-						game.item_manager.item[temp].direction = game.RandomUnitVector();
+						new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+						game.item_manager.item[new_item].speed = Random.Range(1.5f, 3.5f);
+						game.item_manager.item[new_item].direction = game.RandomUnitVector();
 					}
 				}else{
 					for (int i = 0; i < gold; i++)
 					{
 						//spawn small
-						temp = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-						game.item_manager.item[temp].speed = Random.Range(0.5f, 2f);
-						game.item_manager.item[temp].direction = game.RandomUnitVector();
+						new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+						game.item_manager.item[new_item].speed = Random.Range(0.5f, 2f);
+						game.item_manager.item[new_item].direction = game.RandomUnitVector();
 					}
 				}
             }else{
                 for (int i = 0; i < gold; i++)
                 {
                     //spawn small
-                    temp = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
-                    game.item_manager.item[temp].speed = Random.Range(1.5f, 5f);
-                    game.item_manager.item[temp].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_SMALL);
+                    game.item_manager.item[new_item].speed = Random.Range(1.5f, 5f);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 }
                 
                 for (int i = 0; i < gold/2; i++)
                 {
                     //spawn medium
-                    temp = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
-                    game.item_manager.item[temp].speed = Random.Range(1f, 3.5f);
-                    game.item_manager.item[temp].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_MED);
+                    game.item_manager.item[new_item].speed = Random.Range(1f, 3.5f);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 }
                 
                 for (int i = 0; i < gold/4; i++)
                 {
                     //spawn large
-                    temp = game.item_manager.CreateItem(position, ItemType.GOLD_LARGE);
-                    game.item_manager.item[temp].speed = Random.Range(0.5f, 2f);
-                    game.item_manager.item[temp].direction = game.RandomUnitVector();
+                    new_item = game.item_manager.CreateItem(position, ItemType.GOLD_LARGE);
+                    game.item_manager.item[new_item].speed = Random.Range(0.5f, 2f);
+                    game.item_manager.item[new_item].direction = game.RandomUnitVector();
                 }
 				// A boss kill opens all doors, except in scorched mode.
 				if(!game.scorched_mode)
@@ -1260,7 +1260,7 @@ public class Enemy : EntityBase
 				}
 			}
             
-			pulse_out = 0.5f+0.5f*(float)Mathf.Sin(game.pulse*3+pulse_offset);
+			pulse_out = 0.5f+0.5f*Mathf.Sin(game.pulse*3+pulse_offset);
 			flash = Mathf.Max(flash - RGame.FRAMETIME_ACTUAL * 2.5f, 0f);
 	}
 	
@@ -1274,11 +1274,11 @@ public class Enemy : EntityBase
 		if(respawn<=0){
 			if(game.enemy_manager.CanSpawnMore()){
 				if(game.enemy_manager.ChildrenCount(enemy_num)<max_spawns){
-					float num_types = Random.Range(0f,6.2831853f);
-					Vector2 offset = game.AngleToVector(num_types);
+					float spawn_angle = Random.Range(0f,RGame.DEGREES_360);
+					Vector2 offset = game.AngleToVector(spawn_angle);
 					int sp = game.enemy_manager.CreateEnemy(
 						position+offset*0.5f, 
-						num_types,
+						spawn_angle,
 						spawn_type);
 					// The owner is recorded so ChildrenCount can count this child against
 					// max_spawns.
@@ -1433,34 +1433,34 @@ public class Enemy : EntityBase
                     refire = Random.Range(9f, 12f)*game.d_enemy_refire[game.difficulty];
 				break;
 				case EnemyType.SKATER:
-					float num_types1;
+					float fan_angle;
                     for (int c = 0; c < 13; c++)
                     {
                         // This fans 13 shots in 10° steps, from +60° to -60°, relative to the
                         // facing. Each shot starts 25 units out along its own angle.
-                        num_types1 = (float)Mathf.PI/3f-c*0.17453292f;
-                        offset = game.AngleToVector(num_types1)*25;
+                        fan_angle = Mathf.PI/3f-c*0.17453292f;
+                        offset = game.AngleToVector(fan_angle)*25;
                         
 						game.projectile_manager.CreateEnemyProjectile(position+offset, 
-                            rotation + num_types1,
+                            rotation + fan_angle,
                             ProjectileType.ENEMY_NORMAL, 
                             7f, color2, color3);
                         
                     }
                     refire = Random.Range(80f, 100f)*game.d_enemy_refire[game.difficulty];
-					game.audio.PlayCuePos(14, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_skater_blast, position);
 				break;
 				
                 case EnemyType.MINE:
-					float a = game.ClosestPlayerDistance(position);
+					float player_dist = game.ClosestPlayerDistance(position);
 					// A mine hurts itself when a player is within 200 units: 2 damage at the edge,
 					// up to 62 at contact. Dividing by the hp table cancels the difficulty hp
 					// scaling, so the kill time does not depend on difficulty.
-					if(a<200){
-						ApplyDamageBypass((2f+((200-a)/200f)*60f)/game.d_enemy_hp[game.difficulty],position,Vector2.zero);
+					if(player_dist<200){
+						ApplyDamageBypass((2f+((200-player_dist)/200f)*60f)/game.d_enemy_hp[game.difficulty],position,Vector2.zero);
 						game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, 
 							color2, 0.4f, 0.03f, 0.035f,
-							1.6f,1.8f,0.6f+0.8f*((200-a)/200f));
+							1.6f,1.8f,0.6f+0.8f*((200-player_dist)/200f));
 					}
                     refire = 3;
                 break;
@@ -1575,7 +1575,7 @@ public class Enemy : EntityBase
 						game.PushNearbyPlayers(position, 250, 1100, 15*game.d_enemy_pulsar[game.difficulty]);
 						fire_time = 2.5f;
 						refire = Random.Range(75f,90f);
-						game.audio.PlayCuePos(13, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_pulsar, position);
 						
 					}
 				}else{
@@ -1623,7 +1623,7 @@ public class Enemy : EntityBase
 							color2, 0.25f, 0.02f, 0.025f,
 							1,1.5f,1f);
 							
-						game.audio.PlayCuePos(16, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_warp, position);
 					}
 				}else if(stage == 2){
 					alpha = Mathf.Min(alpha+0.04f * RGame.FRAMETIME_RATIO, 1);
@@ -1697,7 +1697,7 @@ public class Enemy : EntityBase
 			
 			case EnemyType.SKATER:
 				AddMotionSmooth(game.AngleToVector(rotation+2.0943952f)*0.4f);
-				SmoothTurnTowardsRotation(0.8f,0.2f, randomizer);
+				SmoothTurnTowardsRotation(0.8f,0.2f, move_angle);
 			break;
 			
 			// BOSS1 runs a cycle: charge behind its shield for 3 s, turn for 0.5 s, drop the
@@ -1720,7 +1720,7 @@ public class Enemy : EntityBase
 							color2, 2, -0.03f, 0.03f,
 							1.5f,1.8f,1.5f);
 					shield = true;
-					game.audio.PlayCuePos(6, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_up, position);
 					AddMotionSmooth(game.AngleToVector(rotation)*0.8f*game.d_enemy_move[game.difficulty]);
 					deceleration = 0.02f;
 					stage = 1;
@@ -1763,7 +1763,7 @@ public class Enemy : EntityBase
 					color3 = game.EnemyColor3(0.75f);
 					color4 = game.EnemyColor4(0.5f);
 					shield = false;
-					game.audio.PlayCuePos(5, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_down, position);
 					game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 3, color, 
 							color2, 2, 0.01f, 0.05f,
 							1.5f,1.8f,1f);
@@ -1772,7 +1772,7 @@ public class Enemy : EntityBase
 						if(game.enemy_manager.num_enemies<80){
 							// 16 swarms are placed 22.5° apart on a 100-unit ring. A spawn is
 							// skipped once there are 80 or more enemies.
-							float n = ((float)l)*Mathf.PI*0.25f*0.5f;
+							float n = l*Mathf.PI*0.25f*0.5f;
 							Vector2 o = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+o*100f, n, EnemyType.SWARM);
 						}
@@ -1796,18 +1796,18 @@ public class Enemy : EntityBase
 							0.03f*game.d_enemy_turn[game.difficulty],
 							game.ClosestPlayerPosition(position)-position);
 					if(refire<=0){
-						float p = rotation + Random.Range(-0.35f,-0.2f);
-						Vector2 q = game.AngleToVector(p) * 100;
+						float shot_angle = rotation + Random.Range(-0.35f,-0.2f);
+						Vector2 muzzle = game.AngleToVector(shot_angle) * 100;
 						Color f1=game.EnemyColor2Red(0.5f), f2=game.EnemyColor4Red(0.5f);
-						game.projectile_manager.CreateEnemyProjectile(position+q,
-							p,
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_NORMAL,
 							8f, f1, f2);
 							
-						p = rotation + Random.Range(0.2f,0.35f);
-						q = game.AngleToVector(p) * 100;
-						game.projectile_manager.CreateEnemyProjectile(position+q,
-							p,
+						shot_angle = rotation + Random.Range(0.2f,0.35f);
+						muzzle = game.AngleToVector(shot_angle) * 100;
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_NORMAL,
 							8f, f1, f2);
 						refire = 3f;
@@ -1853,7 +1853,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 8; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*Mathf.PI*0.25f;
+								float n = m*Mathf.PI*0.25f;
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.SWARM);
 							}
@@ -1863,7 +1863,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 4; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*Mathf.PI*0.5f;
+								float n = m*Mathf.PI*0.5f;
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*110f, n, EnemyType.LEAPER);
 							}
@@ -1884,7 +1884,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 6; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*(Mathf.PI/3f);
+								float n = m*(Mathf.PI/3f);
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.LEAPER);
 							}
@@ -1893,7 +1893,7 @@ public class Enemy : EntityBase
 						for(int m = 0; m < 6; m++){
 							//spawn lots of enemies
 							if(game.enemy_manager.num_enemies<100){
-								float n = ((float)m)*(Mathf.PI/3f) + Mathf.PI*(1f/6f);
+								float n = m*(Mathf.PI/3f) + Mathf.PI*(1f/6f);
 								offset = game.AngleToVector(n);
 								game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.SWARM);
 							}
@@ -1911,7 +1911,7 @@ public class Enemy : EntityBase
 					for(int m = 0; m < 4; m++){
 						//spawn lots of enemies
 						if(game.enemy_manager.num_enemies<100){
-							float n = ((float)m)*Mathf.PI*0.5f;
+							float n = m*Mathf.PI*0.5f;
 							offset = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.CHASER);
 						}
@@ -1920,7 +1920,7 @@ public class Enemy : EntityBase
 					for(int m = 0; m < 4; m++){
 						//spawn lots of enemies
 						if(game.enemy_manager.num_enemies<100){
-							float n = ((float)m)*Mathf.PI*0.5f+Mathf.PI*0.25f;
+							float n = m*Mathf.PI*0.5f+Mathf.PI*0.25f;
 							offset = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+offset*110f, n, EnemyType.LEAPER);
 						}
@@ -1936,7 +1936,7 @@ public class Enemy : EntityBase
 					for(int m = 0; m < 8; m++){
 						//spawn lots of enemies
 						if(game.enemy_manager.num_enemies<100){
-							float n = ((float)m)*Mathf.PI*0.25f;
+							float n = m*Mathf.PI*0.25f;
 							offset = game.AngleToVector(n);
 							game.enemy_manager.CreateEnemy(position+offset*100f, n, EnemyType.SWARM);
 						}
@@ -1983,15 +1983,15 @@ public class Enemy : EntityBase
 					alternate = true;
 					game.ScreenFlash(0.4f);
 					game.bg_flash_blue = 0.2f;
-					game.audio.PlayCuePos(6, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_up, position);
 				}
 				
 				if(fire_time <= 0){
-					float num_types = Random.Range(0f,6.2831855f);
-					offset = game.AngleToVector(num_types);
+					float shot_angle = Random.Range(0f,RGame.DEGREES_360);
+					offset = game.AngleToVector(shot_angle);
 					game.projectile_manager.CreateEnemyProjectile(
                         position+offset*90f,
-                        num_types,
+                        shot_angle,
                         ProjectileType.ENEMY_NORMAL, 8f, color, color4);
 						
 					// While shielded, BOSS3 fires one random-direction shot every 7 ideal frames.
@@ -2006,7 +2006,7 @@ public class Enemy : EntityBase
 					alternate = false;
 					game.ScreenFlash(0.3f);
 					game.bg_flash_blue = 0.2f;
-					game.audio.PlayCuePos(5, position);
+					game.audio.PlayCuePos((int)SoundEffect.enemy_boss_shield_down, position);
 				}
 				color = game.EnemyColor1(0.25f);
 				color2 = game.EnemyColor2(0.75f);
@@ -2045,10 +2045,10 @@ public class Enemy : EntityBase
 							
 				if(refire<=0){
 					for(int j = 0; j < 3; j++){
-						float j2 = rotation + Mathf.PI/12 - j * (Mathf.PI/12);
-						Vector2 aa = game.AngleToVector(j2) * 100;
-						game.projectile_manager.CreateEnemyProjectile(position+aa,
-							j2,
+						float shot_angle = rotation + Mathf.PI/12 - j * (Mathf.PI/12);
+						Vector2 muzzle = game.AngleToVector(shot_angle) * 100;
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_REFLECT,
 							10f, color2, color3);
 					}
@@ -2110,10 +2110,10 @@ public class Enemy : EntityBase
 					if(refire<=0){
 						for(int j = 0; j < 16; j++){
 							// 16 homing shots fan out from +90° in 12° steps, ending at -90°.
-							float j2 = rotation + Mathf.PI/2 - j * (Mathf.PI/15f);
-							Vector2 aa = game.AngleToVector(j2) * 100;
-							game.projectile_manager.CreateEnemyProjectile(position+aa,
-								j2,
+							float shot_angle = rotation + Mathf.PI/2 - j * (Mathf.PI/15f);
+							Vector2 muzzle = game.AngleToVector(shot_angle) * 100;
+							game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+								shot_angle,
 								ProjectileType.ENEMY_HOMING,
 								11f, color2, color3);
 						}
@@ -2137,17 +2137,17 @@ public class Enemy : EntityBase
 					AddMotionSmooth(game.AngleToVector(rotation+(!alternate ? -Mathf.PI*0.5f: Mathf.PI*0.5f))*0.2f*game.d_enemy_move[game.difficulty]);
 					MoveTowardsPlayerFar(0.1f*game.d_enemy_move[game.difficulty], 500f);
 					if(refire<=0){
-						float p = rotation + 0.7853982f * (float)Mathf.Sin(fire_time * 1);
-						Vector2 q = game.AngleToVector(p) * 80;
-						game.projectile_manager.CreateEnemyProjectile(position+q,
-							p,
+						float shot_angle = rotation + 0.7853982f * Mathf.Sin(fire_time);
+						Vector2 muzzle = game.AngleToVector(shot_angle) * 80;
+						game.projectile_manager.CreateEnemyProjectile(position+muzzle,
+							shot_angle,
 							ProjectileType.ENEMY_NORMAL,
 							9f, color2, color3);
 						refire = 3;
 					}
 					// The BOSS2 weave phase lasts one full sine period, 2π seconds, so the shot
 					// angle sweeps ±45° and returns.
-					if(fire_time>6.2831855f){
+					if(fire_time>RGame.DEGREES_360){
 						stage = 2;
 						fire_time = 0;
 						game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, 
@@ -2164,11 +2164,11 @@ public class Enemy : EntityBase
 					if(alpha <= 0){
 						for(int j = 0; j < 20; j++){
 							if(game.enemy_manager.num_enemies<80){
-								float num_types = ((float)j)*(Mathf.PI/6f);
-								offset = game.AngleToVector(num_types);
+								float leaper_angle = j*(Mathf.PI/6f);
+								offset = game.AngleToVector(leaper_angle);
 								// j*π/6 repeats after 12, so 20 leapers share 12 directions.
 								// Random radii keep them from stacking exactly.
-								game.enemy_manager.CreateEnemy(position+offset*Random.Range(20f,50f), num_types, EnemyType.LEAPER);
+								game.enemy_manager.CreateEnemy(position+offset*Random.Range(20f,50f), leaper_angle, EnemyType.LEAPER);
 							}
 						}
 						stage = 3;
@@ -2181,7 +2181,7 @@ public class Enemy : EntityBase
 						game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, 
 							color2, 1.8f, 0.03f, 0.035f,
 							0.8f,1f,1f);
-						game.audio.PlayCuePos(7, position);
+						game.audio.PlayCuePos((int)SoundEffect.enemy_boss_warp, position);
 					}
 				break;
 				
@@ -2205,10 +2205,10 @@ public class Enemy : EntityBase
 	/// Writes the boss health fraction into the first BOSS_HEALTH HUD element, if there is one.
 	/// </summary>
 	public void UpdateHealthMeter(){
-		int bosshp = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BOSS_HEALTH);
+		int meter_id = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BOSS_HEALTH);
 		
-		if(bosshp > -1){
-			game.ui_manager[(int)UILayerTypes.FRONT].ui_element[bosshp].anim_state3 = Health();
+		if(meter_id > -1){
+			game.ui_manager[(int)UILayerTypes.FRONT].ui_element[meter_id].anim_state3 = Health();
 		}
 	}
 	
@@ -2259,7 +2259,7 @@ public class Enemy : EntityBase
 			if(collide_normal.SqrMagnitude()>0.1f){
 				// The skater turns to face away from the surface it hit. A tiny normal is ignored,
 				// since its angle would be meaningless.
-				randomizer = game.VectorToAngle(collide_normal) + Mathf.PI;
+				move_angle = game.VectorToAngle(collide_normal) + Mathf.PI;
 			}
 			break;
 		}
@@ -2306,12 +2306,11 @@ public class Enemy : EntityBase
     /// The result stays within ±2π. C# % keeps the sign, so negative rotations stay negative.
     /// </summary>
     public void AddRotation(float rot){
-        rotation = (rotation + rot*RGame.FRAMETIME_RATIO)%(6.2831855f);
+        rotation = (rotation + rot*RGame.FRAMETIME_RATIO)%(RGame.DEGREES_360);
     }
-    public void MoveCircular(float speed, float rot){
-        randomizer = (randomizer + rot * RGame.FRAMETIME_RATIO) % (6.2831855f);
-        Vector2 temp_dir = game.AngleToVector(randomizer);
-        AddMotionSmooth(temp_dir * speed);
+    public void MoveCircular(float strength, float rot){
+        move_angle = (move_angle + rot * RGame.FRAMETIME_RATIO) % (RGame.DEGREES_360);
+        AddMotionSmooth(game.AngleToVector(move_angle) * strength);
     }
 	public void AvoidPlayerFiring(float strength, float range){
 		Player p = game.ClosestPlayer(position);
@@ -2336,7 +2335,7 @@ public class Enemy : EntityBase
 			diff = cap;
 		}
 		
-		rotation = (rotation-diff)%(6.2831855f);
+		rotation = (rotation-diff)%(RGame.DEGREES_360);
 	
 	}
 	
@@ -2357,7 +2356,7 @@ public class Enemy : EntityBase
 			diff = cap;
 		}
 		
-		rotation = (rotation-diff)%(6.2831855f);
+		rotation = (rotation-diff)%(RGame.DEGREES_360);
 	}
     
     public void SmoothTurnTowardsDirection(float cap, float accel, Vector2 dir){
@@ -2373,7 +2372,7 @@ public class Enemy : EntityBase
             diff = cap;
         }
         
-        rotation = (rotation-diff)%(6.2831855f);
+        rotation = (rotation-diff)%(RGame.DEGREES_360);
     }
 	
 	public void MoveAwayPosition(Vector2 v, float strength, float range){
@@ -2405,7 +2404,7 @@ public class Enemy : EntityBase
 		}
 		AddMotionSmooth(target_dir_normal*t_strength);
 		if(target_player!=null){
-			float range2 = (float)Mathf.Max(range, target_dist);
+			float range2 = Mathf.Max(range, target_dist);
 			Vector2 v = target_player.position + range2 * 
 					game.AngleToVector(target_player.rotation);
 			MoveAwayPosition(v, a_strength, range);
@@ -2497,11 +2496,11 @@ public class Enemy : EntityBase
 					target_dir.Normalize();
 					target_mod = 1;
 				}else{
-					float target_dist = (float)Mathf.Sqrt(target_dist_sq);
+					float dist = Mathf.Sqrt(target_dist_sq);
 					// The strength falls linearly from 1 at range to 0 at range2. For example,
 					// with range 600 and range2 1200, a player at 900 units gives 0.5.
-					target_mod = (range2-target_dist)/(range2-range);
-					target_dir /= target_dist;
+					target_mod = (range2-dist)/(range2-range);
+					target_dir /= dist;
 				}
 			}
 		}
@@ -2561,7 +2560,7 @@ public class Enemy : EntityBase
 			
 			if (game.sound_hit < 1){
 				game.sound_hit++;
-				game.audio.PlayCuePos(11, position);
+				game.audio.PlayCuePos((int)SoundEffect.enemy_hit, position);
 			}
 			
 			if (hp <= 0)
@@ -2579,7 +2578,7 @@ public class Enemy : EntityBase
 						2.5f, 3f, 1.2f);
 			if (game.sound_shield < 1){
 				game.sound_shield += 1;
-				game.audio.PlayCuePos(12, position);
+				game.audio.PlayCuePos((int)SoundEffect.enemy_hit_shield, position);
 			}
 			return false;
 		}
@@ -2597,7 +2596,7 @@ public class Enemy : EntityBase
 		if (game.sound_hit < 1)
         {
             game.sound_hit += 1;
-            game.audio.PlayCuePos(11, position);
+            game.audio.PlayCuePos((int)SoundEffect.enemy_hit, position);
         }
 		if (hp <= 0)
 			Destroy(false);
@@ -2620,45 +2619,45 @@ public class Enemy : EntityBase
 	/// </summary>
 	public void PushEnemies () {
         int current_cell;
-        int kount_obj, e_num;
-        float dist, h;
+        int num_objs, obj_num;
+        float dist_sq, min_dist_sq;
         bool result;
         Vector2 distance;
 		if(!boss){
 			for (int i = 0; i < 9; i++) {
 				current_cell = cell + game.cell_manager.cell_offset[i];
 				
-				kount_obj = game.cell_manager.cells[current_cell].num_objs;
-				for (int j = 0; j < kount_obj; j++) {
+				num_objs = game.cell_manager.cells[current_cell].num_objs;
+				for (int j = 0; j < num_objs; j++) {
 					//object is an enemy
 					if (game.cell_manager.cells[current_cell].object_types[j] == EntityType.ENEMY) {
-						e_num = game.cell_manager.cells[current_cell].object_nums[j];
-						if (e_num > enemy_num) {
-							distance = game.enemy_manager.enemy[e_num].position - position;
-							dist = distance.SqrMagnitude();
-							h = (size + game.enemy_manager.enemy[e_num].size) * (size + game.enemy_manager.enemy[e_num].size);
-							if (dist < h) {
-								float strfin = 0.1f + (h - dist) / h;
+						obj_num = game.cell_manager.cells[current_cell].object_nums[j];
+						if (obj_num > enemy_num) {
+							distance = game.enemy_manager.enemy[obj_num].position - position;
+							dist_sq = distance.SqrMagnitude();
+							min_dist_sq = (size + game.enemy_manager.enemy[obj_num].size) * (size + game.enemy_manager.enemy[obj_num].size);
+							if (dist_sq < min_dist_sq) {
+								float strfin = 0.1f + (min_dist_sq - dist_sq) / min_dist_sq;
 								distance.Normalize();
 								AddMotionSmooth(distance * -avoidance * strfin);
-								game.enemy_manager.enemy[e_num].AddMotionSmooth(distance * (game.enemy_manager.enemy[e_num].avoidance * strfin));
+								game.enemy_manager.enemy[obj_num].AddMotionSmooth(distance * (game.enemy_manager.enemy[obj_num].avoidance * strfin));
 							}
 						}
 					//object is a projectile
 					}else if (game.cell_manager.cells[current_cell].object_types[j] == EntityType.PROJECTILE) {
-						e_num = game.cell_manager.cells[current_cell].object_nums[j];
-						if(game.projectile_manager.projectile[e_num].team == 0){
-                            distance = position - game.projectile_manager.projectile[e_num].position;
-                            if (distance.SqrMagnitude() < (game.projectile_manager.projectile[e_num].size + 5.0f + size) * (game.projectile_manager.projectile[e_num].size + 5.0f + size)) {
-                                float dmg = game.projectile_manager.projectile[e_num].damage;
+						obj_num = game.cell_manager.cells[current_cell].object_nums[j];
+						if(game.projectile_manager.projectile[obj_num].team == TeamType.PLAYER){
+                            distance = position - game.projectile_manager.projectile[obj_num].position;
+                            if (distance.SqrMagnitude() < (game.projectile_manager.projectile[obj_num].size + 5.0f + size) * (game.projectile_manager.projectile[obj_num].size + 5.0f + size)) {
+                                float dmg = game.projectile_manager.projectile[obj_num].damage;
 								
                                 // Damage is scaled by the player count. The multiplier table must
                                 // have an entry for each count, up to the maximum.
                                 dmg *= game.damage_multiplier[game.player_manager.num_players];
-								result = ApplyDamage(dmg, game.projectile_manager.projectile[e_num].position, game.projectile_manager.projectile[e_num].direction, game.projectile_manager.projectile[e_num].stun);
+								result = ApplyDamage(dmg, game.projectile_manager.projectile[obj_num].position, game.projectile_manager.projectile[obj_num].direction, game.projectile_manager.projectile[obj_num].stun);
                                 // A shield block (result false) reaches the projectile's Destroy
                                 // as a different flag from a hit.
-                                game.projectile_manager.projectile[e_num].Destroy(result);
+                                game.projectile_manager.projectile[obj_num].Destroy(result);
                             }
                         }
 					}
@@ -2668,30 +2667,30 @@ public class Enemy : EntityBase
 		}else{
 			for(int i = 0; i < EnemyManager.MAX_ENEMIES; i++){
 				if(game.enemy_manager.enemy[i].alive && i!=enemy_num){
-					e_num = i;
-					distance = game.enemy_manager.enemy[e_num].position - position;
-					dist = distance.SqrMagnitude();
-					h = (size + game.enemy_manager.enemy[e_num].size) * (size + game.enemy_manager.enemy[e_num].size);
-					if (dist < h) {
+					obj_num = i;
+					distance = game.enemy_manager.enemy[obj_num].position - position;
+					dist_sq = distance.SqrMagnitude();
+					min_dist_sq = (size + game.enemy_manager.enemy[obj_num].size) * (size + game.enemy_manager.enemy[obj_num].size);
+					if (dist_sq < min_dist_sq) {
 						// Bosses push only the other enemy, with a higher base and with avoidance
 						// plus 1, so even enemies with zero avoidance are shoved.
-						float strfin = 0.5f + (h - dist) / h;
+						float strfin = 0.5f + (min_dist_sq - dist_sq) / min_dist_sq;
 						distance.Normalize();
-						game.enemy_manager.enemy[e_num].AddMotionSmooth(distance * ((1+game.enemy_manager.enemy[e_num].avoidance) * strfin));
+						game.enemy_manager.enemy[obj_num].AddMotionSmooth(distance * ((1+game.enemy_manager.enemy[obj_num].avoidance) * strfin));
 					}
 				}
 			}
 			
 			for(int i = 0; i < ProjectileManager.MAX_PROJECTILES; i++){
-				if(game.projectile_manager.projectile[i].alive && game.projectile_manager.projectile[i].team == 0){
-					e_num = i;
-					distance = position - game.projectile_manager.projectile[e_num].position;
-					if (distance.SqrMagnitude() < (game.projectile_manager.projectile[e_num].size + 5.0f + size) * (game.projectile_manager.projectile[e_num].size + 5.0f + size)) {
-						float dmg = game.projectile_manager.projectile[e_num].damage;
+				if(game.projectile_manager.projectile[i].alive && game.projectile_manager.projectile[i].team == TeamType.PLAYER){
+					obj_num = i;
+					distance = position - game.projectile_manager.projectile[obj_num].position;
+					if (distance.SqrMagnitude() < (game.projectile_manager.projectile[obj_num].size + 5.0f + size) * (game.projectile_manager.projectile[obj_num].size + 5.0f + size)) {
+						float dmg = game.projectile_manager.projectile[obj_num].damage;
 						
 						dmg *= game.damage_multiplier[game.player_manager.num_players];
-						result = ApplyDamage(dmg, game.projectile_manager.projectile[e_num].position, game.projectile_manager.projectile[e_num].direction, game.projectile_manager.projectile[e_num].stun);
-						game.projectile_manager.projectile[e_num].Destroy(result);
+						result = ApplyDamage(dmg, game.projectile_manager.projectile[obj_num].position, game.projectile_manager.projectile[obj_num].direction, game.projectile_manager.projectile[obj_num].stun);
+						game.projectile_manager.projectile[obj_num].Destroy(result);
 					}
 				}
 			}
@@ -2709,16 +2708,16 @@ public class Enemy : EntityBase
 				size2 = game.player_manager.player[i].size * (game.player_manager.player[i].phased ? 1f : 0.25f);
 				if (game.player_manager.player[i].alive && game.player_manager.player[i].alpha > 0.99f) {
 					distance = game.player_manager.player[i].position - position;
-					float d = distance.SqrMagnitude();
+					float dist_sq = distance.SqrMagnitude();
 					// A dashing player arcs lightning up to twice per frame, across 70 units plus
 					// 20 per push upgrade. The lightning counter is shared across enemies, so it
 					// must be reset elsewhere each frame.
 					if (game.player_manager.player[i].dash_active && game.player_manager.player[i].lightning_count<2 && !shield){
-						float h = size+70 + 20*game.player_manager.player[i].upgrade_push;
-						if (d < h*h) {
-							Vector2 tdist = distance;
+						float arc_range = size+70 + 20*game.player_manager.player[i].upgrade_push;
+						if (dist_sq < arc_range*arc_range) {
+							Vector2 to_player = distance;
 							distance.Normalize();
-							if (d < (size + size2) * (size + size2)) {
+							if (dist_sq < (size + size2) * (size + size2)) {
 								if (large) {
 									game.player_manager.player[i].AddMotionSmooth(distance * 2);
 								}else if(!shield && !game.player_manager.player[i].phased){
@@ -2735,10 +2734,10 @@ public class Enemy : EntityBase
 								electro_damage[game.player_manager.player[i].upgrade_push], position,
                                     Vector2.zero, 0);
 							game.particle_manager[(int)ParticleManagerType.LIGHTNING].CreateLinkLightning(position, 
-								tdist,0.5f,0.7f, game.player_manager.player[i].color0, 
+								to_player,0.5f,0.7f, game.player_manager.player[i].color0, 
 								game.player_manager.player[i].color, 2.5f,3.5f);
 						}
-					} else if (d < (size + size2) * (size + size2)) {
+					} else if (dist_sq < (size + size2) * (size + size2)) {
 						if (large) {
 							distance.Normalize();
 							game.player_manager.player[i].AddMotionSmooth(distance * 2);

@@ -44,58 +44,58 @@ namespace Ralvelia {
           switch (type) {
             case ItemType.EXIT:
             case ItemType.BONUS_EXIT:
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.02f, 0.03f, 1.2f, 1.4f, 1f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.55f, 0.03f, 0.04f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.02f, 0.03f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.55f, 0.03f, 0.04f, 1.2f, 1.4f, 1f);
               break;
             case ItemType.HEALTH:
               game.particle_manager[6].CreateFlareExplosion(position, color3, color2, 0.05f, 0.07f, Vector2.right * 1.2f + Vector2.up * 0.8f, 2.5f);
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color, 1f, 0.1f, 0.12f, 3f, 3.5f, 1f);
               // Fewer particles are spawned when the game reports slow frame times.
-              game.particle_manager[3].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 0.5f, 2.5f, color, color2, 0.4f, 0.5f, -0.006f, 0.8f, 0.9f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
-              game.particle_manager[3].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 1.5f, 3.5f, color3, color4, 0.3f, 0.35f, -0.005f, 0.7f, 0.8f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 0.5f, 2.5f, color, color2, 0.4f, 0.5f, -0.006f, 0.8f, 0.9f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, (game.slow_frametime ? 10 : 15), 1.5f, 3.5f, color3, color4, 0.3f, 0.35f, -0.005f, 0.7f, 0.8f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
               break;
             case ItemType.AMMO_DRONE:
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color4, 0.3f, 0.02f, 0.035f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color4, 0.3f, 0.02f, 0.035f, 1f, 1.2f, 1f);
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0.02f, 0.03f, 3f, 3.5f, 1.2f);
               game.particle_manager[0].CreateDotExplosionOffset(position, (game.slow_frametime ? 20 : 30), 1f, 2f, color3, color4, 0.12f, 0.16f, -0.003f, 0.7f, 1f, 1f, 25f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha, distance
               game.particle_manager[0].CreateDotExplosion2(position, (game.slow_frametime ? 20 : 30), 3f, 4f, color3, color4, 0.10f, 0.12f, -0.002f, 0.7f, 1f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
               break;
             case ItemType.AMMO_BOMB:
-              game.particle_manager[7].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0f, 0f, 4f, 5f, 1.2f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0f, 0f, 4f, 5f, 1.2f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 1f, 1.2f, 1f);
               game.particle_manager[6].CreateFlareExplosion(position, color, color2, 0.03f, 0.04f, Vector2.right * 1.5f + Vector2.up * 1.5f, 2f);
-              game.particle_manager[2].CreateStreakExplosion(position, 50, 2f, 5f, color, color2, -0.012f, -0.007f, Vector2.right * 0.3f + Vector2.up * 0.7f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, 50, 2f, 5f, color, color2, -0.012f, -0.007f, Vector2.right * 0.3f + Vector2.up * 0.7f);
               game.particle_manager[0].CreateDotExplosion2(position, 10, 0f, 1.25f, color3, color4, 0.25f, 0.35f, -0.001f, 0.8f, 1f, 1f); // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha
-              game.particle_manager[7].CreateDotExplosionOffset(position, 20, 1.5f, 2.5f, color, color2, 0.13f, 0.16f, -0.002f, 0.9f, 1.2f, 1f, 15f);  // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha, distance
+              game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosionOffset(position, 20, 1.5f, 2.5f, color, color2, 0.13f, 0.16f, -0.002f, 0.9f, 1.2f, 1f, 15f);  // position, particle_num, minspeed, maxspeed, color, color2, start_scale, end_scale, grav, mindelay, maxdelay, maxalpha, distance
               break;
             case ItemType.AMMO_KEY:
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color3, color4, 1f, 0.01f, 0.015f, 2f, 2.5f, 1f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 2f, 2.2f, 0.8f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.5f,0.02f, 0.025f, 2f, 2.2f, 0.8f);
               game.particle_manager[6].CreateParticles(position, 1, Vector2.zero, 0f, 2f, 0f, 0f, 0f, Vector2.one * 0.8f, Vector2.one * 0.01f, color, color2, 1.2f); // position, particle_num, position_offset, position_random, speed, speed_random, angle, angle_random, inscale, endscale, incolor, endcolor, alpha
               game.particle_manager[6].CreateParticles(position, 1, Vector2.zero, 0f, 1f, 0f, 0f, 0f, Vector2.one * 1.2f, Vector2.one * 0.02f, color3, color4, 1f); // position, particle_num, position_offset, position_random, speed, speed_random, angle, angle_random, inscale, endscale, incolor, endcolor, alpha
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, (float)Mathf.PI*0.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 10f, 6, (float)Mathf.PI*1.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, (float)Mathf.PI*0.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
-              game.particle_manager[2].CreateDirectionalStreaks(position, 10f, 15f, 6, (float)Mathf.PI*1.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*0.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 10f, 6, Mathf.PI*1.5f, 3f, 7f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*0.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateDirectionalStreaks(position, 10f, 15f, 6, Mathf.PI*1.5f, 1f, 3f, color3, color2, -0.02f, -0.015f, 0.4f, 0.8f, 1f, 0.9f);
               break;
             case ItemType.GOLD_SMALL:
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.2f, 0.02f, 0.035f, 1.6f, 1.8f, 1f);
-              game.particle_manager[9].CreateSimpleExplosionRot(position, 1, color, color2, 0.02f, 0.04f, 0.1f, 0.015f, 0.02f, 1.6f, 1.8f, 1f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 8 : 15), 3f, 4f, color2, color, -0.015f, -0.012f, Vector2.right * 0.3f + Vector2.up * 0.3f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.2f, 0.02f, 0.035f, 1.6f, 1.8f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK_LARGE].CreateSimpleExplosionRot(position, 1, color, color2, 0.02f, 0.04f, 0.1f, 0.015f, 0.02f, 1.6f, 1.8f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 8 : 15), 3f, 4f, color2, color, -0.015f, -0.012f, Vector2.right * 0.3f + Vector2.up * 0.3f);
               break;
             case ItemType.GOLD_MED:
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 1f, 0.01f, 0.015f, 4f, 5f, 1.2f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.3f, 0.015f, 0.035f, 1.2f, 1.4f, 1f);
-              game.particle_manager[9].CreateSimpleExplosionRot(position, 2, color, color2, 0.03f, 0.07f, 0.15f, 0.015f, 0.02f, 1.2f, 1.4f, 1f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 12 : 25), 3.5f, 5f, color3, color4, -0.015f, -0.012f, Vector2.right * 0.35f + Vector2.up * 0.4f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.3f, 0.015f, 0.035f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK_LARGE].CreateSimpleExplosionRot(position, 2, color, color2, 0.03f, 0.07f, 0.15f, 0.015f, 0.02f, 1.2f, 1.4f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 12 : 25), 3.5f, 5f, color3, color4, -0.015f, -0.012f, Vector2.right * 0.35f + Vector2.up * 0.4f);
               break;
             case ItemType.GOLD_LARGE:
               game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 1.5f, 0.01f, 0.015f, 4f, 5f, 1.2f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.015f, 0.025f, 1f, 1.2f, 1f);
-              game.particle_manager[3].CreateSimpleExplosion(position, 1, color, color2, 0.6f, 0.025f, 0.035f, 1f, 1.2f, 1f);
-              game.particle_manager[9].CreateSimpleExplosionRot(position, 3, color, color2, 0.05f, 0.09f, 0.2f, 0.015f, 0.02f, 1f, 1.2f, 1f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 4f, 5.5f, color2, color, -0.015f, -0.012f, Vector2.right * 0.4f + Vector2.up * 0.5f);
-              game.particle_manager[2].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 6f, 8.5f, color3, color4, -0.016f, -0.013f, Vector2.right * 0.4f + Vector2.up * 0.6f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.4f, 0.015f, 0.025f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color, color2, 0.6f, 0.025f, 0.035f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK_LARGE].CreateSimpleExplosionRot(position, 3, color, color2, 0.05f, 0.09f, 0.2f, 0.015f, 0.02f, 1f, 1.2f, 1f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 4f, 5.5f, color2, color, -0.015f, -0.012f, Vector2.right * 0.4f + Vector2.up * 0.5f);
+              game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, (game.slow_frametime ? 20 : 35), 6f, 8.5f, color3, color4, -0.016f, -0.013f, Vector2.right * 0.4f + Vector2.up * 0.6f);
               break;
           }
         }
@@ -131,7 +131,7 @@ namespace Ralvelia {
 
       switch(type) {
         case ItemType.AMMO_KEY:
-          texture_index = 52; // gold key
+          texture_index = (int)AtlasIndex.AMMO_ICON_KEY; // gold key
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.4f;
@@ -142,7 +142,7 @@ namespace Ralvelia {
           color4 = game.C_ui_fg1;
           break;
         case ItemType.AMMO_BOMB:
-          texture_index = 48; // ammo bomb
+          texture_index = (int)AtlasIndex.AMMO_ICON_BOMB; // ammo bomb
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.4f;
@@ -153,7 +153,7 @@ namespace Ralvelia {
           color4 = game.C_ui_fg1;
           break;
         case ItemType.AMMO_DRONE:
-          texture_index = 49; // ammo drone
+          texture_index = (int)AtlasIndex.AMMO_ICON_DRONE; // ammo drone
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.5f;
           scale2.x = scale2.y = 0.275f;
@@ -164,7 +164,7 @@ namespace Ralvelia {
           color4 = game.C_friendly2;
           break;
         case ItemType.UPGRADE_STATION:
-          texture_index = 35; // upgrade station
+          texture_index = (int)AtlasIndex.STATION1; // upgrade station
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.775f;
@@ -175,7 +175,7 @@ namespace Ralvelia {
           color4 = game.C_friendly1;
           break;
         case ItemType.HEALTH:
-          texture_index = 51; // health
+          texture_index = (int)AtlasIndex.AMMO_ICON_HEALTH; // health
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.5f;
           scale2.x = scale2.y = 0.275f;
@@ -186,7 +186,7 @@ namespace Ralvelia {
           color4 = game.C_friendly1;
           break;
         case ItemType.HINT:
-          texture_index = 26; // hint
+          texture_index = (int)AtlasIndex.INFO1; // hint
           texture_index2 = 3; // ruff 3
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.775f;
@@ -198,10 +198,10 @@ namespace Ralvelia {
           break;
         case ItemType.EXIT:
         case ItemType.BONUS_EXIT:
-          texture_index = 22; // exit
+          texture_index = (int)AtlasIndex.EXIT1; // exit
           texture_index2 = 3; // ruff 3
           if (type == ItemType.BONUS_EXIT) {
-            texture_index = 23; // bonus exit
+            texture_index = (int)AtlasIndex.EXIT2; // bonus exit
           }
           scale.x = scale.y = 0.75f;
           scale2.x = scale2.y = 0.775f;
@@ -213,7 +213,7 @@ namespace Ralvelia {
           break;
         case ItemType.GOLD_SMALL:
           texture_index = 2; // coin
-          texture_index2 = 25; // gold ball
+          texture_index2 = (int)AtlasIndex.GOLD1; // gold ball
           scale.x = scale.y = 0.24f;
           scale2.x = scale2.y = 0.4f;
           size = 20f;
@@ -226,7 +226,7 @@ namespace Ralvelia {
           break;
         case ItemType.GOLD_MED:
           texture_index = 2; // coin
-          texture_index2 = 25; // gold ball
+          texture_index2 = (int)AtlasIndex.GOLD1; // gold ball
           scale.x = scale.y = 0.36f;
           scale2.x = scale2.y = 0.6f;
           size = 30f;
@@ -238,7 +238,7 @@ namespace Ralvelia {
           break;
         case ItemType.GOLD_LARGE:
           texture_index = 2; // coin
-          texture_index2 = 25; // gold ball
+          texture_index2 = (int)AtlasIndex.GOLD1; // gold ball
           scale.x = scale.y = 0.48f;
           scale2.x = scale2.y = 0.8f;
           size = 40f;
@@ -288,8 +288,8 @@ namespace Ralvelia {
     }
 
     public void CollideWithPlayers() {
-      Vector2 p_to_e = Vector2.zero;
-      float sqr_dist, sum;
+      Vector2 to_player = Vector2.zero;
+      float sqr_dist;
 
       // how close does the player have to be ?
       float add_dist;
@@ -298,8 +298,8 @@ namespace Ralvelia {
       for (int p = 0; p < PlayerManager.MAX_PLAYERS; p++) {
         // Players who are dead or fully faded out cannot collect items.
         if (alive && game.player_manager.player[p].alive && game.player_manager.player[p].alpha > 0) {
-          p_to_e = game.player_manager.player[p].position - position;
-          sqr_dist = p_to_e.SqrMagnitude();
+          to_player = game.player_manager.player[p].position - position;
+          sqr_dist = to_player.SqrMagnitude();
           // A player's reach is 1.5 times their size beyond the item's own size.
           add_dist = game.player_manager.player[p].size * 1.5f;
           if (sqr_dist < (size + add_dist) * (size + add_dist)) {
@@ -309,26 +309,26 @@ namespace Ralvelia {
                 // otherwise the item stays in the world and is tested again next frame.
                 if (game.player_manager.player[p].AddKey()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(28, position);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_key, position);
                 }
                 break;
               case ItemType.AMMO_BOMB:
                 if (game.player_manager.player[p].AddBomb()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(22, position);
-                  game.audio.PlayCuePitchedVolume(22, -0.6f, 0.8f);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_bomb, position);
+                  game.audio.PlayCuePitchedVolume((int)SoundEffect.pickup_bomb, -0.6f, 0.8f);
                 }
                 break;
               case ItemType.AMMO_DRONE:
                 if (game.player_manager.player[p].AddDrone()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(23, position);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_drone, position);
                 }
                 break;
               case ItemType.HEALTH:
                 if (game.player_manager.player[p].AddHealth()) {
                   Destroy(p);
-                  game.audio.PlayCuePos(27, position);
+                  game.audio.PlayCuePos((int)SoundEffect.pickup_item, position);
                   game.flash_health = 1f;
                   game.bg_flash_yellow = 0.2f;
                 }
@@ -337,21 +337,21 @@ namespace Ralvelia {
               // gold value.
               case ItemType.GOLD_SMALL:
                 game.player_manager.player[p].AddGold(game.gold_small);
-                game.achievements.AchieveAddValue(0, game.gold_small * 10);
+                game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_small * 10);
                 Destroy(p);
-                game.audio.PlayCuePos(24, position);
+                game.audio.PlayCuePos((int)SoundEffect.pickup_gold, position);
                 break;
               case ItemType.GOLD_MED:
                 game.player_manager.player[p].AddGold(game.gold_medium);
-                game.achievements.AchieveAddValue(0, game.gold_medium * 10);
+                game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_medium * 10);
                 Destroy(p);
-                game.audio.PlayCuePos(26, position);
+                game.audio.PlayCuePos((int)SoundEffect.pickup_gold_med, position);
                 break;
               case ItemType.GOLD_LARGE:
                 game.player_manager.player[p].AddGold(game.gold_large);
-                game.achievements.AchieveAddValue(0, game.gold_large * 10);
+                game.achievements.AchieveAddValue((int)AchieveType.COUNT_GOLD, game.gold_large * 10);
                 Destroy(p);
-                game.audio.PlayCuePos(25, position);
+                game.audio.PlayCuePos((int)SoundEffect.pickup_gold_large, position);
                 break;
               // Exits are not destroyed here; touching one removes the other exit kind instead, so
               // the player cannot take both. These cases run every frame the player stays in
@@ -373,7 +373,7 @@ namespace Ralvelia {
                   game.paused = true;
                   game.show_shop = true;
                   game.player_manager.GatherLevelGold();
-                  game.audio.PlayCue(21);
+                  game.audio.PlayCue(AudioCues.MENU_SELECT);
                   // alternate makes the door opening happen on the first shop visit only. Wave 2
                   // outside new game plus opens the nearest door.
                   if (!alternate) {
@@ -387,12 +387,12 @@ namespace Ralvelia {
                 // The prompt is reused if one exists. Its death timer is set to 0.05 on every
                 // frame the player is in range, so it stays up while the player is near and lapses
                 // soon after they leave.
-                button_id = game.ui_manager[1].FirstOfType(UIElementType.BUTTON_MESSAGE);
+                button_id = game.ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.BUTTON_MESSAGE);
                 if (button_id == -1) {
-                  button_id = game.ui_manager[1].CreateUIElement(RGame.SCREEN_CENTER, 8000, UIElementType.BUTTON_MESSAGE, "ENTER SHOP", "UPGRADES AND ITEMS");
+                  button_id = game.ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(RGame.SCREEN_CENTER, UIManager.SORT_HIGH3, UIElementType.BUTTON_MESSAGE, "ENTER SHOP", "UPGRADES AND ITEMS");
                 }
                 if (button_id > -1) {
-                  game.ui_manager[1].ui_element[button_id].death_timer = 0.05f;
+                  game.ui_manager[(int)UILayerTypes.FRONT].ui_element[button_id].death_timer = 0.05f;
                 }
                 break;
               case ItemType.HINT:
@@ -407,8 +407,8 @@ namespace Ralvelia {
             // plus player size 10 times 1.5 gives 35, so small gold drifts from 35 * sqrt(20),
             // about 156.
             if (sqr_dist < (size + add_dist) * (size + add_dist) * (type != ItemType.GOLD_SMALL ? 16f : 20f)) {
-              p_to_e.Normalize();
-              AddMotionSmooth(p_to_e * (type != ItemType.GOLD_SMALL ? 0.3f : 0.4f));
+              to_player.Normalize();
+              AddMotionSmooth(to_player * (type != ItemType.GOLD_SMALL ? 0.3f : 0.4f));
             }
           }
         }

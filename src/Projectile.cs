@@ -10,7 +10,7 @@ namespace Ralvelia
 		public Color color, color2;
 		public Vector2 scale, scale2;
 		public float rot_spd;
-		public Vector2 draw_vec1, draw_vec2;
+		public Vector2 trail_scale, trail_scale_speed;
 		public float damage, timer, homing_power;
 		public int bounces, stun;
 		public ProjectileType type;
@@ -34,15 +34,15 @@ namespace Ralvelia
 				game.projectile_manager.num_projectiles--;
 			}
 		}
-		public void Destroy(bool damage) {
+		public void Destroy(bool hit) {
 			if(alive){
 				RemoveFromCell ();
-				if(damage){
+				if(hit){
 					game.particle_manager[0].CreateDotExplosion2(position,2, 1.5f, 3, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
 					// Stun particles are added only for damaging hits, and their count equals the
 					// stun level.
 					if(stun>0){
-						game.particle_manager[8].CreateSimpleExplosionRot(position,stun, color,color2, -0.06f,0.06f, 0.1f,0.02f,0.03f, 1.8f,2.5f,0.8f);
+						game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position,stun, color,color2, -0.06f,0.06f, 0.1f,0.02f,0.03f, 1.8f,2.5f,0.8f);
 					}
 				}
 				switch(type) {
@@ -50,22 +50,22 @@ namespace Ralvelia
 				case ProjectileType.PLAYER_HOMING:
 				case ProjectileType.PLAYER_REFLEX:
 					game.particle_manager[0].CreateSimpleExplosion(position,1, color,color, 0.1f,0.01f,0.015f, 2.5f,3,1f);
-					game.particle_manager[7].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
-					game.particle_manager[7].CreateDotExplosion2(position,3, 0.25f, 1f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,3, 0.25f, 1f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
 					break;
 				case ProjectileType.PLAYER_LASER:
 				case ProjectileType.PLAYER_HOMING_LASER:
 				case ProjectileType.PLAYER_REFLEX_LASER:
 					game.particle_manager[0].CreateSimpleExplosion(position,1, color,color, 0.1f,0.01f,0.015f, 2.5f,3,1f);
-					game.particle_manager[7].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
-					game.particle_manager[7].CreateDotExplosion2(position,4, 0.5f, 1.5f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position,1, color,color, 0.05f,0.02f,0.025f, 2f,3,1f);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,4, 0.5f, 1.5f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
 					break;
 				case ProjectileType.ENEMY_NORMAL:
 				case ProjectileType.ENEMY_HOMING:
 				case ProjectileType.ENEMY_REFLECT:
-					game.particle_manager[3].CreateSimpleExplosion(position,1, color,color2, 0.07f,0.01f,0.015f, 2.5f,3,1f);
-					game.particle_manager[7].CreateDotExplosion2(position,5, 1, 1.2f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
-					game.particle_manager[7].CreateDotExplosion2(position,1, 0, 0.5f, color,color2, 0.15f,0.2f, 0.015f, 2f,3,1);
+					game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position,1, color,color2, 0.07f,0.01f,0.015f, 2.5f,3,1f);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,5, 1, 1.2f, color,color2, 0.07f,0.1f, -0.001f, 1f,1.5f,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position,1, 0, 0.5f, color,color2, 0.15f,0.2f, 0.015f, 2f,3,1);
 					break;
 				}
 				alive=false;
@@ -99,8 +99,8 @@ namespace Ralvelia
 			
 			switch(type){
 			case ProjectileType.ENEMY_HOMING:
-				texture_index=96;
-				texture_index2=2;
+				texture_index=(int)AtlasIndex.DOT_GLOW2;
+				texture_index2=(int)AtlasIndex.UI_RING_GRADIENT;
 				
 				// Enemy shot speed is scaled by the per-difficulty table, using the separate new
 				// game plus table when that mode is on.
@@ -117,8 +117,8 @@ namespace Ralvelia
 				min_speed=speed*0.8f;
 				break;
 			case ProjectileType.ENEMY_NORMAL:
-				texture_index=96;
-				texture_index2=2;
+				texture_index=(int)AtlasIndex.DOT_GLOW2;
+				texture_index2=(int)AtlasIndex.UI_RING_GRADIENT;
 				
 				speed=spd*(game.new_game_plus ? game.d_enemy_ngp_shots[game.difficulty] : game.d_enemy_shots[game.difficulty]);
 				
@@ -128,8 +128,8 @@ namespace Ralvelia
 				scale2.y=12;
 				break;
 			case ProjectileType.ENEMY_REFLECT:
-				texture_index=2;
-				texture_index2=2;
+				texture_index=(int)AtlasIndex.UI_RING_GRADIENT;
+				texture_index2=(int)AtlasIndex.UI_RING_GRADIENT;
 				
 				speed=spd*(game.new_game_plus ? game.d_enemy_ngp_shots[game.difficulty] : game.d_enemy_shots[game.difficulty]);
 				
@@ -188,17 +188,17 @@ namespace Ralvelia
 			switch(type){
 			case ProjectileType.PLAYER_VULCAN:
 			case ProjectileType.PLAYER_REFLEX:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 				
 				size=5;
 				scale.x=0.12f;
 				scale.y=0.45f;
-				draw_vec1=new Vector2(0.5f,0.6f);
+				trail_scale=new Vector2(0.5f,0.6f);
 				// The trail offset is a bit longer when the game runs at the slow frame time,
 				// which keeps the trail spacing the same.
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 
 				damage=10.1f;
 				bounces=2-p.upgrade_homing;
@@ -208,15 +208,15 @@ namespace Ralvelia
 				break;
 			case ProjectileType.PLAYER_LASER:
 			case ProjectileType.PLAYER_REFLEX_LASER:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 
 				size=5;
 				scale.x=0.12f;
 				scale.y=0.5f;
-				draw_vec1=new Vector2(0.55f,0.6f);
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale=new Vector2(0.55f,0.6f);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 				
 				damage=power==2 ? 15.1f : 12.6f;
 				bounces=2-p.upgrade_homing;
@@ -225,7 +225,7 @@ namespace Ralvelia
 				stun=p.upgrade_stun;
 				break;
 			case ProjectileType.PLAYER_HOMING:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 				
@@ -235,15 +235,15 @@ namespace Ralvelia
 				damage=10.1f;
 				max_speed=speed;
 				min_speed=speed*0.8f;
-				draw_vec1=new Vector2(0.55f,0.6f);
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale=new Vector2(0.55f,0.6f);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 				homing_power=homing==2 ? 0.07f : 0.035f;
 				
 				team=TeamType.PLAYER;
 				stun=p.upgrade_stun;
 				break;
 			case ProjectileType.PLAYER_HOMING_LASER:
-				texture_index=121;
+				texture_index=(int)AtlasIndex.DOT_GLOW4;
 				speed=23;
 				rotation=rot;
 				
@@ -253,8 +253,8 @@ namespace Ralvelia
 				damage=power==2 ? 15.1f : 12.6f;
 				max_speed=speed;
 				min_speed=speed*0.8f;
-				draw_vec1=new Vector2(0.55f,0.6f);
-				draw_vec2=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
+				trail_scale=new Vector2(0.55f,0.6f);
+				trail_scale_speed=new Vector2(game.slow_frametime ? -0.0275f : -0.0225f,0);
 				homing_power=homing==2 ? 0.07f : 0.035f;
 				
 				team=TeamType.PLAYER;
@@ -267,7 +267,7 @@ namespace Ralvelia
 			tail_offset=scale.y*30;
 			scale2.x=scale.x*5.5f;
 			scale2.y=scale.y*2.2f;
-			texture_index2=135;
+			texture_index2=(int)AtlasIndex.STREAK3;
 			movement.x=speed*direction.x;
 			movement.y=speed*direction.y;
 			old_rotation=rotation;
@@ -289,7 +289,7 @@ namespace Ralvelia
 				CollideWithBordersDie();
 				tail_fade=Mathf.Min(1,tail_fade+RGame.FRAMETIME_RATIO*0.2f);
 				if(UnityManager.particle_trails){
-					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,6, 0,rotation,0, draw_vec1,draw_vec2, color,1);
+					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,6, 0,rotation,0, trail_scale,trail_scale_speed, color,1);
 				}
 				break;
 			case ProjectileType.PLAYER_VULCAN:
@@ -298,7 +298,7 @@ namespace Ralvelia
 				CollideWithBordersDie();
 				tail_fade=Mathf.Min(1,tail_fade+RGame.FRAMETIME_RATIO*0.2f);
 				if(UnityManager.particle_trails){
-					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, draw_vec1,draw_vec2, color,1);
+					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, trail_scale,trail_scale_speed, color,1);
 				}
 				break;
 			case ProjectileType.PLAYER_REFLEX:
@@ -308,7 +308,7 @@ namespace Ralvelia
 				CollideWithBordersBounce();
 				tail_fade=Mathf.Min(1,tail_fade+RGame.FRAMETIME_RATIO*0.2f);
 				if(UnityManager.particle_trails){
-					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, draw_vec1,draw_vec2, color,1);
+					game.particle_manager[1].CreateParticles(position-movement,1,direction,0,7, 0,rotation,0, trail_scale,trail_scale_speed, color,1);
 				}
 				break;
 			case ProjectileType.ENEMY_NORMAL:
@@ -378,7 +378,7 @@ namespace Ralvelia
 		public void CollideWithThings()
 		{
 			Vector2 diff=Vector2.zero;
-			bool ret;
+			bool hit;
 
 			switch(team){
 			case TeamType.ENEMY:
@@ -394,10 +394,10 @@ namespace Ralvelia
 						// Squared distances avoid a square root. A hit happens when the distance
 						// is below the sum of both radii.
 						if(diff.SqrMagnitude() < (size+psize)*(size+psize)){
-							ret=p.ApplyDamage(position,direction,true);
+							hit=p.ApplyDamage(position,direction,true);
 							// Destroy plays its damage effects only when ApplyDamage reports a
 							// hit. The projectile is removed either way.
-							Destroy(ret);
+							Destroy(hit);
 						}
 					}
 				}
@@ -406,8 +406,8 @@ namespace Ralvelia
 					if(game.friendly_manager.friendly[i].alive && game.friendly_manager.friendly[i].active){
 						diff=game.friendly_manager.friendly[i].position-position;
 						if(diff.SqrMagnitude() < (size+psize)*(size+psize)){
-							ret=game.friendly_manager.friendly[i].ApplyDamage(position,true);
-							Destroy(ret);
+							hit=game.friendly_manager.friendly[i].ApplyDamage(position,true);
+							Destroy(hit);
 						}
 					}
 				}
@@ -428,25 +428,25 @@ namespace Ralvelia
 		}
 		//bounce off screen
 		public void CollideWithBordersBounce() {
-			bool did=false;
+			bool bounced=false;
 			if(CollideWithBordersSimple()){
 				bounces++;
-				did=true;
+				bounced=true;
 			}else{
 				if(CollideWithBlockers()){
 					bounces++;
-					did=true;
+					bounced=true;
 				}
 			}
-			if(did){
+			if(bounced){
 				// A shot dies on its third wall or blocker hit. Player vulcan and laser shots
 				// start with bounces at 2 minus upgrade_homing, so each homing upgrade buys one
 				// more rebound before that limit.
 				if(bounces>2){
 					Destroy(false);
 				}else{
-					game.particle_manager[7].       CreateSimpleExplosion(position,1,color,color2,0.05f,0.02f,0.025f,2.5f,3.5f,1);
-					game.particle_manager[3].       CreateSimpleExplosion(position,1, color,color, 0.07f,0.01f,0.012f, 2,3,1);
+					game.particle_manager[(int)ParticleManagerType.CIRCLE].       CreateSimpleExplosion(position,1,color,color2,0.05f,0.02f,0.025f,2.5f,3.5f,1);
+					game.particle_manager[(int)ParticleManagerType.SIMPLE].       CreateSimpleExplosion(position,1, color,color, 0.07f,0.01f,0.012f, 2,3,1);
 					// Mirrors the travel direction about the wall normal: the reflected angle is
 					// the incoming angle plus twice its difference from the normal.
 					float ang_vec=game.VectorToAngle(-direction)+Mathf.PI;

@@ -52,8 +52,7 @@ public class UnityCamera : MonoBehaviour {
 		cam_focus.z = 0;
 		cam_position.z = CAM_CENTER_Z * camera_dist_mod;
 		
-		Vector3 dir = cam_focus - cam_position;
-		cam_rotation = Quaternion.LookRotation(dir);
+		cam_rotation = Quaternion.LookRotation(cam_focus - cam_position);
 		
 		
 		camera.transform.position = cam_position;
@@ -62,9 +61,9 @@ public class UnityCamera : MonoBehaviour {
 		
 		
 		// A zoom above 1 narrows the field of view; a zoom of 0 would divide by zero.
-		float cur_zoom = default_fov/zoom;
+		float cur_fov = default_fov/zoom;
 		
-		camera.fov = cur_zoom;
-		floor_camera.fov = cur_zoom;
+		camera.fov = cur_fov;
+		floor_camera.fov = cur_fov;
 	}
 }
