@@ -87,8 +87,8 @@ public static class GameServices
 	public static void InitGameServices()
 	{
 		UnityManager.DebugOut("Game Circle: Initializing");
-		bool amazon_SSO = AGSClient.IsServiceReady();
-		UnityManager.DebugOut("Game Circle Ready: "+amazon_SSO.ToString());
+		bool service_ready = AGSClient.IsServiceReady();
+		UnityManager.DebugOut("Game Circle Ready: "+service_ready.ToString());
 		
 		// Handlers are registered before Init so a ready or not-ready event raised during Init is
 		// not missed.

@@ -314,9 +314,9 @@ public class InputManager {
 			}
 		}
 
-		for (int p = 0; p < 3; p++) {
-			if (button_touch[p]) {
-				game.button_flash[p] = 1;
+		for (int b = 0; b < 3; b++) {
+			if (button_touch[b]) {
+				game.button_flash[b] = 1;
 			}
 		}
 		// Holding button 2 keeps its flash at 0.4 or higher instead of letting it fade out.

@@ -750,20 +750,20 @@ namespace Ralvelia
                 fire_on_target = true;
             }
 
-            float diff;
+            float target_angle;
             if (fire_on_target)
             {
                 // π is added because rotation faces opposite to the vector angle, matching
                 // ProcessInput's negated aim.
-                diff = game.VectorToAngle(closest) + Mathf.PI;
-                rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, diff);
+                target_angle = game.VectorToAngle(closest) + Mathf.PI;
+                rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, target_angle);
             }
             else
             {
                 if (aim_only)
                 {
-                    diff = game.VectorToAngle(movement) + Mathf.PI;
-                    rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, diff);
+                    target_angle = game.VectorToAngle(movement) + Mathf.PI;
+                    rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, target_angle);
                     return false;
                 }
             }
@@ -788,8 +788,8 @@ namespace Ralvelia
                     }
 
                     closest = RGame.ARENA_CENTER - position;
-                    float diff_to_centre = closest.magnitude;
-                    if (diff_to_centre > 300.0f)
+                    float dist_to_centre = closest.magnitude;
+                    if (dist_to_centre > 300.0f)
                     {
                         closest.Normalize();
                         AddMotionSmooth(closest * 0.2f);
@@ -798,15 +798,15 @@ namespace Ralvelia
                 else
                 {
                     closest = RGame.ARENA_CENTER - position;
-                    float diff_to_centre = closest.magnitude;
-                    if (diff_to_centre > 100.0f)
+                    float dist_to_centre = closest.magnitude;
+                    if (dist_to_centre > 100.0f)
                     {
                         closest.Normalize();
-                        if (diff_to_centre > 300.0f)
+                        if (dist_to_centre > 300.0f)
                         {
                             AddMotionSmooth(closest * 0.25f);
                         }
-                        else if (diff_to_centre > 200.0f)
+                        else if (dist_to_centre > 200.0f)
                         {
                             AddMotionSmooth(closest * 0.175f);
                         }
@@ -1449,43 +1449,43 @@ namespace Ralvelia
                     }
                 }
 
-                // nondev_val is the random half-width of each shot's angle jitter in radians.
+                // aim_jitter is the random half-width of each shot's angle jitter in radians.
                 // Example: rapid 1 and homing 1 give 0.015 + 0.01 + 0.03 = 0.055, then × 1.4 with
                 // spread 2 = 0.077.
-                float nondev_val = 0.015f + upgrade_rapid * 0.01f + upgrade_homing * 0.03f;
+                float aim_jitter = 0.015f + upgrade_rapid * 0.01f + upgrade_homing * 0.03f;
                 if (upgrade_spread == 2) // Player has Spread 2.
                 {
-                    nondev_val *= 1.4f;
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.3f + Random.Range(-nondev_val, nondev_val), proj,
+                    aim_jitter *= 1.4f;
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.3f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.3f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.3f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
                 }
                 else if (upgrade_spread == 1) // Player has Spread 1.
                 {
-                    nondev_val *= 1.2f;
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.225f + Random.Range(-nondev_val, nondev_val), proj,
+                    aim_jitter *= 1.2f;
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.225f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.075f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.075f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.075f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.075f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.225f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.225f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
                 }
                 else // Player has no Spread upgrade.
                 {
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                                upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-aim_jitter, aim_jitter), proj,
                                                                upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                                upgrade_rapid, upgrade_homing, upgrade_power, this);
                 }
 
@@ -1494,7 +1494,7 @@ namespace Ralvelia
                 {
                     if (game.friendly_manager.friendly[i].active)
                     {
-                        game.friendly_manager.friendly[i].Fire(proj, nondev_val, upgrade_rapid,
+                        game.friendly_manager.friendly[i].Fire(proj, aim_jitter, upgrade_rapid,
                                                                upgrade_homing, upgrade_power, upgrade_spread);
                     }
                 }

@@ -47,7 +47,7 @@ namespace Ralvelia
         public bool flash;
         public bool paused;
         public int player_num;
-        public int tex_index;
+        public int last_second;
 
         /// <summary>
         /// New elements start dead. Create must run before the element is updated or drawn.
@@ -64,22 +64,22 @@ namespace Ralvelia
         /// Base Create clears all three strings before Initialize runs, so these overloads must set
         /// their strings after calling it.
         /// </summary>
-        public void Create(Vector2 pos, int e_num, int s, UIElementType ut, int o, string s1)
+        public void Create(Vector2 pos, int e_num, int sort_order, UIElementType ut, int layer, string s1)
         {
-            Create(pos, e_num, s, ut, o);
+            Create(pos, e_num, sort_order, ut, layer);
             display_string = s1;
         }
 
-        public void Create(Vector2 pos, int e_num, int s, UIElementType ut, int o, string s1, string s2)
+        public void Create(Vector2 pos, int e_num, int sort_order, UIElementType ut, int layer, string s1, string s2)
         {
-            Create(pos, e_num, s, ut, o);
+            Create(pos, e_num, sort_order, ut, layer);
             display_string = s1;
             display_string2 = s2;
         }
 
-        public void Create(Vector2 pos, int e_num, int s, UIElementType ut, int o, string s1, string s2, string s3)
+        public void Create(Vector2 pos, int e_num, int sort_order, UIElementType ut, int layer, string s1, string s2, string s3)
         {
-            Create(pos, e_num, s, ut, o);
+            Create(pos, e_num, sort_order, ut, layer);
             display_string = s1;
             display_string2 = s2;
             display_string3 = s3;
@@ -89,16 +89,16 @@ namespace Ralvelia
         /// Resets the position, type, owner and strings, then re-arms all per-use state through
         /// Initialize. Pooled reuse therefore carries nothing over from the element's last life.
         /// </summary>
-        public void Create(Vector2 pos, int e_num, int s, UIElementType ut, int o)
+        public void Create(Vector2 pos, int e_num, int sort_order, UIElementType ut, int layer)
         {
             position = pos;
             type = ut;
             element_num = e_num;
-            sort = s;
+            sort = sort_order;
             display_string = string.Empty;
             display_string2 = string.Empty;
             display_string3 = string.Empty;
-            owner = o;
+            owner = layer;
             Initialize();
         }
 
@@ -744,8 +744,8 @@ namespace Ralvelia
         }
 
         /// <summary>
-        /// f2 is the fill fraction, taken from anim_state3, which is set from outside. The fill is
-        /// offset so its left edge stays pinned. For f2 = 0.5 and length 240, the bar is 120 wide
+        /// fill is the fill fraction, taken from anim_state3, which is set from outside. The fill is
+        /// offset so its left edge stays pinned. For fill = 0.5 and length 240, the bar is 120 wide
         /// and its centre moves 60 left.
         /// </summary>
         public void DrawBossHealth()
@@ -756,14 +756,14 @@ namespace Ralvelia
             Color c = game.C_ui_bg2;
             c.a = alpha;
             game.DrawQuadBarHorizontal(pos, bar_thickness, bar_thickness, bar_length, c, 100);
-            float f2 = anim_state3;
+            float fill = anim_state3;
             c = game.C_ui_bg3;
             c.a = alpha;
             game.DrawQuadBarHorizontal(pos, bar_thickness * 0.8f, bar_thickness * 0.8f, bar_length, c, 42);
             c = Color.Lerp(game.C_ui_fg3, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
             Color c2 = game.C_ui_bg2;
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos - Vector2.right * ((bar_length*0.5f) - (f2 * bar_length*0.5f)), bar_thickness, bar_thickness, bar_length * f2, c, 53);
+            game.DrawQuadBarHorizontal(pos - Vector2.right * ((bar_length*0.5f) - (fill * bar_length*0.5f)), bar_thickness, bar_thickness, bar_length * fill, c, 53);
             DrawStringSmall("BOSS", pos, 1.1f, StringOffset.CENTER, c2, 1f);
         }
 
@@ -1328,9 +1328,9 @@ namespace Ralvelia
             // The shop always reads player 0.
             player = game.player_manager.player[0];
             string s =string.Empty;
-            int u;
+            int active;
             int i;
-            int sc;
+            int slot;
             // menu_state chooses the title here and the body below. The two switches must stay in
             // step. A state with no case here gets an empty title, which hides the title bar.
             switch (game.menu_state)
@@ -1389,16 +1389,16 @@ namespace Ralvelia
                     pos.x = position.x - 225f;
                     for (i = 0; i < 5; i++)
                     {
-                        u = game.GetUpgrade(i);
-                        DrawUpgrade2(pos, game.upgrade_unlocks[i], u, i);
+                        active = game.GetUpgrade(i);
+                        DrawUpgrade2(pos, game.upgrade_unlocks[i], active, i);
                         pos.y += UPGRADE_OFFSET;
                     }
                     pos.y = position.y - MENU_SPLIT - 5f;
                     pos.x = position.x + 225f;
-                    for (sc = 5; sc < 10; sc++)
+                    for (slot = 5; slot < 10; slot++)
                     {
-                        u = game.GetUpgrade(sc);
-                        DrawUpgrade2(pos, game.upgrade_unlocks[sc], u, sc);
+                        active = game.GetUpgrade(slot);
+                        DrawUpgrade2(pos, game.upgrade_unlocks[slot], active, slot);
                         pos.y += UPGRADE_OFFSET;
                     }
                     pos.x = position.x;
@@ -1830,12 +1830,12 @@ namespace Ralvelia
             // counts up to 10, getting higher and quieter as the count grows. At 10 the pitch is
             // 0.5 and the volume 0.35; at 1 the pitch is 0.05 and the volume 1.925.
             int counter = (int)anim_state;
-            if (counter != tex_index)
+            if (counter != last_second)
             {
-                tex_index = counter;
-                if (tex_index < 11)
+                last_second = counter;
+                if (last_second < 11)
                 {
-                    game.audio.PlayCuePitchedVolume(20, (float)tex_index * 0.05f, (float)(12 - tex_index) * 0.175f);
+                    game.audio.PlayCuePitchedVolume(20, (float)last_second * 0.05f, (float)(12 - last_second) * 0.175f);
                 }
             }
             c = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, anim_state2);
@@ -1898,13 +1898,13 @@ namespace Ralvelia
             Color c = game.C_ui_bg2;
             c.a = alpha * 1f;
             game.DrawQuadBarHorizontal(pos, 20f, 20f, 200f, c, 100);
-            bool flag = p.phased;
+            bool phased = p.phased;
             float percent = p.phase_energy;
             c = game.C_ui_bg3;
             c.a = alpha * 1f;
             game.DrawQuadBarHorizontal(pos, 16f, 16f, 200f, c, 42);
             Color c2;
-            if (flag)
+            if (phased)
             {
                 c = Color.Lerp(game.C_ui_fg3, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
                 c2 = game.C_ui_bg2;
@@ -1924,12 +1924,12 @@ namespace Ralvelia
         public void DrawShieldMeter2(Vector2 pos, float flash)
         {
             Player p = game.player_manager.player[0];
-            bool flag = p.phased;
+            bool phased = p.phased;
             float percent = p.phase_energy;
             Color c = game.C_ui_bg3;
             c.a = flash;
             game.DrawQuadBarHorizontal(pos, 8f, 8f, 100f, c, 42);
-            if (flag)
+            if (phased)
             {
                 c = Color.Lerp(game.C_ui_fg3, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
             }
@@ -2263,13 +2263,13 @@ namespace Ralvelia
             // drawn.
             int num = (int)Mathf.Round((end_angle - start_angle) / segment_angle);
             Vector2 p = Vector2.zero;
-            Vector2 v2 = Vector2.right * game.ScaleTransform((thickness / 64f)) + Vector2.up * (radius / ACH_WIDE);
+            Vector2 seg_scale = Vector2.right * game.ScaleTransform((thickness / 64f)) + Vector2.up * (radius / ACH_WIDE);
             for (int i = 0; i < num; i++)
             {
                 float a = (float)i * segment_angle + start_angle + segment_angle * 0.5f;
                 p = pos + game.AngleToVector(a) * radius;
                 a += 1.57079637f;
-                game.DrawSpriteRotated(p, v2, a, c, 96);
+                game.DrawSpriteRotated(p, seg_scale, a, c, 96);
             }
         }
     }

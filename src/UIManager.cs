@@ -46,25 +46,25 @@ namespace Ralvelia {
 		/// stay below 10000 or those elements are never picked.
 		/// </summary>
 		public void SortUIElements() {//Z depth
-			int index;
+			int lowest;
 			int minimum;
 			for(int i=0;i<MAX_ELEMENTS;i++){
 				sort_used[i]=false;
 			}
 			for(int i=0;i<num_elements;i++){
-				index=-1;
+				lowest=-1;
 				minimum=10000;
 				for(int j=0;j<MAX_ELEMENTS;j++){
 					if(ui_element[j].alive && minimum>ui_element[j].sort && !sort_used[j]){
 						minimum=ui_element[j].sort;
-						index=j;
+						lowest=j;
 					}
 				}
 				// If fewer live elements are found than num_elements, the trailing sorter entries
 				// keep stale indices from an earlier sort.
-				if(index!=-1){
-					sorter[i]=index;
-					sort_used[index]=true;
+				if(lowest!=-1){
+					sorter[i]=lowest;
+					sort_used[lowest]=true;
 				}
 			}
 		}

@@ -176,13 +176,13 @@ public class UnityRenderLayer : MonoBehaviour
 	
 	public void ZeroOutQuads()
 	{
-		int i;
-		for(int x=quadIndex;x<numTotalQuads;x++)
+		int vert;
+		for(int quad=quadIndex;quad<numTotalQuads;quad++)
 		{
-			i = x*4;
+			vert = quad*4;
 			
-			MXvertices[i].x = MXvertices[i+1].x = MXvertices[i+2].x = MXvertices[i+3].x = 0;
-			MXvertices[i].y = MXvertices[i+1].y = MXvertices[i+2].y = MXvertices[i+3].y = 0;
+			MXvertices[vert].x = MXvertices[vert+1].x = MXvertices[vert+2].x = MXvertices[vert+3].x = 0;
+			MXvertices[vert].y = MXvertices[vert+1].y = MXvertices[vert+2].y = MXvertices[vert+3].y = 0;
 		}
 	}
 	
