@@ -1098,18 +1098,16 @@ namespace Ralvelia
                 max_speed = max_normal_speed[upgrade_speed];
             }
 
-            Vector2 tm = move * max_speed;
             // This is an exponential blend towards move * max_speed, so a zero move vector decays
             // speed gradually instead of stopping the ship at once.
-            movement = movement * quick_out + tm * quick_in;
+            movement = movement * quick_out + move * max_speed * quick_in;
         }
 
         public void SmoothTurnTowardsDirection(float cap, float accel, Vector2 dir)
         {
             // React smoothly towards a target direction.
 
-            float t = game.VectorToAngle(dir) + Mathf.PI;
-            rotation = SmoothTurnTowardsRotation(cap, accel, rotation, t);
+            rotation = SmoothTurnTowardsRotation(cap, accel, rotation, game.VectorToAngle(dir) + Mathf.PI);
         }
 
         public float SmoothTurnTowardsRotation(float cap, float accel, float old_rot, float rot)

@@ -187,12 +187,12 @@ namespace Ralvelia
                 case UIElementType.BOSS_HEALTH:
                     // Wrapping the phase at 2π keeps the float small so the sine pulse does not
                     // lose precision over long sessions. anim_state2 is the pulse remapped to 0–1.
-                    anim_state = (anim_state + 0.1f * RGame.FRAMETIME_RATIO) % (float)(Math.PI * 2.0);
-                    anim_state2 = 0.5f + (float)Mathf.Sin(anim_state) * 0.5f;
+                    anim_state = (anim_state + 0.1f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                    anim_state2 = 0.5f + Mathf.Sin(anim_state) * 0.5f;
                     break;
                 case UIElementType.JUST_TEXT:
-                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % (float)(Math.PI * 2.0);
-                    anim_state2 = 0.5f + (float)Mathf.Sin(anim_state) * 0.5f;
+                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                    anim_state2 = 0.5f + Mathf.Sin(anim_state) * 0.5f;
                     // anim_state3 and anim_state4 decay to 0 at 3 per second, so a value of 1 set
                     // from outside fades out in about 0.33 s.
                     anim_state3 = Mathf.Max(0f, anim_state3 - RGame.FRAMETIME_ACTUAL * 3f);
@@ -228,8 +228,8 @@ namespace Ralvelia
                             flash = false;
                             game.audio.PlayCue(46);
                         }
-                        anim_state = (anim_state + 0.08f * RGame.FRAMETIME_RATIO) % ((float)Math.PI * 2f);
-                        anim_state2 = 0.5f + 0.5f * (float)Mathf.Sin(anim_state); //absolute scale, 0-1
+                        anim_state = (anim_state + 0.08f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                        anim_state2 = 0.5f + 0.5f * Mathf.Sin(anim_state); //absolute scale, 0-1
                         // Unlike the other text types, this check uses > 0. A death_timer of 0 or
                         // -1 therefore means the pop-up never times out on its own.
                         if (death_timer > 0f)
@@ -248,8 +248,8 @@ namespace Ralvelia
                 case UIElementType.UNLOCK_MESSAGE:
                 case UIElementType.BUTTON_MESSAGE:
                 case UIElementType.ENDING:
-                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % (float)(Math.PI * 2.0);
-                    anim_state2 = 0.5f + (float)Mathf.Sin(anim_state) * 0.5f;
+                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                    anim_state2 = 0.5f + Mathf.Sin(anim_state) * 0.5f;
                     // Same countdown rule as JUST_TEXT: -1 disables it, and reaching 0 starts the
                     // fade-out and death.
                     if (death_timer > -1f)
@@ -274,12 +274,12 @@ namespace Ralvelia
                     }
                     break;
                 case UIElementType.ITEM_HUD:
-                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % (float)(Math.PI * 2.0);
-                    anim_state2 = 0.5f + (float)Mathf.Sin(anim_state) * 0.5f;
+                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                    anim_state2 = 0.5f + Mathf.Sin(anim_state) * 0.5f;
                     break;
                 case UIElementType.SHOP_PLAYER:
-                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % (float)(Math.PI * 2.0);
-                    anim_state2 = 0.5f + (float)Mathf.Sin(anim_state) * 0.5f;
+                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                    anim_state2 = 0.5f + Mathf.Sin(anim_state) * 0.5f;
                     anim_state3 = Mathf.Max(0f, anim_state3 - RGame.FRAMETIME_ACTUAL * 2f);
                     anim_state4 = Mathf.Max(0f, anim_state4 - RGame.FRAMETIME_ACTUAL * 2f);
                     break;
@@ -292,15 +292,15 @@ namespace Ralvelia
                 case UIElementType.OPTIONS_MENU:
                 case UIElementType.SCORCHED_MAIN:
                 case UIElementType.SCORCHED_LEVEL:
-                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % (float)(Math.PI * 2.0);
-                    anim_state2 = 0.5f + (float)Mathf.Sin(anim_state) * 0.5f;
+                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                    anim_state2 = 0.5f + Mathf.Sin(anim_state) * 0.5f;
                     anim_state3 = Mathf.Max(0f, anim_state3 - RGame.FRAMETIME_ACTUAL * 2f);
                     anim_state4 = Mathf.Max(0f, anim_state4 - RGame.FRAMETIME_ACTUAL * 3f);
                     break;
                 case UIElementType.CREDIT:
                 case UIElementType.CREDIT_TITLE:
-                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % (float)(Math.PI * 2.0);
-                    anim_state2 = 0.5f + (float)Mathf.Sin(anim_state) * 0.5f;
+                    anim_state = (anim_state + 0.05f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
+                    anim_state2 = 0.5f + Mathf.Sin(anim_state) * 0.5f;
                     anim_state4 = Mathf.Max(0f, anim_state4 - RGame.FRAMETIME_ACTUAL);
                     // anim_state4 is a start delay. Until it reaches 0 the credit stays in place
                     // with alpha forced to 0. After that it scrolls up by 0.75 units per frame,
@@ -1712,8 +1712,7 @@ namespace Ralvelia
             {
                 TestMouseInRect(pos, SMALL_WIDE*0.625f, SMALL_THICK + 5f, selection);
             }
-            bool flag = game.menu_selection == selection;
-            DrawSmallItem(s, pos, flag, fade, false);
+            DrawSmallItem(s, pos, game.menu_selection == selection, fade, false);
         }
 
         public void SelectAndDrawHalfItem(string s, Vector2 pos, int selection, bool fade)
@@ -1722,8 +1721,7 @@ namespace Ralvelia
             {
                 TestMouseInRect(pos, 96f, SMALL_THICK + 5f, selection);
             }
-            bool flag = game.menu_selection == selection;
-            DrawSmallItem(s, pos, flag, fade, true);
+            DrawSmallItem(s, pos, game.menu_selection == selection, fade, true);
         }
 
         public void SelectAndDrawHalfItem2(string s, Vector2 pos, int selection, bool fade)
@@ -1732,8 +1730,7 @@ namespace Ralvelia
             {
                 TestMouseInRect(pos, 96f, SMALL_THICK + 5f, selection);
             }
-            bool flag = game.menu_selection == selection;
-            DrawSmallItem2(s, pos, flag, fade, true);
+            DrawSmallItem2(s, pos, game.menu_selection == selection, fade, true);
         }
 
         public void SelectAndDrawMiniItem(string s, Vector2 pos, int selection, bool fade)
@@ -1742,8 +1739,7 @@ namespace Ralvelia
             {
                 TestMouseInRect(pos, 47.2f, MINI_THICK + 5f, selection);
             }
-            bool flag = game.menu_selection == selection;
-            DrawMiniItem(s, pos, flag, fade, true);
+            DrawMiniItem(s, pos, game.menu_selection == selection, fade, true);
         }
 
         /// <summary>
@@ -1835,7 +1831,7 @@ namespace Ralvelia
                 last_second = counter;
                 if (last_second < 11)
                 {
-                    game.audio.PlayCuePitchedVolume(20, (float)last_second * 0.05f, (float)(12 - last_second) * 0.175f);
+                    game.audio.PlayCuePitchedVolume(20, last_second * 0.05f, (12 - last_second) * 0.175f);
                 }
             }
             c = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, anim_state2);
@@ -2266,7 +2262,7 @@ namespace Ralvelia
             Vector2 seg_scale = Vector2.right * game.ScaleTransform((thickness / 64f)) + Vector2.up * (radius / ACH_WIDE);
             for (int i = 0; i < num; i++)
             {
-                float a = (float)i * segment_angle + start_angle + segment_angle * 0.5f;
+                float a = i * segment_angle + start_angle + segment_angle * 0.5f;
                 p = pos + game.AngleToVector(a) * radius;
                 a += 1.57079637f;
                 game.DrawSpriteRotated(p, seg_scale, a, c, 96);

@@ -372,8 +372,7 @@ public class UnityAudioLayer : MonoBehaviour {
 	/// </param>
 	public void FastForwardMusic(float amount)
 	{
-		float current_pos = music_source.time;
-		music_source.time = current_pos + amount;
+		music_source.time += amount;
 		// Ducks the music to 45% after a skip; CustomPitch raises it back by 0.05 per call.
 		ff_soften = 0.45f;
 		AdjustMusicVolume(ff_soften);
@@ -387,8 +386,7 @@ public class UnityAudioLayer : MonoBehaviour {
 	/// </param>
 	public void RewindMusic(float amount)
 	{
-		float current_pos = music_source.time;
-		music_source.time = current_pos - amount;
+		music_source.time -= amount;
 		ff_soften = 0.45f;
 		AdjustMusicVolume(ff_soften);
 	}

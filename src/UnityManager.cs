@@ -217,11 +217,11 @@ public class UnityManager : MonoBehaviour
 		
 		// render_layer_script must already have one slot per render_layer entry; its index also
 		// becomes the material render queue.
-		for(uint i=0; i<num_render_layers; i++)
+		for(int i=0; i<num_render_layers; i++)
 		{
 			render_layer_script[i] = render_layer[i].GetComponent<UnityRenderLayer>();
 			// Tiers 0 and 1 grow layer meshes in steps of 128 quads, higher tiers in steps of 256.
-			render_layer_script[i].InitRenderLayer((int)i, ipowerful<=1?1:2);
+			render_layer_script[i].InitRenderLayer(i, ipowerful<=1?1:2);
 		}
 		
 		// Textures are set after the layers exist; the code expects layers 0 to 2 as game layers,
@@ -280,8 +280,7 @@ public class UnityManager : MonoBehaviour
 	
 	public void SetTextureURL(UnityRenderLayer url, int tex)
 	{
-		int i_tex = tex;
-		switch(i_tex)
+		switch(tex)
 		{
 			case 0:
 				url.SetTexture(texture_low);
@@ -297,8 +296,7 @@ public class UnityManager : MonoBehaviour
 
 	public void SetTextureNURL(UnityRenderLayer url, int tex)
 	{
-		int i_tex = tex;
-		switch(i_tex)
+		switch(tex)
 		{
 			case 0:
 				url.SetTexture(texture_n_low);
@@ -318,14 +316,14 @@ public class UnityManager : MonoBehaviour
 	{
 		game.Draw ();
 		
-		for(uint i=0; i<num_render_layers; i++)
+		for(int i=0; i<num_render_layers; i++)
 		{
 			// Large bounds around the camera keep the batched meshes from being culled, as their
 			// vertices move every frame.
 			render_layer_script[i].mesh.bounds = new Bounds(camera_script.cam_position,Vector3.one*10000);
 		}
 	
-		for(uint i=0; i<num_render_layers; i++)
+		for(int i=0; i<num_render_layers; i++)
 		{
 			render_layer_script[i].DrawFinal();
 		}
