@@ -31,99 +31,99 @@ public class Achievements {
   
     game = gm;
 
-    achieve_names = new string[20];
-    achieve_goal = new long[20];
-    achieve_value = new long[20];
-    achieve_complete = new bool[20];       
+    achieve_names = new string[(int)AchieveType.NUM_ACHIEVEMENTS];
+    achieve_goal = new long[(int)AchieveType.NUM_ACHIEVEMENTS];
+    achieve_value = new long[(int)AchieveType.NUM_ACHIEVEMENTS];
+    achieve_complete = new bool[(int)AchieveType.NUM_ACHIEVEMENTS];       
     
     // set value, completion
-    for ( int i=0; i < 20; ++i ) {
+    for ( int i=0; i < (int)AchieveType.NUM_ACHIEVEMENTS; ++i ) {
       achieve_value[i] = 0;
       achieve_complete[i] = false;
     }
 
     // Slots are filled out of numeric order. The index, not the position in this list, is the id
     // that callers and NewAchievement use.
-    int a = 9;
+    int a = (int)AchieveType.BOSS_BOMB_KILL;
     achieve_names[a] = "KILL A BOSS WITH A BOMB";
     achieve_goal[a] = 1;
 
-    a = 8;
+    a = (int)AchieveType.COUNT_BOMB_KILLS;
     achieve_goal[a] = 1000;
     achieve_names[a] = "KILL "+game.ConvertToScore2(achieve_goal[a])+" ENEMIES WITH BOMBS";
 
-    a = 3;
+    a = (int)AchieveType.COUNT_BUY_KB;
     achieve_goal[a] = 10;
     achieve_names[a] = "BUY "+game.ConvertToScore2(achieve_goal[a])+" KEYS OR BOMBS";
 
-    a = 5;
+    a = (int)AchieveType.COUNT_DEATHS;
     achieve_goal[a] = 5;
     achieve_names[a] = "DIE "+game.ConvertToScore2(achieve_goal[a])+" TIMES";
 
-    a = 2;
+    a = (int)AchieveType.COUNT_DOORS;
     achieve_goal[a] = 100;
     achieve_names[a] = "OPEN "+game.ConvertToScore2(achieve_goal[a])+" DOORS";
 
-    a = 6;
+    a = (int)AchieveType.COUNT_DRONES_DIED;
     achieve_goal[a] = 200;
     achieve_names[a] = "ALLOW "+game.ConvertToScore2(achieve_goal[a])+" DRONES TO DIE";
 
-    a = 0;
+    a = (int)AchieveType.COUNT_GOLD;
     achieve_goal[a] = 1000*1000;
     achieve_names[a] = "COLLECT "+game.ConvertToScore2(achieve_goal[a])+" GOLD";
 
-    a = 1;
+    a = (int)AchieveType.COUNT_KILLS;
     achieve_goal[a] = 25*1000;
     achieve_names[a] = "KILL "+game.ConvertToScore2(achieve_goal[a])+" ENEMIES";
 
-    a = 7;
+    a = (int)AchieveType.COUNT_MAX_DRONES;
     achieve_goal[a] = 99;
     achieve_names[a] = "MAX OUT DRONE COUNT";
     
-    a = 4;
+    a = (int)AchieveType.COUNT_SHIELD;
     achieve_goal[a] = 1000;
     achieve_names[a] = "SHIELD FROM "+game.ConvertToScore2(achieve_goal[a])+" SHOTS";
 
-    a = 15;
+    a = (int)AchieveType.LEVEL_CLEARED;
     achieve_goal[a] = 10;
     achieve_names[a] = "FINISH "+game.ConvertToScore2(achieve_goal[a])+" LEVELS - CLEARED";
     
-    a = 16;
+    a = (int)AchieveType.LEVEL_MAX_KILLS;
     achieve_goal[a] = 1000;
     achieve_names[a] = "FINISH LEVEL - "+game.ConvertToScore2(achieve_goal[a])+" KILLS";
 
     // Slot 17 has goal 0 and starts at -1, which AchieveMin reads as "no value yet". A level
     // finished with 0 kills drives the value to exactly 0 and completes it.
-    a = 17;
+    a = (int)AchieveType.LEVEL_MIN_KILLS;
     achieve_goal[a] = 0;
     achieve_names[a] = "FINISH LEVEL - NO KILLS";
     achieve_value[a] = -1;
 
-    a = 14;
+    a = (int)AchieveType.LEVEL_NO_DAMAGE;
     achieve_goal[a] = 20;
     achieve_names[a] = "FINISH "+game.ConvertToScore2(achieve_goal[a])+" LEVELS - NO DAMAGE";
 
-    a = 13;
+    a = (int)AchieveType.LEVEL_TOTAL;
     achieve_goal[a] = 200;
     achieve_names[a] = "FINISH "+game.ConvertToScore2(achieve_goal[a])+" LEVELS";
 
-    a = 11;
+    a = (int)AchieveType.LEVEL_V_SECRET;
     achieve_goal[a] = 8;
     achieve_names[a] = "FIND EVERY SECRET LEVEL";
 
-    a = 10;
+    a = (int)AchieveType.LEVEL_V_SHIP_CONFIG;
     achieve_goal[a] = 4;
     achieve_names[a] = "FINISH LEVEL - EVERY SHIP CONFIG";
 
-    a = 12;
+    a = (int)AchieveType.LEVEL_V_VOLCANIC;
     achieve_goal[a] = 40;
     achieve_names[a] = "FINISH EVERY LEVEL - VOLCANIC";
 
-    a = 18;
+    a = (int)AchieveType.NEW_GAME_DONE;
     achieve_goal[a] = 1;
     achieve_names[a] = "COMPLETE THE GAME";
 
-    a = 19;
+    a = (int)AchieveType.NEW_GAME_PLUS_DONE;
     achieve_goal[a] = 1;
     achieve_names[a] = "COMPLETE NEW GAME+";
 
@@ -131,7 +131,7 @@ public class Achievements {
     
   public int GetAchievementCount() {
     int num = 0;
-    for (int i=0; i < 20; ++i ) {
+    for (int i=0; i < (int)AchieveType.NUM_ACHIEVEMENTS; ++i ) {
       if (achieve_complete[i])
         num++;          
     }
@@ -227,15 +227,15 @@ public class Achievements {
       return false;
     
     switch (type) {
-      case 11:
+      case (int)AchieveType.LEVEL_V_SECRET:
         variety_level_secret[variety] = true;
         return AchVSecret( type );
        
-       case 10:
+       case (int)AchieveType.LEVEL_V_SHIP_CONFIG:
         variety_level_ship_config[variety] = true;
         return AchVShip( type );
         
-        case 12:
+        case (int)AchieveType.LEVEL_V_VOLCANIC:
         variety_level_volcanic[variety] = true;
         return AchVVolcanic( type );
         

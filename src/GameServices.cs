@@ -127,8 +127,8 @@ public static class GameServices
 	public static void InitAchievements(string[] platform_ach_names)
 	{
 		// The passed names are not used; IDs come from the first 20 AchieveType names.
-		ach_names = new string[20];
-		for(int i=0;i<20;i++)
+		ach_names = new string[(int)AchieveType.NUM_ACHIEVEMENTS];
+		for(int i=0;i<(int)AchieveType.NUM_ACHIEVEMENTS;i++)
 		{
 			ach_names[i] = ((AchieveType)i).ToString();
 		}
@@ -148,7 +148,7 @@ public static class GameServices
 		if(GameServicesActive())
 		{
 			// Only the upper bound is checked; a negative index still reaches the array.
-			if(idx < 20)
+			if(idx < (int)AchieveType.NUM_ACHIEVEMENTS)
 			{
 				UnityManager.DebugOut("Achievement: "+idx.ToString()+" / "+ach_names[idx]+" Completed");
 				

@@ -429,7 +429,7 @@ namespace Ralvelia
                 alpha = 0;
             }
 
-            game.achievements.AchieveAdd(5);
+            game.achievements.AchieveAdd((int)AchieveType.COUNT_DEATHS);
 
             // Create a load of particles.
             game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 0.6f,
@@ -884,7 +884,7 @@ namespace Ralvelia
             {
                 ammo_drones++;
                 game.flash_drone = 1.0f;
-                game.achievements.AchieveMax(7, ammo_drones);
+                game.achievements.AchieveMax((int)AchieveType.COUNT_MAX_DRONES, ammo_drones);
                 return true;
             }
             return false;
@@ -1057,7 +1057,7 @@ namespace Ralvelia
             {
                 if (proj) // Reflect an enemy projectile.
                 {
-                    game.achievements.AchieveAdd(4);
+                    game.achievements.AchieveAdd((int)AchieveType.COUNT_SHIELD);
 
                     // Fewer streaks are created when frames are slow, to limit particle load.
                     game.particle_manager[2].CreateStreakExplosion(pos, !game.slow_frametime ? (15) : 8, 3.0f, 5.0f,

@@ -653,7 +653,7 @@ namespace Ralvelia
             c = game.C_ui_bg1;
             // Twenty rows at 21 units each take 420 units, starting 187 above centre. The last row
             // ends at about +212, above BACK at +262.5.
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < (int)AchieveType.NUM_ACHIEVEMENTS; i++)
             {
                 DrawAchievementStat(pos, i);
                 pos.y += 21f;
