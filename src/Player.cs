@@ -407,8 +407,8 @@ namespace Ralvelia
 
             game.AddLevelGold();
 
-            game.audio.PlayCuePitchedVolume(32, -0.4f, 0.8f);
-            game.audio.PlayCue(32);
+            game.audio.PlayCuePitchedVolume((int)SoundEffect.player_exit, -0.4f, 0.8f);
+            game.audio.PlayCue((int)SoundEffect.player_exit);
             game.ScreenFlash(0.5f);
             game.bg_flash_blue = 0.5f;
         }
@@ -456,7 +456,7 @@ namespace Ralvelia
                                                               -0.12f, -0.08f, 0.25f, 0.14f, 0.16f, 1.0f, 1.4f, 0.8f);
 
             game.camera.PlayShake(CameraShakeType.PLAYER_DIE, 1.2f, true);
-            game.audio.PlayCue(31);
+            game.audio.PlayCue((int)SoundEffect.player_death);
 
             alpha = 0;
 
@@ -595,7 +595,7 @@ namespace Ralvelia
                         // Respawning particle effects.
                         if (!spawn_sound)
                         {
-                            game.audio.PlayCue(40);
+                            game.audio.PlayCue((int)SoundEffect.player_spawn);
                             spawn_sound = true;
                         }
                         spawn_effects -= RGame.FRAMETIME_RATIO;
@@ -684,11 +684,11 @@ namespace Ralvelia
                             game.sound_electro++;
                             if (lightning_count > 0)
                             {
-                                game.audio.PlayCuePitchedVolume(44, Random.Range(-0.2f, 0.2f), 1.0f);
+                                game.audio.PlayCuePitchedVolume((int)SoundEffect.player_electro, Random.Range(-0.2f, 0.2f), 1.0f);
                             }
                             else
                             {
-                                game.audio.PlayCuePitchedVolume(44, Random.Range(-0.5f, -0.2f), 0.4f);
+                                game.audio.PlayCuePitchedVolume((int)SoundEffect.player_electro, Random.Range(-0.5f, -0.2f), 0.4f);
                             }
                         }
                         lightning_count = 0;
@@ -1026,7 +1026,7 @@ namespace Ralvelia
                     }
                     else
                     {
-                        game.audio.PlayCue(30);
+                        game.audio.PlayCue((int)SoundEffect.player_damage);
                         game.particle_manager[7].CreateSimpleExplosion(position, 1, color, color0, 0.8f,
                                                                        0.02f, 0.03f, 2.0f, 2.5f, 1.2f);
 
@@ -1068,7 +1068,7 @@ namespace Ralvelia
                     // reflections in one frame play the cue once.
                     if (game.sound_player_shield < 1)
                     {
-                        game.audio.PlayCue(38);
+                        game.audio.PlayCue((int)SoundEffect.player_shield_hit);
 
                         game.sound_player_shield++;
                     }
@@ -1227,7 +1227,7 @@ namespace Ralvelia
                 // Pausing is accepted only in sub-state 4.
                 if (game.sub_state == 4)
                 {
-                    game.audio.PlayCue(21);
+                    game.audio.PlayCue(AudioCues.MENU_SELECT);
                     game.paused = true;
                 }
             }
@@ -1265,8 +1265,8 @@ namespace Ralvelia
                 game.bg_flash_blue = 0.4f;
                 game.ScreenFlash(0.2f);
 
-                game.audio.PlayCue(29);
-                game.audio.PlayCuePitchedVolume(29, -0.5f, 1.0f);
+                game.audio.PlayCue((int)SoundEffect.player_bomb_use);
+                game.audio.PlayCuePitchedVolume((int)SoundEffect.player_bomb_use, -0.5f, 1.0f);
             }
         }
 
@@ -1330,7 +1330,7 @@ namespace Ralvelia
                         }
                     }
 
-                    game.audio.PlayCue(39);
+                    game.audio.PlayCue((int)SoundEffect.player_shield_up);
                     return true;
                 }
             }
@@ -1346,7 +1346,7 @@ namespace Ralvelia
                 if ((phase_energy < 0.5f) && (phase_sound <= 0))
                 {
                     phase_sound = RGame.FRAMETIME_IDEAL * 2.5f;
-                    game.audio.PlayCuePitchedVolume(47, phase_energy * 0.6f, 0.5f - phase_energy);
+                    game.audio.PlayCuePitchedVolume((int)SoundEffect.shield_low, phase_energy * 0.6f, 0.5f - phase_energy);
                 }
 
                 if (upgrade_push > 0)
@@ -1384,8 +1384,8 @@ namespace Ralvelia
                 if (phase_energy <= 0)
                 {
                     StopPhase();
-                    game.audio.PlayCuePitchedVolume(47, -0.3f, 1.0f);
-                    game.audio.PlayCuePitchedVolume(47, 0.3f, 0.8f);
+                    game.audio.PlayCuePitchedVolume((int)SoundEffect.shield_low, -0.3f, 1.0f);
+                    game.audio.PlayCuePitchedVolume((int)SoundEffect.shield_low, 0.3f, 0.8f);
                 }
                 else
                 {
@@ -1418,7 +1418,7 @@ namespace Ralvelia
                 }
             }
 
-            game.audio.PlayCue(37);
+            game.audio.PlayCue((int)SoundEffect.player_shield_down);
         }
 
         public void MaybeFire()
@@ -1507,22 +1507,22 @@ namespace Ralvelia
                 {
                     if (upgrade_power > 0)
                     {
-                        game.audio.PlayCue(36);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_super_homing);
                     }
                     else
                     {
-                        game.audio.PlayCue(33);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_homing);
                     }
                 }
                 else
                 {
                     if (upgrade_power > 0)
                     {
-                        game.audio.PlayCue(35);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_super);
                     }
                     else
                     {
-                        game.audio.PlayCue(34);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_normal);
                     }
                 }
             }

@@ -226,7 +226,7 @@ namespace Ralvelia
                         if (flash && alpha > 0.5f && type == UIElementType.ACHIEVEMENT_ADD)
                         {
                             flash = false;
-                            game.audio.PlayCue(46);
+                            game.audio.PlayCue((int)SoundEffect.achievement);
                         }
                         anim_state = (anim_state + 0.08f * RGame.FRAMETIME_RATIO) % RGame.DEGREES_360;
                         anim_state2 = 0.5f + 0.5f * Mathf.Sin(anim_state); //absolute scale, 0-1
@@ -1831,7 +1831,7 @@ namespace Ralvelia
                 last_second = counter;
                 if (last_second < 11)
                 {
-                    game.audio.PlayCuePitchedVolume(20, last_second * 0.05f, (12 - last_second) * 0.175f);
+                    game.audio.PlayCuePitchedVolume((int)SoundEffect.ui_move_minor, last_second * 0.05f, (12 - last_second) * 0.175f);
                 }
             }
             c = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, anim_state2);
