@@ -362,14 +362,14 @@ namespace Ralvelia
 
             game.camera.PlayShake(CameraShakeType.EXIT, 1.0f, true);
 
-            game.particle_manager[3].CreateDotExplosion2(position, 15, 0.5f, 3.5f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 15, 0.5f, 3.5f,
                                                          color, color0, 0.25f, 0.35f, -0.003f, 1.2f, 1.5f, 1.0f);
 
-            game.particle_manager[10].CreateDotExplosion2(position, 10, 1.0f, 5.0f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 10, 1.0f, 5.0f,
                                                           Color.white, Color.white,
                                                          0.15f, 0.25f, -0.003f, 0.45f, 0.65f, 1.5f);
 
-            game.particle_manager[10].CreateDotExplosion2(position, 10, 0.25f, 1.5f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 10, 0.25f, 1.5f,
                                                           Color.white, Color.white,
                                                          0.25f, 0.4f, -0.003f, 0.4f, 0.6f, 1.5f);
 
@@ -378,12 +378,12 @@ namespace Ralvelia
             game.particle_manager[6].CreateFlareExplosion(position, color, color2, 0.04f, 0.05f,
                                                           Vector2.right * 1.0f + Vector2.up * 1.0f, 1.0f);
 
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0,
                                                               0.13f, 0.18f, 0.6f, 0.03f, 0.035f, 1.0f, 1.2f, 1.1f);
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0,
                                                               -0.18f, -0.13f, 0.7f, 0.035f, 0.04f, 1.0f, 1.2f, 1.1f);
 
-            game.particle_manager[7].CreateSimpleExplosion(position, 1, color3, color2, 1.0f, 0.02f, 0.02f, 1.9f, 2.5f, 1.1f);
+            game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color3, color2, 1.0f, 0.02f, 0.02f, 1.9f, 2.5f, 1.1f);
 
             // Destroy all of the friends.
             for (int i = first_friend; i <= last_friend; i++)
@@ -435,24 +435,24 @@ namespace Ralvelia
             game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 0.6f,
                                                            0.04f, 0.05f, 0.8f, 0.9f, 1.0f);
 
-            game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.2f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.2f,
                                                            0.02f, 0.025f, 1.0f, 1.5f, 1.0f);
-            game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.15f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.15f,
                                                            0.03f, 0.04f, 1.2f, 1.8f, 1.1f);
 
-            game.particle_manager[3].CreateDotExplosion2(position, 25, 0.5f, 5.5f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 25, 0.5f, 5.5f,
                                                          color, color0, 0.2f, 0.35f, -0.002f, 1.0f, 1.5f, 1.0f);
-            game.particle_manager[10].CreateDotExplosion2(position, 20, 3.5f, 6.5f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 20, 3.5f, 6.5f,
                                                          Color.white, Color.white, 0.2f, 0.3f, -0.004f, 0.4f, 0.7f, 1.5f);
-            game.particle_manager[10].CreateDotExplosion2(position, 20, 2.5f, 3.5f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 20, 2.5f, 3.5f,
                                                          Color.white, Color.white, 0.3f, 0.35f, -0.005f, 0.5f, 0.7f, 1.5f);
 
-            game.particle_manager[7].CreateSimpleExplosion(position, 1, color3, color2, 0.8f,
+            game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color3, color2, 0.8f,
                                                            0.01f, 0.012f, 1.0f, 1.2f, 0.8f);
 
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color, color2,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color, color2,
                                                               0.08f, 0.12f, 0.2f, 0.1f, 0.12f, 1.0f, 1.4f, 0.8f);
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color, color2,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color, color2,
                                                               -0.12f, -0.08f, 0.25f, 0.14f, 0.16f, 1.0f, 1.4f, 0.8f);
 
             game.camera.PlayShake(CameraShakeType.PLAYER_DIE, 1.2f, true);
@@ -601,16 +601,16 @@ namespace Ralvelia
                         spawn_effects -= RGame.FRAMETIME_RATIO;
                         if (alternate)
                         {
-                            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color3, color0,
+                            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color3, color0,
                                                                               -0.1f, 0.1f,
                                                                               (0.2f + Random.Range(2 * alpha, 2.5f * alpha)), 0.02f, 0.025f,
                                                                               6.0f, 7.0f, 1.0f);
-                            game.particle_manager[3].CreateDotExplosion2(position, 1, 0.5f + 1.0f * alpha, 1.0f + 3.0f * alpha,
+                            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 1, 0.5f + 1.0f * alpha, 1.0f + 3.0f * alpha,
                                                                          color, color0, 0.15f, 0.25f, -0.002f, 1.2f, 1.5f, 1.0f);
                         }
                         else
                         {
-                            game.particle_manager[10].CreateDotExplosion2(position, 1, 1.0f + 1.5f * alpha, 1.5f + 3.0f * alpha,
+                            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 1, 1.0f + 1.5f * alpha, 1.5f + 3.0f * alpha,
                                                                           Color.white, Color.white, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1.2f);
                         }
                         alternate = !alternate;
@@ -621,20 +621,20 @@ namespace Ralvelia
                     if (alpha == 1)
                     {
                         // Finished respawning.
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0, 0.05f, 0.08f, 2.2f, 0.04f, 0.045f, 2.0f, 2.5f, 1.2f);
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0, -0.08f, -0.05f, 2.4f, 0.045f, 0.05f, 2.0f, 2.5f, 1.2f);
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0, 0.05f, 0.08f, 2.2f, 0.04f, 0.045f, 2.0f, 2.5f, 1.2f);
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0, -0.08f, -0.05f, 2.4f, 0.045f, 0.05f, 2.0f, 2.5f, 1.2f);
 
-                        game.particle_manager[3].CreateSimpleExplosion(position, 1, color0, color, 0.25f, 0.06f, 0.07f, 1.2f, 1.5f, 1.0f);
-                        game.particle_manager[3].CreateDotExplosion2(position, 20, 1.0f, 4.0f,
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color0, color, 0.25f, 0.06f, 0.07f, 1.2f, 1.5f, 1.0f);
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 20, 1.0f, 4.0f,
                                                                      color, color0, 0.25f, 0.35f, -0.003f, 1.0f, 1.5f, 1.0f);
-                        game.particle_manager[10].CreateDotExplosion2(position, 20, 3.0f, 4.5f,
+                        game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 20, 3.0f, 4.5f,
                                                                      Color.white, Color.white,
                                                                     0.2f, 0.25f, -0.003f, 0.4f, 0.5f, 1.5f);
 
                         game.particle_manager[6].CreateFlareExplosion(position, color, color2, 0.05f, 0.07f,
                                                                       Vector2.right * 1.5f + Vector2.up * 1.5f, 1.0f);
 
-                        game.particle_manager[7].CreateSimpleExplosion(position, 1, color3, color2, 1.5f, 0.03f, 0.04f, 2.5f, 3.0f, 1.2f);
+                        game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color3, color2, 1.5f, 0.03f, 0.04f, 2.5f, 3.0f, 1.2f);
                     }
                 }
                 else
@@ -1027,21 +1027,21 @@ namespace Ralvelia
                     else
                     {
                         game.audio.PlayCue((int)SoundEffect.player_damage);
-                        game.particle_manager[7].CreateSimpleExplosion(position, 1, color, color0, 0.8f,
+                        game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color, color0, 0.8f,
                                                                        0.02f, 0.03f, 2.0f, 2.5f, 1.2f);
 
-                        game.particle_manager[3].CreateSimpleExplosion(position, 1, color2, color, 0.4f,
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color2, color, 0.4f,
                                                                        0.02f, 0.025f, 0.8f, 1.0f, 1.0f);
                         game.particle_manager[0].CreateSimpleExplosion(position, 1, color0, color, 0.5f,
                                                                        0.025f, 0.03f, 1.0f, 1.2f, 1.0f);
-                        game.particle_manager[10].CreateDotExplosion2(position, 10, 2.5f, 4.5f,
+                        game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 10, 2.5f, 4.5f,
                                                                      Color.white, Color.white, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.0f);
-                        game.particle_manager[3].CreateDotExplosion2(position, 10, 0.5f, 2.5f,
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 10, 0.5f, 2.5f,
                                                                      color, color0, 0.25f, 0.35f, -0.002f, 0.8f, 1.1f, 0.9f);
 
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color3, color2,
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color3, color2,
                                                                           0.08f, 0.12f, 0.2f, 0.1f, 0.12f, 1.5f, 2.0f, 0.8f);
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color, color2,
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color, color2,
                                                                           -0.12f, -0.08f, 0.25f, 0.14f, 0.16f, 1.5f, 2.0f, 0.8f);
 
                         game.camera.PlayShake(CameraShakeType.PLAYER_HIT, 1.5f, false);
@@ -1060,7 +1060,7 @@ namespace Ralvelia
                     game.achievements.AchieveAdd((int)AchieveType.COUNT_SHIELD);
 
                     // Fewer streaks are created when frames are slow, to limit particle load.
-                    game.particle_manager[2].CreateStreakExplosion(pos, !game.slow_frametime ? (15) : 8, 3.0f, 5.0f,
+                    game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(pos, !game.slow_frametime ? (15) : 8, 3.0f, 5.0f,
                                                                    color2, color,
                                                                    -0.015f, -0.012f, Vector2.right * 0.35f + Vector2.up * 0.6f);
 
@@ -1248,15 +1248,15 @@ namespace Ralvelia
                 bomb_effects = 0;
                 bomb_pos = position;
 
-                game.particle_manager[7].CreateSimpleExplosion(position, 1, color, color2, 3.0f,
+                game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color, color2, 3.0f,
                                                                0.01f, 0.015f, 4.0f, 5.0f, 1.2f);
                 game.particle_manager[6].CreateFlareExplosion(position, color3, color2, 0.03f, 0.04f,
                                                               Vector2.right * 3.0f + Vector2.up * 2.5f, 3.0f);
-                game.particle_manager[2].CreateStreakExplosion(position, 30, 6.0f, 11.0f,
+                game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, 30, 6.0f, 11.0f,
                                                                color, color3, -0.015f, -0.01f, Vector2.right * 0.35f + Vector2.up * 0.8f);
-                game.particle_manager[2].CreateStreakExplosion(position, 50, 4.0f, 6.0f,
+                game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, 50, 4.0f, 6.0f,
                                                                color, color2, -0.012f, -0.007f, Vector2.right * 0.4f + Vector2.up * 0.7f);
-                game.particle_manager[7].CreateDotExplosion2(position, 25, 1.5f, 4.0f,
+                game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position, 25, 1.5f, 4.0f,
                                                              color, color2, 0.15f, 0.2f, -0.002f, 0.7f, 0.9f, 1f);
                 game.particle_manager[0].CreateDotExplosion2(position, 15, 0.25f, 2.0f,
                                                              game.C_ui_bg2, game.C_ui_fg1, 0.3f, 0.35f, -0.001f, 0.7f, 0.9f, 1.0f);
@@ -1279,7 +1279,7 @@ namespace Ralvelia
 
             game.particle_manager[0].CreateDotExplosionOffset(bomb_pos, 5, 0.5f, 1.5f,
                                                               color0, color, 0.15f, 0.2f, -0.004f, 0.7f, 0.9f, 1f, bomb_range * (1.05f - bomb_timer));
-            game.particle_manager[7].CreateDotExplosionOffset(bomb_pos, 5, 0.5f, 1.5f,
+            game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosionOffset(bomb_pos, 5, 0.5f, 1.5f,
                                                               color, color2, 0.12f, 0.15f, -0.004f, 0.7f, 0.9f, 1f, bomb_range * (1.10f - bomb_timer));
 
             // Damaging explosions are made only on alternate frames to halve their number.
@@ -1313,11 +1313,11 @@ namespace Ralvelia
                     phase_energy -= (PHASE_USE * RGame.FRAMETIME_ACTUAL * shield_use[upgrade_shield])
                                    * (game.difficulty <= 0 ? 0.8f : 1.0f);
 
-                    game.particle_manager[4].CreateSimpleExplosion(position, 1, color2, color, 0.65f, -0.01f,
+                    game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 1, color2, color, 0.65f, -0.01f,
                                                                    -0.015f, -2.0f, -1.5f, 0);
-                    game.particle_manager[4].CreateSimpleExplosion(position, 1, color, color2, 0.8f, -0.01f,
+                    game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 1, color, color2, 0.8f, -0.01f,
                                                                    -0.015f, -2.0f, -1.5f, 0);
-                    game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.5f, 0.007f,
+                    game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.5f, 0.007f,
                                                                    0.01f, 1.5f, 1.8f, 0.8f);
 
                     // Make friendlies phase.
@@ -1357,17 +1357,17 @@ namespace Ralvelia
                     if (shield_dash)
                     {
                         dash_active = true;
-                        game.particle_manager[5].CreateStreakLightning(position, (1 + upgrade_push), direction, speed * 0.5f,
+                        game.particle_manager[(int)ParticleManagerType.LIGHTNING].CreateStreakLightning(position, (1 + upgrade_push), direction, speed * 0.5f,
                                                                           color, color0, Random.Range(0.6f, 0.7f), Random.Range(0.7f, 1.0f),
                                                                           4.0f, 4.5f, 10.0f, 15.0f * upgrade_push);
-                        game.particle_manager[7].CreateDotExplosionOffset(position, upgrade_push, 0.5f, 1.5f,
+                        game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosionOffset(position, upgrade_push, 0.5f, 1.5f,
                                                                           color, color0, 0.1f, 0.12f, -0.003f, 2.0f, 2.5f, 0.9f, 30.0f);
                     }
                     else
                     {
                         if (phase_alternate)
                         {
-                            game.particle_manager[3].CreateSimpleExplosion(position, 1, color0, color, Random.Range(0.5f, 0.6f),
+                            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color0, color, Random.Range(0.5f, 0.6f),
                                                                           push_strength[upgrade_push] * 0.03f, push_strength[upgrade_push] * 0.04f,
                                                                           0.3f, 0.4f, 0.1f);
                         }
@@ -1400,11 +1400,11 @@ namespace Ralvelia
         {
             // Player phase shield deactivates.
 
-            game.particle_manager[4].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f,
+            game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f,
                                                            0.03f, 1.3f, 1.7f, 1.0f);
-            game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f,
                                                            0.02f, 1.3f, 1.5f, 1.0f);
-            game.particle_manager[10].CreateDotExplosion2(position, (!game.slow_frametime ? 10 : 5), 2.5f, 3.0f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, (!game.slow_frametime ? 10 : 5), 2.5f, 3.0f,
                                                          Color.white, Color.white, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1.0f);
 
             phased = false;
