@@ -34,8 +34,8 @@ public class InputManager {
 	public int[] touch_button = { -1, -1, -1 };
 	public Vector2 left_stick_center = new Vector2(280, 560);
 	public Vector2 right_stick_center = new Vector2(1000, 560);
-	public Vector2 left_stick_down = new Vector2(640, 360);
-	public Vector2 right_stick_down = new Vector2(640, 360);
+	public Vector2 left_stick_down = RGame.SCREEN_CENTER;
+	public Vector2 right_stick_down = RGame.SCREEN_CENTER;
 	public bool left_stick_on = false;
 	public bool right_stick_on = false;
 	public Vector2 left_stick_aim = Vector2.zero;
@@ -59,14 +59,14 @@ public class InputManager {
 	// Game Buttons
 	public const float DOUBLE_TAP_TIME = 0.8f;
 	public const float DOUBLE_TAP_DIST_SQ = 10000;
-	public Vector2[] button_pos = new Vector2[3];
-	public float[] button_size = new float[3];
-	public bool[] button_touch = new bool[3];
-	public bool[] button_on = new bool[3];
-	public int[] button_tex = new int[3];
+	public Vector2[] button_pos = new Vector2[NUM_GAME_BUTTONS];
+	public float[] button_size = new float[NUM_GAME_BUTTONS];
+	public bool[] button_touch = new bool[NUM_GAME_BUTTONS];
+	public bool[] button_on = new bool[NUM_GAME_BUTTONS];
+	public int[] button_tex = new int[NUM_GAME_BUTTONS];
 	
 	// Joypad Buttons
-	public int[] joypad_button = new int[3];
+	public int[] joypad_button = new int[NUM_GAME_BUTTONS];
 	
 	// Reference
 	RGame game;
@@ -102,7 +102,7 @@ public class InputManager {
 		right_stick_center.x = game.STICK_LIMIT_RIGHT - 30;
 		right_stick_center.y = game.STICK_LIMIT_BOTTOM - 30;
 
-		button_pos[0] = new Vector2(RGame.SCREEN_CENTER.x + game.SIDE_OFFSET - 30, 360 - game.TOP_OFFSET + 30);
+		button_pos[0] = new Vector2(RGame.SCREEN_CENTER.x + game.SIDE_OFFSET - 30, RGame.SCREEN_CENTER.y - game.TOP_OFFSET + 30);
 		button_pos[1] = left_stick_center + Vector2.up * 30 + Vector2.right * 170;
 		button_pos[2] = right_stick_center + Vector2.up * 30 - Vector2.right * 170;
 
@@ -154,7 +154,7 @@ public class InputManager {
 						touch_used[2] = true;
 					}
 				}
-				else if (game.mouse_position[i].x < 640) {
+				else if (game.mouse_position[i].x < RGame.SCREEN_CENTER.x) {
 					if (!touch_used[1]) {
 						touch_pos[1] = game.mouse_position[i];
 						touch_used[1] = true;
@@ -314,36 +314,36 @@ public class InputManager {
 			}
 		}
 
-		for (int b = 0; b < 3; b++) {
+		for (int b = 0; b < NUM_GAME_BUTTONS; b++) {
 			if (button_touch[b]) {
 				game.button_flash[b] = 1;
 			}
 		}
 		// Holding button 2 keeps its flash at 0.4 or higher instead of letting it fade out.
-		if (button_on[2]) {
-			game.button_flash[2] = Mathf.Max(0.4f, game.button_flash[2]);
+		if (button_on[(int)ButtonType.SHIELD]) {
+			game.button_flash[(int)ButtonType.SHIELD] = Mathf.Max(0.4f, game.button_flash[(int)ButtonType.SHIELD]);
 		}
 
 		// Fade the first button while paused or dead
 		if (game.paused || !game.player_manager.player[0].alive) {
-			game.button_fade[0] = true;
+			game.button_fade[(int)ButtonType.PAUSE] = true;
 		}
 		else {
-			game.button_fade[0] = false;
+			game.button_fade[(int)ButtonType.PAUSE] = false;
 		}
 		// Check if the bombing button is needed
 		if (game.player_manager.player[0].ammo_bombs <= 0) {
-			game.button_fade[1] = true;
+			game.button_fade[(int)ButtonType.BOMB] = true;
 		}
 		else {
-			game.button_fade[1] = false;
+			game.button_fade[(int)ButtonType.BOMB] = false;
 		}
 		// Check if the phasing button is needed
 		if (game.player_manager.player[0].phase_energy <= 0) {
-			game.button_fade[2] = true;
+			game.button_fade[(int)ButtonType.SHIELD] = true;
 		}
 		else {
-			game.button_fade[2] = false;
+			game.button_fade[(int)ButtonType.SHIELD] = false;
 		}
 
 		// Aims are zeroed only in locked mode. Otherwise they keep their last values.

@@ -1175,7 +1175,7 @@ namespace Ralvelia
             // dash_active is cleared each frame and set again only by MaybePhase, so Update's
             // lightning sound plays only on frames where dash is running.
             dash_active = false;
-            if (game.input.button_on[2])
+            if (game.input.button_on[(int)ButtonType.SHIELD])
             {
                 // Shield button is down.
                 MaybePhase();
@@ -1217,12 +1217,12 @@ namespace Ralvelia
                 }
             }
 
-            if (game.input.button_touch[1])
+            if (game.input.button_touch[(int)ButtonType.BOMB])
             {
                 DetonateBomb();
             }
 
-            if (game.input.button_touch[0] || Input.GetKeyDown(KeyCode.Escape))
+            if (game.input.button_touch[(int)ButtonType.PAUSE] || Input.GetKeyDown(KeyCode.Escape))
             {
                 // Pausing is accepted only in sub-state 4.
                 if (game.sub_state == 4)
