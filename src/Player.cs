@@ -318,7 +318,7 @@ namespace Ralvelia
                         game.friendly_manager.friendly[i].SetColor();
                     }
                 }
-                for (int i = (last_friend + 1); i < 4; i++)
+                for (int i = (last_friend + 1); i < FriendlyManager.MAX_FRIENDLIES; i++)
                 {
                     if (game.friendly_manager.friendly[i].alive)
                     {

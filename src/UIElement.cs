@@ -1395,7 +1395,7 @@ namespace Ralvelia
                     }
                     pos.y = position.y - MENU_SPLIT - 5f;
                     pos.x = position.x + 225f;
-                    for (slot = 5; slot < 10; slot++)
+                    for (slot = 5; slot < RGame.UPGRADE_TOTAL; slot++)
                     {
                         active = game.GetUpgrade(slot);
                         DrawUpgrade2(pos, game.upgrade_unlocks[slot], active, slot);
@@ -2264,7 +2264,7 @@ namespace Ralvelia
             {
                 float a = i * segment_angle + start_angle + segment_angle * 0.5f;
                 p = pos + game.AngleToVector(a) * radius;
-                a += 1.57079637f;
+                a += RGame.DEGREES_90;
                 game.DrawSpriteRotated(p, seg_scale, a, c, 96);
             }
         }
