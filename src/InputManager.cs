@@ -106,9 +106,9 @@ public class InputManager {
 		button_pos[1] = left_stick_center + Vector2.up * 30 + Vector2.right * 170;
 		button_pos[2] = right_stick_center + Vector2.up * 30 - Vector2.right * 170;
 
-		button_tex[0] = 132;
-		button_tex[1] = 134;
-		button_tex[2] = 133;
+		button_tex[0] = (int)AtlasIndex.BUTTON_PAUSE;
+		button_tex[1] = (int)AtlasIndex.BUTTON_B;
+		button_tex[2] = (int)AtlasIndex.BUTTON_S;
 	}
 	
 	public void Update() {

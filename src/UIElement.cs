@@ -556,7 +556,7 @@ namespace Ralvelia
             float h = 1000f;
             Color c = Color.Lerp(game.C_ui_bg0, game.C_ui_bg1, anim_state3);
             c.a = alpha * 0.8f;
-            game.DrawQuadUI(position, w, h, c, c.a, 38);
+            game.DrawQuadUI(position, w, h, c, c.a, (int)AtlasIndex.UI_BOX128);
             // An empty title skips the title bar completely.
             if (s != string.Empty)
             {
@@ -630,7 +630,7 @@ namespace Ralvelia
         {
             Color c = game.C_ui_bg2;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 16f, 16f, 500f, c, 100);
+            game.DrawQuadBarHorizontal(pos, 16f, 16f, 500f, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             c = game.C_ui_fg1;
             DrawStringSmall(label, pos - Vector2.right * 250f, 0.8f, StringOffset.LEFT, c, 1f);
             c = game.C_ui_fg2;
@@ -680,15 +680,15 @@ namespace Ralvelia
             if (game.achievements.achieve_complete[ach_id])
             {
                 c = c1 = Color.Lerp(game.C_ui_fg3, game.C_ff2, anim_state2);
-                game.DrawQuadUI(pos, 300f, 9f, game.C_ui_fg1, 0.5f * alpha, 39);
-                game.DrawQuadUI(pos + Vector2.up * 9f, 320f, 1f, c, 0.5f * alpha, 39);
-                game.DrawQuadUI(pos - Vector2.up * 09f, 320f, 1f, c, 0.5f * alpha, 39);
+                game.DrawQuadUI(pos, 300f, 9f, game.C_ui_fg1, 0.5f * alpha, (int)AtlasIndex.UI_BOXGRADIENT2);
+                game.DrawQuadUI(pos + Vector2.up * 9f, 320f, 1f, c, 0.5f * alpha, (int)AtlasIndex.UI_BOXGRADIENT2);
+                game.DrawQuadUI(pos - Vector2.up * 09f, 320f, 1f, c, 0.5f * alpha, (int)AtlasIndex.UI_BOXGRADIENT2);
             } else
             {
                 c = c1 = game.C_ui_fg2;
                 if (ach_id % 2 == 0)
                 {
-                    game.DrawQuadUI(pos, 300f, 10f, game.C_ui_bg1, 0.5f * alpha, 39);
+                    game.DrawQuadUI(pos, 300f, 10f, game.C_ui_bg1, 0.5f * alpha, (int)AtlasIndex.UI_BOXGRADIENT2);
                 }
             }
             DrawStringSmall(game.achievements.achieve_names[ach_id], pos - Vector2.right * 320f, 0.8f, StringOffset.LEFT, c1, 1f);
@@ -715,12 +715,12 @@ namespace Ralvelia
             c.a = alpha * 0.8f;
             Color c2 = game.C_ui_bg2;
             c2.a = alpha;
-            game.DrawQuadBarHorizontal(pos, 55f, 55f, ACH_WIDE, c, 120);
-            game.DrawQuadBarHorizontal(pos, 95f, 95f, ACH_WIDE, c2, 3);
+            game.DrawQuadBarHorizontal(pos, 55f, 55f, ACH_WIDE, c, (int)AtlasIndex.CIRCLE1);
+            game.DrawQuadBarHorizontal(pos, 95f, 95f, ACH_WIDE, c2, (int)AtlasIndex.UI_RING_INVERTED2);
             DrawStringSmall("ACHIEVEMENT UNLOCKED!", pos - Vector2.up * 45f + Vector2.up * 8f, 0.8f, StringOffset.CENTER, game.C_ui_bg1, 1f);
             c = game.C_ui_bg2;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, ACH_WIDE, c, 124);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, ACH_WIDE, c, (int)AtlasIndex.UI_RING_GRADIENT3);
             c = Color.Lerp(game.C_ui_fg3, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
             DrawStringSmall(display_string, pos, 1.1f, StringOffset.CENTER, c, 1f);
         }
@@ -732,7 +732,7 @@ namespace Ralvelia
         public void DrawControlsFrame(Vector2 pos,string s)
         {
             Color c = game.C_ui_bg0;
-            game.DrawSpriteUI(position, SMALL_STRING, 10f, c, 0.9f * alpha, 39);
+            game.DrawSpriteUI(position, SMALL_STRING, 10f, c, 0.9f * alpha, (int)AtlasIndex.UI_BOXGRADIENT2);
             c = Color.Lerp(game.C_ui_bg1, game.C_ui_bg2, 0.5f);
             c.a = alpha * 0.75f;
             Color c2 = game.C_ui_bg2;
@@ -755,15 +755,15 @@ namespace Ralvelia
             float bar_thickness = 20f;
             Color c = game.C_ui_bg2;
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos, bar_thickness, bar_thickness, bar_length, c, 100);
+            game.DrawQuadBarHorizontal(pos, bar_thickness, bar_thickness, bar_length, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             float fill = anim_state3;
             c = game.C_ui_bg3;
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos, bar_thickness * 0.8f, bar_thickness * 0.8f, bar_length, c, 42);
+            game.DrawQuadBarHorizontal(pos, bar_thickness * 0.8f, bar_thickness * 0.8f, bar_length, c, (int)AtlasIndex.UI_CIRCLE_OPEN1);
             c = Color.Lerp(game.C_ui_fg3, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
             Color c2 = game.C_ui_bg2;
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos - Vector2.right * ((bar_length*0.5f) - (fill * bar_length*0.5f)), bar_thickness, bar_thickness, bar_length * fill, c, 53);
+            game.DrawQuadBarHorizontal(pos - Vector2.right * ((bar_length*0.5f) - (fill * bar_length*0.5f)), bar_thickness, bar_thickness, bar_length * fill, c, (int)AtlasIndex.UPGRADE_ACTIVE1);
             DrawStringSmall("BOSS", pos, 1.1f, StringOffset.CENTER, c2, 1f);
         }
 
@@ -785,7 +785,7 @@ namespace Ralvelia
             Color c3 = game.C_ui_bg0;
             Color c = Color.Lerp(game.C_ui_fg2, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos, bar_thickness, bar_thickness, bar_length, c, 42);
+            game.DrawQuadBarHorizontal(pos, bar_thickness, bar_thickness, bar_length, c, (int)AtlasIndex.UI_CIRCLE_OPEN1);
             DrawStringSmallShadow(display_string, pos, 1.1f, StringOffset.CENTER, c, c3, 1f);
         }
 
@@ -797,10 +797,10 @@ namespace Ralvelia
             Color c3 = game.C_ui_bg0;
             Color c = game.C_ui_bg3;
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos, bar_thickness, bar_thickness, bar_length, c, 100);
+            game.DrawQuadBarHorizontal(pos, bar_thickness, bar_thickness, bar_length, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             c = Color.Lerp(game.C_ui_fg2, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos, bar_thickness * 1.2f, bar_thickness * 1.2f, bar_length, c, 42);
+            game.DrawQuadBarHorizontal(pos, bar_thickness * 1.2f, bar_thickness * 1.2f, bar_length, c, (int)AtlasIndex.UI_CIRCLE_OPEN1);
             DrawStringLargeShadow(display_string, position, 1f, StringOffset.CENTER, c, c3, 1f);
         }
 
@@ -875,7 +875,7 @@ namespace Ralvelia
                 pos.y -= 12.5f * 16.5f;
                 Color c = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, UnityEngine.Random.Range(0f, 1f));
                 c.a = alpha * 1f;
-                game.DrawQuadBarHorizontal(pos, 25f, 25f, 200f, c, 4);
+                game.DrawQuadBarHorizontal(pos, 25f, 25f, 200f, c, (int)AtlasIndex.UI_RING_SOLID);
                 DrawGoldPos(pos);
                 pos.y += 50f;
                 DrawStringSmall("SCORING BREAKDOWN", pos, 0.8f, StringOffset.CENTER, game.C_ui_bg3, 1f);
@@ -967,9 +967,9 @@ namespace Ralvelia
                         DrawMenuBackdropDefault(string.Empty);
                         c = Color.Lerp(game.C_ui_fg3, game.C_ui_fg2, anim_state2);
                         pos = position - Vector2.up * 262.5f;
-                        game.DrawSpriteUI(pos, 0.5f, 0.5f, game.C_ui_fg1, alpha, 125);
-                        game.DrawSpriteUI(pos, 0.5f, 0.5f, c, alpha, 126);
-                        game.DrawSpriteUI(pos, 0.5f, 0.5f, game.C_ui_bg3, alpha, 127);
+                        game.DrawSpriteUI(pos, 0.5f, 0.5f, game.C_ui_fg1, alpha, (int)AtlasIndex.TITLE3);
+                        game.DrawSpriteUI(pos, 0.5f, 0.5f, c, alpha, (int)AtlasIndex.TITLE2);
+                        game.DrawSpriteUI(pos, 0.5f, 0.5f, game.C_ui_bg3, alpha, (int)AtlasIndex.TITLE1);
                         pos.y += MENU_OFFSET;
                         SelectAndDrawSmallItem("NEW GAME", pos, 0, false);
                         pos.y += MENU_OFFSET;
@@ -1030,7 +1030,7 @@ namespace Ralvelia
                             DrawStringSmall("STARTING LEVEL", pos - Vector2.up * 38f, 0.8f, StringOffset.CENTER, game.C_ui_fg1, 1f);
                             c = game.C_ui_fg1;
                             c.a = alpha;
-                            game.DrawQuadBarHorizontal(pos, 20f, 20f, 55, c, 42);
+                            game.DrawQuadBarHorizontal(pos, 20f, 20f, 55, c, (int)AtlasIndex.UI_CIRCLE_OPEN1);
                             DrawStringSmall(game.wave_num.ToString(), pos + Vector2.up * 0.8f, 1.3f, StringOffset.CENTER, game.C_ui_fg2, 1f);
                             // The -5 and +5 buttons use ids 5 and 4, separate from the difficulty
                             // ids 0–2 and BACK at 3.
@@ -1186,7 +1186,7 @@ namespace Ralvelia
         {
             Color c = game.C_ui_bg2;
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos, MINI_THICK, MINI_THICK, UPGRADE_BAR * 2.4f, c, 4);
+            game.DrawQuadBarHorizontal(pos, MINI_THICK, MINI_THICK, UPGRADE_BAR * 2.4f, c, (int)AtlasIndex.UI_RING_SOLID);
             if (level > 0)
             {
                 string s = "LEVEL " + level.ToString() + (ngp ? "+" : string.Empty);
@@ -1210,17 +1210,17 @@ namespace Ralvelia
             {
                 c = game.C_ui_bg1;
                 c.a = 0.8f * alpha;
-                game.DrawFrameFullCenter(pos, 40f, 40f, 256f, 130f, c, 120);
+                game.DrawFrameFullCenter(pos, 40f, 40f, 256f, 130f, c, (int)AtlasIndex.CIRCLE1);
             }
             c = (game.ship_config != ship) ? game.C_ui_bg2 : Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, UnityEngine.Random.Range(0f, 1f));
             c.a = alpha;
-            game.DrawFrameCenter(pos, 40f, 40f, 256f, 130f, c, 124);
+            game.DrawFrameCenter(pos, 40f, 40f, 256f, 130f, c, (int)AtlasIndex.UI_RING_GRADIENT3);
             Vector2 pos2 = pos - Vector2.up * 40f - Vector2.right * UPGRADE_BAR;
             if (game.ship_config == ship)
             {
-                game.DrawQuadUI(pos2, 55f, 55f, c, 0.6f * alpha, 18);
+                game.DrawQuadUI(pos2, 55f, 55f, c, 0.6f * alpha, (int)AtlasIndex.DOT_GLOW1);
             }
-            game.DrawQuadUI(pos2, 48f, 48f, c, 1f * alpha, 27 + ship);
+            game.DrawQuadUI(pos2, 48f, 48f, c, 1f * alpha, (int)AtlasIndex.PLAYER_FILL1 + ship);
             pos2.x = pos.x - 27f;
             DrawStringSmall("WEAPON", pos2 - Vector2.up * 30f, 0.8f, StringOffset.LEFT, game.C_ui_bg3, 1f);
             DrawStringSmall("  " + GetConfig1(ship), pos2 - Vector2.up * 10f, 0.8f, StringOffset.LEFT, c, 1f);
@@ -1249,8 +1249,8 @@ namespace Ralvelia
             c.a = alpha * 0.8f;
             Color c2 = game.C_ui_fg1;
             c2.a = alpha;
-            game.DrawFrameFullCenter(position, 48f, 48f, w, h, c, 120);
-            game.DrawFrameCenter(position, 46f, 46f, w, h, c2, 124);
+            game.DrawFrameFullCenter(position, 48f, 48f, w, h, c, (int)AtlasIndex.CIRCLE1);
+            game.DrawFrameCenter(position, 46f, 46f, w, h, c2, (int)AtlasIndex.UI_RING_GRADIENT3);
             if (s != string.Empty)
             {
                 DrawTitle(s, position - Vector2.up * (h * 0.5f), w);
@@ -1261,7 +1261,7 @@ namespace Ralvelia
         {
             Color c = game.C_ui_fg1;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 20f, 20f, 300f, c, 42);
+            game.DrawQuadBarHorizontal(pos, 20f, 20f, 300f, c, (int)AtlasIndex.UI_CIRCLE_OPEN1);
             DrawStringSmall(s, pos + Vector2.up * 0.8f, 1.3f, StringOffset.CENTER, game.C_ui_fg2, 1f);
         }
 
@@ -1318,7 +1318,7 @@ namespace Ralvelia
         /// </summary>
         public void DrawScreenDarken(Color c,float a)
         {
-            game.DrawQuadUI(RGame.SCREEN_CENTER, 1000f, 800f, c, a *0.9f, 38);
+            game.DrawQuadUI(RGame.SCREEN_CENTER, 1000f, 800f, c, a *0.9f, (int)AtlasIndex.UI_BOX128);
         }
 
         public void DrawShopPlayer()
@@ -1453,11 +1453,11 @@ namespace Ralvelia
                     pos.y = position.y - 150f;
                     // Drones are bought 5 at a time for five times the unit price, with a cap of
                     // 95. Bombs and keys are bought singly, with a cap of 10.
-                    DrawItem(pos, "DRONES", 5, player.ammo_drones, game.d_drone_price[game.difficulty] * 5, 95, 0, 49);
+                    DrawItem(pos, "DRONES", 5, player.ammo_drones, game.d_drone_price[game.difficulty] * 5, 95, 0, (int)AtlasIndex.AMMO_ICON_DRONE);
                     pos.y += 150f;
-                    DrawItem(pos, "BOMBS", 1, player.ammo_bombs, game.d_bomb_price[game.difficulty], 10, 1, 48);
+                    DrawItem(pos, "BOMBS", 1, player.ammo_bombs, game.d_bomb_price[game.difficulty], 10, 1, (int)AtlasIndex.AMMO_ICON_BOMB);
                     pos.y += 150f;
-                    DrawItem(pos, "KEYS", 1, player.ammo_keys, game.d_key_price[game.difficulty], 10, 2, 52);
+                    DrawItem(pos, "KEYS", 1, player.ammo_keys, game.d_key_price[game.difficulty], 10, 2, (int)AtlasIndex.AMMO_ICON_KEY);
                     pos.y = position.y + 262.5f;
                     pos.x = position.x;
                     SelectAndDrawSmallItem("DONE", pos, 10, false);
@@ -1500,11 +1500,11 @@ namespace Ralvelia
         {
             SelectAndDrawHalfItem(string.Empty, pos, 40, false);
             pos.x = pos.x + 64f;
-            game.DrawQuadUI(pos, 20f, 20f, game.C_ui_fg2, alpha, 42);
+            game.DrawQuadUI(pos, 20f, 20f, game.C_ui_fg2, alpha, (int)AtlasIndex.UI_CIRCLE_OPEN1);
             if (game.confirm_gold)
             {
                 Color c = Color.Lerp(game.C_ui_fg3, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
-                game.DrawQuadUI(pos, 23f, 23f, c, alpha, 53);
+                game.DrawQuadUI(pos, 23f, 23f, c, alpha, (int)AtlasIndex.UPGRADE_ACTIVE1);
             }
             pos.x = pos.x - 84f;
             DrawStringSmall("CONFIRM?", pos, 0.8f, StringOffset.CENTER, game.C_ui_fg2, 1f);
@@ -1513,7 +1513,7 @@ namespace Ralvelia
         public void DrawGoldMedium(Vector2 pos, int gold)
         {
             Color c = game.C_ui_fg2;
-            game.DrawSpriteUI(pos - Vector2.right * 70f, 0.5f, 0.5f, c, alpha, 25);
+            game.DrawSpriteUI(pos - Vector2.right * 70f, 0.5f, 0.5f, c, alpha, (int)AtlasIndex.GOLD1);
             DrawStringSmall(game.ConvertToScore(gold), pos - Vector2.right * ITEM_SPACING, 1.1f, StringOffset.LEFT, c, 1f);
         }
 
@@ -1525,7 +1525,7 @@ namespace Ralvelia
         {
             Color c = game.C_ui_bg2;
             c.a = alpha;
-            game.DrawFrameCenter(pos, 40f,40f,256f * 2f, 50f * 1f, c, 124);
+            game.DrawFrameCenter(pos, 40f,40f,256f * 2f, 50f * 1f, c, (int)AtlasIndex.UI_RING_GRADIENT3);
             c = game.C_ui_fg2;
             Vector2 pos2 = pos - Vector2.up * 25f - Vector2.right * SMALL_WIDE;
             game.DrawQuadUI(pos2 , LARGE_STRING, LARGE_STRING, c, 1f * alpha, tex);
@@ -1558,20 +1558,20 @@ namespace Ralvelia
             c.a = alpha;
             Color c2 = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, UnityEngine.Random.Range(0f, 1f));
             c2.a = alpha;
-            game.DrawQuadBarHorizontal(pos2, 11f, 11f, UPGRADE_BAR, c, 124);
+            game.DrawQuadBarHorizontal(pos2, 11f, 11f, UPGRADE_BAR, c, (int)AtlasIndex.UI_RING_GRADIENT3);
             if (active > 0)
             {
-                game.DrawQuadBarHorizontal(pos2, LARGE_STRING * 0.625f, LARGE_STRING * 0.625f, UPGRADE_BAR, c2, 53);
+                game.DrawQuadBarHorizontal(pos2, LARGE_STRING * 0.625f, LARGE_STRING * 0.625f, UPGRADE_BAR, c2, (int)AtlasIndex.UPGRADE_ACTIVE1);
             }
             else if (unlock < 1)
             {
                 DrawStringSmall("LOCKED", pos2, 0.8f,StringOffset.CENTER,c, 1f);
             }
             pos2.x = pos2.x + MINI_WIDE;
-            game.DrawQuadBarHorizontal(pos2, 11f, 11f, UPGRADE_BAR, c, 124);
+            game.DrawQuadBarHorizontal(pos2, 11f, 11f, UPGRADE_BAR, c, (int)AtlasIndex.UI_RING_GRADIENT3);
             if (active > 1)
             {
-                game.DrawQuadBarHorizontal(pos2, LARGE_STRING*0.625f, LARGE_STRING * 0.625f, UPGRADE_BAR, c2, 53);
+                game.DrawQuadBarHorizontal(pos2, LARGE_STRING*0.625f, LARGE_STRING * 0.625f, UPGRADE_BAR, c2, (int)AtlasIndex.UPGRADE_ACTIVE1);
             }
             else if (unlock < 2)
             {
@@ -1586,7 +1586,7 @@ namespace Ralvelia
                 SelectAndDrawMiniItem("LVL " + (unlock + 1).ToString(), pos2,slot + 10, false);
                 pos2.y = pos2.y + 40f;
                 c = game.C_ui_fg1;
-                game.DrawSpriteUI(pos2 - Vector2.right * 50f, 0.33f, 0.33f, c, alpha, 25);
+                game.DrawSpriteUI(pos2 - Vector2.right * 50f, 0.33f, 0.33f, c, alpha, (int)AtlasIndex.GOLD1);
                 DrawStringSmall(s2, pos2 - Vector2.right * 35f, 0.8f, StringOffset.LEFT, c, 1f);
             }
             else
@@ -1607,19 +1607,19 @@ namespace Ralvelia
             {
                 c = game.C_ui_fg2;
                 c.a = alpha * 0.8f;
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, 120);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, (int)AtlasIndex.CIRCLE1);
                 c = game.C_ui_bg1;
                 c.a = alpha * 1f;
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK-2, SMALL_THICK-2, width, c, 123);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK-2, SMALL_THICK-2, width, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             }
             else
             {
                 c = game.C_ui_bg1;
                 c.a = alpha * ((!fade) ? 0.8f : 0.25f);
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, 120);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, (int)AtlasIndex.CIRCLE1);
                 c = game.C_ui_fg2;
                 c.a = alpha * ((!fade) ? 1f : 0.4f);
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK - 2, SMALL_THICK - 2, width, c, 123);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK - 2, SMALL_THICK - 2, width, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             }
             c = (!highlight) ? game.C_ui_fg3 : game.C_ui_bg1;
             if (fade)
@@ -1644,19 +1644,19 @@ namespace Ralvelia
             {
                 c = game.C_ui_fg2;
                 c.a = alpha * .8f;
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, 120);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, (int)AtlasIndex.CIRCLE1);
                 c = game.C_ui_bg1;
                 c.a = alpha * 1f;
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK - 2, SMALL_THICK - 2, width, c, 123);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK - 2, SMALL_THICK - 2, width, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             }
             else
             {
                 c = game.C_ui_bg1;
                 c.a = alpha * ((!fade) ? 0.8f : 0.25f);
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, 120);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK, SMALL_THICK, width, c, (int)AtlasIndex.CIRCLE1);
                 c = game.C_ui_fg2;
                 c.a = alpha * ((!fade) ? 1f : 0.4f);
-                game.DrawQuadBarHorizontal(pos, SMALL_THICK - 2, SMALL_THICK - 2, width, c, 123);
+                game.DrawQuadBarHorizontal(pos, SMALL_THICK - 2, SMALL_THICK - 2, width, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             }
             c = (!highlight) ? game.C_ui_fg3 : game.C_ui_bg1;
             if (fade)
@@ -1677,19 +1677,19 @@ namespace Ralvelia
             {
                 c = game.C_ui_fg2;
                 c.a = alpha * 0.8f;
-                game.DrawQuadBarHorizontal(pos, MINI_THICK, MINI_THICK, width, c, 120);
+                game.DrawQuadBarHorizontal(pos, MINI_THICK, MINI_THICK, width, c, (int)AtlasIndex.CIRCLE1);
                 c = game.C_ui_bg1;
                 c.a = alpha * 1f;
-                game.DrawQuadBarHorizontal(pos, MINI_THICK-2, MINI_THICK-2, width, c, 123);
+                game.DrawQuadBarHorizontal(pos, MINI_THICK-2, MINI_THICK-2, width, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             }
             else
             {
                 c = game.C_ui_bg1;
                 c.a = alpha * ((!fade) ? 0.8f : 0.25f);
-                game.DrawQuadBarHorizontal(pos, MINI_THICK, MINI_THICK, width, c, 120);
+                game.DrawQuadBarHorizontal(pos, MINI_THICK, MINI_THICK, width, c, (int)AtlasIndex.CIRCLE1);
                 c = game.C_ui_fg2;
                 c.a = alpha * ((!fade) ? 1f : 0.4f);
-                game.DrawQuadBarHorizontal(pos, 26f, 26f, width, c, 123);
+                game.DrawQuadBarHorizontal(pos, 26f, 26f, width, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             }
             c = (!highlight)? game.C_ui_fg3 : game.C_ui_bg1;
             if (fade)
@@ -1805,10 +1805,10 @@ namespace Ralvelia
             Vector2 pos = position - Vector2.up * UPGRADE_BAR;
             Color c = game.C_ui_bg0;
             c.a = alpha * 0.8f;
-            game.DrawQuadBarHorizontal(pos,55f, 55f, SMALL_WIDE, c, 120);
+            game.DrawQuadBarHorizontal(pos,55f, 55f, SMALL_WIDE, c, (int)AtlasIndex.CIRCLE1);
             c = game.C_ui_bg2;
             c.a = alpha;
-            game.DrawQuadBarHorizontal(pos, 95f, 95f, SMALL_WIDE, c, 3);
+            game.DrawQuadBarHorizontal(pos, 95f, 95f, SMALL_WIDE, c, (int)AtlasIndex.UI_RING_INVERTED2);
             // The message button is greyed out and ignores the mouse while the game is paused.
             SelectAndDrawSmallItemPlus(display_string2, display_string, pos, 10, game.paused);
         }
@@ -1818,10 +1818,10 @@ namespace Ralvelia
             Vector2 pos = position;
             Color c = game.C_ui_bg0;
             c.a = alpha * 0.8f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, UPGRADE_BAR, c, 120);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, UPGRADE_BAR, c, (int)AtlasIndex.CIRCLE1);
             c = Color.Lerp(game.C_ui_bg2, game.C_ui_fg1, anim_state2);
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, UPGRADE_BAR, c, 123);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, UPGRADE_BAR, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             // The cue fires once each time the whole-second count changes. It only fires for
             // counts up to 10, getting higher and quieter as the count grows. At 10 the pitch is
             // 0.5 and the volume 0.35; at 1 the pitch is 0.05 and the volume 1.925.
@@ -1844,11 +1844,11 @@ namespace Ralvelia
             pos.x -= 80f;
             pos.y -= ITEM_SPACING;
             Player p1 = game.player_manager.player[0];
-            DrawItemCounter(pos, p1.ammo_keys, 52, game.flash_key);
+            DrawItemCounter(pos, p1.ammo_keys, (int)AtlasIndex.AMMO_ICON_KEY, game.flash_key);
             pos.y += ITEM_SPACING;
-            DrawItemCounter(pos, p1.ammo_bombs, 48, game.flash_bomb);
+            DrawItemCounter(pos, p1.ammo_bombs, (int)AtlasIndex.AMMO_ICON_BOMB, game.flash_bomb);
             pos.y += ITEM_SPACING;
-            DrawItemCounter(pos, p1.ammo_drones, 49, game.flash_drone);
+            DrawItemCounter(pos, p1.ammo_drones, (int)AtlasIndex.AMMO_ICON_DRONE, game.flash_drone);
             pos.x = position.x + UPGRADE_OFFSET;
             pos.y = position.y - ITEM_SPACING;
             DrawGoldPos(pos);
@@ -1893,12 +1893,12 @@ namespace Ralvelia
             Player p = game.player_manager.player[0];
             Color c = game.C_ui_bg2;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 20f, 20f, 200f, c, 100);
+            game.DrawQuadBarHorizontal(pos, 20f, 20f, 200f, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             bool phased = p.phased;
             float percent = p.phase_energy;
             c = game.C_ui_bg3;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 16f, 16f, 200f, c, 42);
+            game.DrawQuadBarHorizontal(pos, 16f, 16f, 200f, c, (int)AtlasIndex.UI_CIRCLE_OPEN1);
             Color c2;
             if (phased)
             {
@@ -1913,7 +1913,7 @@ namespace Ralvelia
             c.a = alpha * 1f;
             // The fill stays anchored to the bar's left edge. At percent 0.25, the fill is 50 wide
             // and its centre moves 75 left.
-            game.DrawQuadBarHorizontal(pos - Vector2.right * (100f - percent * 100f), 20f, 20f, 200f * percent, c, 53);
+            game.DrawQuadBarHorizontal(pos - Vector2.right * (100f - percent * 100f), 20f, 20f, 200f * percent, c, (int)AtlasIndex.UPGRADE_ACTIVE1);
             DrawStringSmall("SHIELD", pos, 1.1f, StringOffset.CENTER, c2, 1f);
         }
 
@@ -1924,7 +1924,7 @@ namespace Ralvelia
             float percent = p.phase_energy;
             Color c = game.C_ui_bg3;
             c.a = flash;
-            game.DrawQuadBarHorizontal(pos, 8f, 8f, 100f, c, 42);
+            game.DrawQuadBarHorizontal(pos, 8f, 8f, 100f, c, (int)AtlasIndex.UI_CIRCLE_OPEN1);
             if (phased)
             {
                 c = Color.Lerp(game.C_ui_fg3, game.C_ff2, UnityEngine.Random.Range(0f, 1f));
@@ -1934,7 +1934,7 @@ namespace Ralvelia
                 c = Color.Lerp(game.C_ui_fg1, game.C_ui_fg2, UnityEngine.Random.Range(0f, 1f));
             }
             c.a = flash;
-            game.DrawQuadBarHorizontal(pos - Vector2.right * (50f - percent * 50f), 10f, 10f, 100f * percent, c, 53);
+            game.DrawQuadBarHorizontal(pos - Vector2.right * (50f - percent * 50f), 10f, 10f, 100f * percent, c, (int)AtlasIndex.UPGRADE_ACTIVE1);
         }
 
         public void DrawHealth(Vector2 pos)
@@ -1946,13 +1946,13 @@ namespace Ralvelia
             {
                 c = game.C_ff2;
                 c.a = alpha * flash;
-                game.DrawQuadBarHorizontal(pos, 30f, 30f, 200f, c, 122);
+                game.DrawQuadBarHorizontal(pos, 30f, 30f, 200f, c, (int)AtlasIndex.DOT_GLOW3);
             }
             c = Color.Lerp(game.C_ui_bg2, game.C_ui_fg2, flash);
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 20f, 20f, 200f, c, 100);
+            game.DrawQuadBarHorizontal(pos, 20f, 20f, 200f, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             c = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, flash);
-            game.DrawQuadUI(pos - Vector2.right * 100f, 16f, 16f, c, alpha, 51);
+            game.DrawQuadUI(pos - Vector2.right * 100f, 16f, 16f, c, alpha, (int)AtlasIndex.AMMO_ICON_HEALTH);
             int max_health = p.max_health;
             int health = p.health;
             c = game.C_ui_bg3;
@@ -1963,10 +1963,10 @@ namespace Ralvelia
             pos.x += 20f * (5 - max_health);
             for (int num = 0; num < max_health; num++)
             {
-                game.DrawQuadUI(pos, 16f, 16f, c, alpha, 42);
+                game.DrawQuadUI(pos, 16f, 16f, c, alpha, (int)AtlasIndex.UI_CIRCLE_OPEN1);
                 if (health > num)
                 {
-                    game.DrawQuadUI(pos, 20f, 20f, c2, alpha, 53);
+                    game.DrawQuadUI(pos, 20f, 20f, c2, alpha, (int)AtlasIndex.UPGRADE_ACTIVE1);
                 }
                 pos.x += 40f;
             }
@@ -1981,14 +1981,14 @@ namespace Ralvelia
             Color c2 = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, UnityEngine.Random.Range(0f, 1f));
             pos.x -= 100f;
             pos.x += 20f * (5 - max_health);
-            game.DrawQuadUI(pos, 16f, 16f, c, flash, 51);
+            game.DrawQuadUI(pos, 16f, 16f, c, flash, (int)AtlasIndex.AMMO_ICON_HEALTH);
             pos.x += 40f;
             for (int num = 0; num < max_health; num++)
             {
-                game.DrawQuadUI(pos, 16f, 16f, c, flash, 42);
+                game.DrawQuadUI(pos, 16f, 16f, c, flash, (int)AtlasIndex.UI_CIRCLE_OPEN1);
                 if (health > num)
                 {
-                    game.DrawQuadUI(pos, 20f, 20f, c2, flash, 53);
+                    game.DrawQuadUI(pos, 20f, 20f, c2, flash, (int)AtlasIndex.UPGRADE_ACTIVE1);
                 }
                 pos.x += 40f;
             }
@@ -2001,11 +2001,11 @@ namespace Ralvelia
             {
                 c = game.C_ff2;
                 c.a = alpha * flash;
-                game.DrawQuadBarHorizontal(pos, 30f, 30f, 50f, c, 122);
+                game.DrawQuadBarHorizontal(pos, 30f, 30f, 50f, c, (int)AtlasIndex.DOT_GLOW3);
             }
             c = Color.Lerp(game.C_ui_bg2, game.C_ui_fg2, flash);
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 20f, 20f, 50f, c, 100);
+            game.DrawQuadBarHorizontal(pos, 20f, 20f, 50f, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             c = Color.Lerp (game.C_ui_fg2, game.C_ui_fg3, flash);
             game.DrawQuadUI( pos - Vector2.right * 25f, 16f, 16f, c, alpha, tex );
             DrawStringSmall(count.ToString(), pos + Vector2.right * 10f, 1.1f, StringOffset.CENTER, c, 1f);
@@ -2021,13 +2021,13 @@ namespace Ralvelia
                 // Squaring the flash makes the glow fall off faster than linearly. At flash 0.5
                 // the glow is at 25% alpha.
                 c.a = alpha * (flash*flash);
-                game.DrawQuadBarHorizontal(pos, 30f, 30f, 200f, c, 122);
+                game.DrawQuadBarHorizontal(pos, 30f, 30f, 200f, c, (int)AtlasIndex.DOT_GLOW3);
             }
             c = Color.Lerp(game.C_ui_bg2, game.C_ui_fg2, flash);
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 20f, 20f, 200f, c, 100);
+            game.DrawQuadBarHorizontal(pos, 20f, 20f, 200f, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             c = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, game.flash_gold);
-            game.DrawQuadUI(pos - Vector2.right * 100f, 16f, 16f, c, alpha, 25);
+            game.DrawQuadUI(pos - Vector2.right * 100f, 16f, 16f, c, alpha, (int)AtlasIndex.GOLD1);
             // The count shown includes the gold banked so far and the gold from the current level.
             DrawStringSmall(game.ConvertToScore(game.total_gold + game.level_gold), pos + Vector2.right * 18f, 1.1f, StringOffset.CENTER, c, 1f);
         }
@@ -2037,10 +2037,10 @@ namespace Ralvelia
             Vector2 pos = position + Vector2.up * MENU_OFFSET;
             Color c = game.C_ui_bg0;
             c.a = alpha * 0.8f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, 120);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, (int)AtlasIndex.CIRCLE1);
             c = game.C_ui_bg2;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, 123);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             pos.y -= 11f;
             c = game.C_ui_fg2;
             DrawStringSmall(display_string, pos, 1.1f, StringOffset.CENTER, c, 1f);
@@ -2054,10 +2054,10 @@ namespace Ralvelia
             Vector2 pos = position;
             Color c = game.C_ui_bg0;
             c.a = alpha * 0.8f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, 120);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, (int)AtlasIndex.CIRCLE1);
             c = game.C_ui_bg2;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, 123);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             c = Color.Lerp(game.C_ui_fg2, game.C_ui_fg3, anim_state2);
             DrawStringLarge(display_string, pos, 0.8f, StringOffset.CENTER, c, 1f);
             pos.y -= 36f;
@@ -2070,10 +2070,10 @@ namespace Ralvelia
             Vector2 pos = position;
             Color c = game.C_ui_bg0;
             c.a = alpha * 0.8f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, 120);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, (int)AtlasIndex.CIRCLE1);
             c = game.C_ui_bg2;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, 123);
+            game.DrawQuadBarHorizontal(pos, 30f, 30f, 350f, c, (int)AtlasIndex.UI_RING_GRADIENT4);
             pos.y -= SMALL_STRING;
             c = game.C_ui_fg2;
             DrawStringSmall(display_string, pos, 0.8f, StringOffset.CENTER, c, 1f);
@@ -2086,7 +2086,7 @@ namespace Ralvelia
         {
             Color c = game.C_ui_bg2;
             c.a = alpha * 1f;
-            game.DrawQuadBarHorizontal(position, 20f, 20f, 300f, c, 100);
+            game.DrawQuadBarHorizontal(position, 20f, 20f, 300f, c, (int)AtlasIndex.UI_RING_GRADIENT2);
             c = game.C_ui_fg3;
             DrawStringSmall(display_string, position, 1f, StringOffset.CENTER, c, 1f);
         }
@@ -2265,7 +2265,7 @@ namespace Ralvelia
                 float a = i * segment_angle + start_angle + segment_angle * 0.5f;
                 p = pos + game.AngleToVector(a) * radius;
                 a += RGame.DEGREES_90;
-                game.DrawSpriteRotated(p, seg_scale, a, c, 96);
+                game.DrawSpriteRotated(p, seg_scale, a, c, (int)AtlasIndex.DOT_GLOW2);
             }
         }
     }
