@@ -318,7 +318,7 @@ namespace Ralvelia
                         game.friendly_manager.friendly[i].SetColor();
                     }
                 }
-                for (int i = (last_friend + 1); i < 4; i++)
+                for (int i = (last_friend + 1); i < FriendlyManager.MAX_FRIENDLIES; i++)
                 {
                     if (game.friendly_manager.friendly[i].alive)
                     {
@@ -362,14 +362,14 @@ namespace Ralvelia
 
             game.camera.PlayShake(CameraShakeType.EXIT, 1.0f, true);
 
-            game.particle_manager[3].CreateDotExplosion2(position, 15, 0.5f, 3.5f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 15, 0.5f, 3.5f,
                                                          color, color0, 0.25f, 0.35f, -0.003f, 1.2f, 1.5f, 1.0f);
 
-            game.particle_manager[10].CreateDotExplosion2(position, 10, 1.0f, 5.0f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 10, 1.0f, 5.0f,
                                                           Color.white, Color.white,
                                                          0.15f, 0.25f, -0.003f, 0.45f, 0.65f, 1.5f);
 
-            game.particle_manager[10].CreateDotExplosion2(position, 10, 0.25f, 1.5f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 10, 0.25f, 1.5f,
                                                           Color.white, Color.white,
                                                          0.25f, 0.4f, -0.003f, 0.4f, 0.6f, 1.5f);
 
@@ -378,12 +378,12 @@ namespace Ralvelia
             game.particle_manager[6].CreateFlareExplosion(position, color, color2, 0.04f, 0.05f,
                                                           Vector2.right * 1.0f + Vector2.up * 1.0f, 1.0f);
 
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0,
                                                               0.13f, 0.18f, 0.6f, 0.03f, 0.035f, 1.0f, 1.2f, 1.1f);
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0,
                                                               -0.18f, -0.13f, 0.7f, 0.035f, 0.04f, 1.0f, 1.2f, 1.1f);
 
-            game.particle_manager[7].CreateSimpleExplosion(position, 1, color3, color2, 1.0f, 0.02f, 0.02f, 1.9f, 2.5f, 1.1f);
+            game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color3, color2, 1.0f, 0.02f, 0.02f, 1.9f, 2.5f, 1.1f);
 
             // Destroy all of the friends.
             for (int i = first_friend; i <= last_friend; i++)
@@ -407,8 +407,8 @@ namespace Ralvelia
 
             game.AddLevelGold();
 
-            game.audio.PlayCuePitchedVolume(32, -0.4f, 0.8f);
-            game.audio.PlayCue(32);
+            game.audio.PlayCuePitchedVolume((int)SoundEffect.player_exit, -0.4f, 0.8f);
+            game.audio.PlayCue((int)SoundEffect.player_exit);
             game.ScreenFlash(0.5f);
             game.bg_flash_blue = 0.5f;
         }
@@ -429,34 +429,34 @@ namespace Ralvelia
                 alpha = 0;
             }
 
-            game.achievements.AchieveAdd(5);
+            game.achievements.AchieveAdd((int)AchieveType.COUNT_DEATHS);
 
             // Create a load of particles.
             game.particle_manager[0].CreateSimpleExplosion(position, 1, color, color2, 0.6f,
                                                            0.04f, 0.05f, 0.8f, 0.9f, 1.0f);
 
-            game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.2f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.2f,
                                                            0.02f, 0.025f, 1.0f, 1.5f, 1.0f);
-            game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.15f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.15f,
                                                            0.03f, 0.04f, 1.2f, 1.8f, 1.1f);
 
-            game.particle_manager[3].CreateDotExplosion2(position, 25, 0.5f, 5.5f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 25, 0.5f, 5.5f,
                                                          color, color0, 0.2f, 0.35f, -0.002f, 1.0f, 1.5f, 1.0f);
-            game.particle_manager[10].CreateDotExplosion2(position, 20, 3.5f, 6.5f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 20, 3.5f, 6.5f,
                                                          Color.white, Color.white, 0.2f, 0.3f, -0.004f, 0.4f, 0.7f, 1.5f);
-            game.particle_manager[10].CreateDotExplosion2(position, 20, 2.5f, 3.5f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 20, 2.5f, 3.5f,
                                                          Color.white, Color.white, 0.3f, 0.35f, -0.005f, 0.5f, 0.7f, 1.5f);
 
-            game.particle_manager[7].CreateSimpleExplosion(position, 1, color3, color2, 0.8f,
+            game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color3, color2, 0.8f,
                                                            0.01f, 0.012f, 1.0f, 1.2f, 0.8f);
 
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color, color2,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color, color2,
                                                               0.08f, 0.12f, 0.2f, 0.1f, 0.12f, 1.0f, 1.4f, 0.8f);
-            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color, color2,
+            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color, color2,
                                                               -0.12f, -0.08f, 0.25f, 0.14f, 0.16f, 1.0f, 1.4f, 0.8f);
 
             game.camera.PlayShake(CameraShakeType.PLAYER_DIE, 1.2f, true);
-            game.audio.PlayCue(31);
+            game.audio.PlayCue((int)SoundEffect.player_death);
 
             alpha = 0;
 
@@ -595,22 +595,22 @@ namespace Ralvelia
                         // Respawning particle effects.
                         if (!spawn_sound)
                         {
-                            game.audio.PlayCue(40);
+                            game.audio.PlayCue((int)SoundEffect.player_spawn);
                             spawn_sound = true;
                         }
                         spawn_effects -= RGame.FRAMETIME_RATIO;
                         if (alternate)
                         {
-                            game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color3, color0,
+                            game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color3, color0,
                                                                               -0.1f, 0.1f,
                                                                               (0.2f + Random.Range(2 * alpha, 2.5f * alpha)), 0.02f, 0.025f,
                                                                               6.0f, 7.0f, 1.0f);
-                            game.particle_manager[3].CreateDotExplosion2(position, 1, 0.5f + 1.0f * alpha, 1.0f + 3.0f * alpha,
+                            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 1, 0.5f + 1.0f * alpha, 1.0f + 3.0f * alpha,
                                                                          color, color0, 0.15f, 0.25f, -0.002f, 1.2f, 1.5f, 1.0f);
                         }
                         else
                         {
-                            game.particle_manager[10].CreateDotExplosion2(position, 1, 1.0f + 1.5f * alpha, 1.5f + 3.0f * alpha,
+                            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 1, 1.0f + 1.5f * alpha, 1.5f + 3.0f * alpha,
                                                                           Color.white, Color.white, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1.2f);
                         }
                         alternate = !alternate;
@@ -621,20 +621,20 @@ namespace Ralvelia
                     if (alpha == 1)
                     {
                         // Finished respawning.
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0, 0.05f, 0.08f, 2.2f, 0.04f, 0.045f, 2.0f, 2.5f, 1.2f);
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color2, color0, -0.08f, -0.05f, 2.4f, 0.045f, 0.05f, 2.0f, 2.5f, 1.2f);
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0, 0.05f, 0.08f, 2.2f, 0.04f, 0.045f, 2.0f, 2.5f, 1.2f);
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color2, color0, -0.08f, -0.05f, 2.4f, 0.045f, 0.05f, 2.0f, 2.5f, 1.2f);
 
-                        game.particle_manager[3].CreateSimpleExplosion(position, 1, color0, color, 0.25f, 0.06f, 0.07f, 1.2f, 1.5f, 1.0f);
-                        game.particle_manager[3].CreateDotExplosion2(position, 20, 1.0f, 4.0f,
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color0, color, 0.25f, 0.06f, 0.07f, 1.2f, 1.5f, 1.0f);
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 20, 1.0f, 4.0f,
                                                                      color, color0, 0.25f, 0.35f, -0.003f, 1.0f, 1.5f, 1.0f);
-                        game.particle_manager[10].CreateDotExplosion2(position, 20, 3.0f, 4.5f,
+                        game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 20, 3.0f, 4.5f,
                                                                      Color.white, Color.white,
                                                                     0.2f, 0.25f, -0.003f, 0.4f, 0.5f, 1.5f);
 
                         game.particle_manager[6].CreateFlareExplosion(position, color, color2, 0.05f, 0.07f,
                                                                       Vector2.right * 1.5f + Vector2.up * 1.5f, 1.0f);
 
-                        game.particle_manager[7].CreateSimpleExplosion(position, 1, color3, color2, 1.5f, 0.03f, 0.04f, 2.5f, 3.0f, 1.2f);
+                        game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color3, color2, 1.5f, 0.03f, 0.04f, 2.5f, 3.0f, 1.2f);
                     }
                 }
                 else
@@ -684,11 +684,11 @@ namespace Ralvelia
                             game.sound_electro++;
                             if (lightning_count > 0)
                             {
-                                game.audio.PlayCuePitchedVolume(44, Random.Range(-0.2f, 0.2f), 1.0f);
+                                game.audio.PlayCuePitchedVolume((int)SoundEffect.player_electro, Random.Range(-0.2f, 0.2f), 1.0f);
                             }
                             else
                             {
-                                game.audio.PlayCuePitchedVolume(44, Random.Range(-0.5f, -0.2f), 0.4f);
+                                game.audio.PlayCuePitchedVolume((int)SoundEffect.player_electro, Random.Range(-0.5f, -0.2f), 0.4f);
                             }
                         }
                         lightning_count = 0;
@@ -750,20 +750,20 @@ namespace Ralvelia
                 fire_on_target = true;
             }
 
-            float diff;
+            float target_angle;
             if (fire_on_target)
             {
                 // π is added because rotation faces opposite to the vector angle, matching
                 // ProcessInput's negated aim.
-                diff = game.VectorToAngle(closest) + Mathf.PI;
-                rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, diff);
+                target_angle = game.VectorToAngle(closest) + Mathf.PI;
+                rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, target_angle);
             }
             else
             {
                 if (aim_only)
                 {
-                    diff = game.VectorToAngle(movement) + Mathf.PI;
-                    rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, diff);
+                    target_angle = game.VectorToAngle(movement) + Mathf.PI;
+                    rotation = SmoothTurnTowardsRotation(0.45f, 0.15f, rotation, target_angle);
                     return false;
                 }
             }
@@ -788,8 +788,8 @@ namespace Ralvelia
                     }
 
                     closest = RGame.ARENA_CENTER - position;
-                    float diff_to_centre = closest.magnitude;
-                    if (diff_to_centre > 300.0f)
+                    float dist_to_centre = closest.magnitude;
+                    if (dist_to_centre > 300.0f)
                     {
                         closest.Normalize();
                         AddMotionSmooth(closest * 0.2f);
@@ -798,15 +798,15 @@ namespace Ralvelia
                 else
                 {
                     closest = RGame.ARENA_CENTER - position;
-                    float diff_to_centre = closest.magnitude;
-                    if (diff_to_centre > 100.0f)
+                    float dist_to_centre = closest.magnitude;
+                    if (dist_to_centre > 100.0f)
                     {
                         closest.Normalize();
-                        if (diff_to_centre > 300.0f)
+                        if (dist_to_centre > 300.0f)
                         {
                             AddMotionSmooth(closest * 0.25f);
                         }
-                        else if (diff_to_centre > 200.0f)
+                        else if (dist_to_centre > 200.0f)
                         {
                             AddMotionSmooth(closest * 0.175f);
                         }
@@ -884,7 +884,7 @@ namespace Ralvelia
             {
                 ammo_drones++;
                 game.flash_drone = 1.0f;
-                game.achievements.AchieveMax(7, ammo_drones);
+                game.achievements.AchieveMax((int)AchieveType.COUNT_MAX_DRONES, ammo_drones);
                 return true;
             }
             return false;
@@ -1026,22 +1026,22 @@ namespace Ralvelia
                     }
                     else
                     {
-                        game.audio.PlayCue(30);
-                        game.particle_manager[7].CreateSimpleExplosion(position, 1, color, color0, 0.8f,
+                        game.audio.PlayCue((int)SoundEffect.player_damage);
+                        game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color, color0, 0.8f,
                                                                        0.02f, 0.03f, 2.0f, 2.5f, 1.2f);
 
-                        game.particle_manager[3].CreateSimpleExplosion(position, 1, color2, color, 0.4f,
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color2, color, 0.4f,
                                                                        0.02f, 0.025f, 0.8f, 1.0f, 1.0f);
                         game.particle_manager[0].CreateSimpleExplosion(position, 1, color0, color, 0.5f,
                                                                        0.025f, 0.03f, 1.0f, 1.2f, 1.0f);
-                        game.particle_manager[10].CreateDotExplosion2(position, 10, 2.5f, 4.5f,
+                        game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, 10, 2.5f, 4.5f,
                                                                      Color.white, Color.white, 0.2f, 0.25f, -0.004f, 0.8f, 1.0f, 1.0f);
-                        game.particle_manager[3].CreateDotExplosion2(position, 10, 0.5f, 2.5f,
+                        game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateDotExplosion2(position, 10, 0.5f, 2.5f,
                                                                      color, color0, 0.25f, 0.35f, -0.002f, 0.8f, 1.1f, 0.9f);
 
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color3, color2,
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color3, color2,
                                                                           0.08f, 0.12f, 0.2f, 0.1f, 0.12f, 1.5f, 2.0f, 0.8f);
-                        game.particle_manager[8].CreateSimpleExplosionRot(position, 1, color, color2,
+                        game.particle_manager[(int)ParticleManagerType.BOX_ROTATING].CreateSimpleExplosionRot(position, 1, color, color2,
                                                                           -0.12f, -0.08f, 0.25f, 0.14f, 0.16f, 1.5f, 2.0f, 0.8f);
 
                         game.camera.PlayShake(CameraShakeType.PLAYER_HIT, 1.5f, false);
@@ -1057,10 +1057,10 @@ namespace Ralvelia
             {
                 if (proj) // Reflect an enemy projectile.
                 {
-                    game.achievements.AchieveAdd(4);
+                    game.achievements.AchieveAdd((int)AchieveType.COUNT_SHIELD);
 
                     // Fewer streaks are created when frames are slow, to limit particle load.
-                    game.particle_manager[2].CreateStreakExplosion(pos, !game.slow_frametime ? (15) : 8, 3.0f, 5.0f,
+                    game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(pos, !game.slow_frametime ? (15) : 8, 3.0f, 5.0f,
                                                                    color2, color,
                                                                    -0.015f, -0.012f, Vector2.right * 0.35f + Vector2.up * 0.6f);
 
@@ -1068,7 +1068,7 @@ namespace Ralvelia
                     // reflections in one frame play the cue once.
                     if (game.sound_player_shield < 1)
                     {
-                        game.audio.PlayCue(38);
+                        game.audio.PlayCue((int)SoundEffect.player_shield_hit);
 
                         game.sound_player_shield++;
                     }
@@ -1098,18 +1098,16 @@ namespace Ralvelia
                 max_speed = max_normal_speed[upgrade_speed];
             }
 
-            Vector2 tm = move * max_speed;
             // This is an exponential blend towards move * max_speed, so a zero move vector decays
             // speed gradually instead of stopping the ship at once.
-            movement = movement * quick_out + tm * quick_in;
+            movement = movement * quick_out + move * max_speed * quick_in;
         }
 
         public void SmoothTurnTowardsDirection(float cap, float accel, Vector2 dir)
         {
             // React smoothly towards a target direction.
 
-            float t = game.VectorToAngle(dir) + Mathf.PI;
-            rotation = SmoothTurnTowardsRotation(cap, accel, rotation, t);
+            rotation = SmoothTurnTowardsRotation(cap, accel, rotation, game.VectorToAngle(dir) + Mathf.PI);
         }
 
         public float SmoothTurnTowardsRotation(float cap, float accel, float old_rot, float rot)
@@ -1177,7 +1175,7 @@ namespace Ralvelia
             // dash_active is cleared each frame and set again only by MaybePhase, so Update's
             // lightning sound plays only on frames where dash is running.
             dash_active = false;
-            if (game.input.button_on[2])
+            if (game.input.button_on[(int)ButtonType.SHIELD])
             {
                 // Shield button is down.
                 MaybePhase();
@@ -1219,17 +1217,17 @@ namespace Ralvelia
                 }
             }
 
-            if (game.input.button_touch[1])
+            if (game.input.button_touch[(int)ButtonType.BOMB])
             {
                 DetonateBomb();
             }
 
-            if (game.input.button_touch[0] || Input.GetKeyDown(KeyCode.Escape))
+            if (game.input.button_touch[(int)ButtonType.PAUSE] || Input.GetKeyDown(KeyCode.Escape))
             {
                 // Pausing is accepted only in sub-state 4.
                 if (game.sub_state == 4)
                 {
-                    game.audio.PlayCue(21);
+                    game.audio.PlayCue(AudioCues.MENU_SELECT);
                     game.paused = true;
                 }
             }
@@ -1250,15 +1248,15 @@ namespace Ralvelia
                 bomb_effects = 0;
                 bomb_pos = position;
 
-                game.particle_manager[7].CreateSimpleExplosion(position, 1, color, color2, 3.0f,
+                game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateSimpleExplosion(position, 1, color, color2, 3.0f,
                                                                0.01f, 0.015f, 4.0f, 5.0f, 1.2f);
                 game.particle_manager[6].CreateFlareExplosion(position, color3, color2, 0.03f, 0.04f,
                                                               Vector2.right * 3.0f + Vector2.up * 2.5f, 3.0f);
-                game.particle_manager[2].CreateStreakExplosion(position, 30, 6.0f, 11.0f,
+                game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, 30, 6.0f, 11.0f,
                                                                color, color3, -0.015f, -0.01f, Vector2.right * 0.35f + Vector2.up * 0.8f);
-                game.particle_manager[2].CreateStreakExplosion(position, 50, 4.0f, 6.0f,
+                game.particle_manager[(int)ParticleManagerType.STREAK].CreateStreakExplosion(position, 50, 4.0f, 6.0f,
                                                                color, color2, -0.012f, -0.007f, Vector2.right * 0.4f + Vector2.up * 0.7f);
-                game.particle_manager[7].CreateDotExplosion2(position, 25, 1.5f, 4.0f,
+                game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosion2(position, 25, 1.5f, 4.0f,
                                                              color, color2, 0.15f, 0.2f, -0.002f, 0.7f, 0.9f, 1f);
                 game.particle_manager[0].CreateDotExplosion2(position, 15, 0.25f, 2.0f,
                                                              game.C_ui_bg2, game.C_ui_fg1, 0.3f, 0.35f, -0.001f, 0.7f, 0.9f, 1.0f);
@@ -1267,8 +1265,8 @@ namespace Ralvelia
                 game.bg_flash_blue = 0.4f;
                 game.ScreenFlash(0.2f);
 
-                game.audio.PlayCue(29);
-                game.audio.PlayCuePitchedVolume(29, -0.5f, 1.0f);
+                game.audio.PlayCue((int)SoundEffect.player_bomb_use);
+                game.audio.PlayCuePitchedVolume((int)SoundEffect.player_bomb_use, -0.5f, 1.0f);
             }
         }
 
@@ -1281,7 +1279,7 @@ namespace Ralvelia
 
             game.particle_manager[0].CreateDotExplosionOffset(bomb_pos, 5, 0.5f, 1.5f,
                                                               color0, color, 0.15f, 0.2f, -0.004f, 0.7f, 0.9f, 1f, bomb_range * (1.05f - bomb_timer));
-            game.particle_manager[7].CreateDotExplosionOffset(bomb_pos, 5, 0.5f, 1.5f,
+            game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosionOffset(bomb_pos, 5, 0.5f, 1.5f,
                                                               color, color2, 0.12f, 0.15f, -0.004f, 0.7f, 0.9f, 1f, bomb_range * (1.10f - bomb_timer));
 
             // Damaging explosions are made only on alternate frames to halve their number.
@@ -1315,11 +1313,11 @@ namespace Ralvelia
                     phase_energy -= (PHASE_USE * RGame.FRAMETIME_ACTUAL * shield_use[upgrade_shield])
                                    * (game.difficulty <= 0 ? 0.8f : 1.0f);
 
-                    game.particle_manager[4].CreateSimpleExplosion(position, 1, color2, color, 0.65f, -0.01f,
+                    game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 1, color2, color, 0.65f, -0.01f,
                                                                    -0.015f, -2.0f, -1.5f, 0);
-                    game.particle_manager[4].CreateSimpleExplosion(position, 1, color, color2, 0.8f, -0.01f,
+                    game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 1, color, color2, 0.8f, -0.01f,
                                                                    -0.015f, -2.0f, -1.5f, 0);
-                    game.particle_manager[3].CreateSimpleExplosion(position, 1, color3, color2, 0.5f, 0.007f,
+                    game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color3, color2, 0.5f, 0.007f,
                                                                    0.01f, 1.5f, 1.8f, 0.8f);
 
                     // Make friendlies phase.
@@ -1332,7 +1330,7 @@ namespace Ralvelia
                         }
                     }
 
-                    game.audio.PlayCue(39);
+                    game.audio.PlayCue((int)SoundEffect.player_shield_up);
                     return true;
                 }
             }
@@ -1348,7 +1346,7 @@ namespace Ralvelia
                 if ((phase_energy < 0.5f) && (phase_sound <= 0))
                 {
                     phase_sound = RGame.FRAMETIME_IDEAL * 2.5f;
-                    game.audio.PlayCuePitchedVolume(47, phase_energy * 0.6f, 0.5f - phase_energy);
+                    game.audio.PlayCuePitchedVolume((int)SoundEffect.shield_low, phase_energy * 0.6f, 0.5f - phase_energy);
                 }
 
                 if (upgrade_push > 0)
@@ -1359,17 +1357,17 @@ namespace Ralvelia
                     if (shield_dash)
                     {
                         dash_active = true;
-                        game.particle_manager[5].CreateStreakLightning(position, (1 + upgrade_push), direction, speed * 0.5f,
+                        game.particle_manager[(int)ParticleManagerType.LIGHTNING].CreateStreakLightning(position, (1 + upgrade_push), direction, speed * 0.5f,
                                                                           color, color0, Random.Range(0.6f, 0.7f), Random.Range(0.7f, 1.0f),
                                                                           4.0f, 4.5f, 10.0f, 15.0f * upgrade_push);
-                        game.particle_manager[7].CreateDotExplosionOffset(position, upgrade_push, 0.5f, 1.5f,
+                        game.particle_manager[(int)ParticleManagerType.CIRCLE].CreateDotExplosionOffset(position, upgrade_push, 0.5f, 1.5f,
                                                                           color, color0, 0.1f, 0.12f, -0.003f, 2.0f, 2.5f, 0.9f, 30.0f);
                     }
                     else
                     {
                         if (phase_alternate)
                         {
-                            game.particle_manager[3].CreateSimpleExplosion(position, 1, color0, color, Random.Range(0.5f, 0.6f),
+                            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 1, color0, color, Random.Range(0.5f, 0.6f),
                                                                           push_strength[upgrade_push] * 0.03f, push_strength[upgrade_push] * 0.04f,
                                                                           0.3f, 0.4f, 0.1f);
                         }
@@ -1386,8 +1384,8 @@ namespace Ralvelia
                 if (phase_energy <= 0)
                 {
                     StopPhase();
-                    game.audio.PlayCuePitchedVolume(47, -0.3f, 1.0f);
-                    game.audio.PlayCuePitchedVolume(47, 0.3f, 0.8f);
+                    game.audio.PlayCuePitchedVolume((int)SoundEffect.shield_low, -0.3f, 1.0f);
+                    game.audio.PlayCuePitchedVolume((int)SoundEffect.shield_low, 0.3f, 0.8f);
                 }
                 else
                 {
@@ -1402,11 +1400,11 @@ namespace Ralvelia
         {
             // Player phase shield deactivates.
 
-            game.particle_manager[4].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f,
+            game.particle_manager[(int)ParticleManagerType.RING].CreateSimpleExplosion(position, 2, color2, color, 0.45f, 0.02f,
                                                            0.03f, 1.3f, 1.7f, 1.0f);
-            game.particle_manager[3].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f,
+            game.particle_manager[(int)ParticleManagerType.SIMPLE].CreateSimpleExplosion(position, 2, color3, color2, 0.5f, 0.012f,
                                                            0.02f, 1.3f, 1.5f, 1.0f);
-            game.particle_manager[10].CreateDotExplosion2(position, (!game.slow_frametime ? 10 : 5), 2.5f, 3.0f,
+            game.particle_manager[(int)ParticleManagerType.BOX].CreateDotExplosion2(position, (!game.slow_frametime ? 10 : 5), 2.5f, 3.0f,
                                                          Color.white, Color.white, 0.15f, 0.2f, -0.004f, 0.8f, 1.0f, 1.0f);
 
             phased = false;
@@ -1420,7 +1418,7 @@ namespace Ralvelia
                 }
             }
 
-            game.audio.PlayCue(37);
+            game.audio.PlayCue((int)SoundEffect.player_shield_down);
         }
 
         public void MaybeFire()
@@ -1449,43 +1447,43 @@ namespace Ralvelia
                     }
                 }
 
-                // nondev_val is the random half-width of each shot's angle jitter in radians.
+                // aim_jitter is the random half-width of each shot's angle jitter in radians.
                 // Example: rapid 1 and homing 1 give 0.015 + 0.01 + 0.03 = 0.055, then × 1.4 with
                 // spread 2 = 0.077.
-                float nondev_val = 0.015f + upgrade_rapid * 0.01f + upgrade_homing * 0.03f;
+                float aim_jitter = 0.015f + upgrade_rapid * 0.01f + upgrade_homing * 0.03f;
                 if (upgrade_spread == 2) // Player has Spread 2.
                 {
-                    nondev_val *= 1.4f;
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.3f + Random.Range(-nondev_val, nondev_val), proj,
+                    aim_jitter *= 1.4f;
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.3f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.3f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.3f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
                 }
                 else if (upgrade_spread == 1) // Player has Spread 1.
                 {
-                    nondev_val *= 1.2f;
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.225f + Random.Range(-nondev_val, nondev_val), proj,
+                    aim_jitter *= 1.2f;
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.225f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.075f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.075f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.075f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.075f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.225f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.225f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                            upgrade_rapid, upgrade_homing, upgrade_power, this);
                 }
                 else // Player has no Spread upgrade.
                 {
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                                upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation + Random.Range(-aim_jitter, aim_jitter), proj,
                                                                upgrade_rapid, upgrade_homing, upgrade_power, this);
-                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-nondev_val, nondev_val), proj,
+                    game.projectile_manager.CreatePlayerProjectile(position, rotation - 0.15f + Random.Range(-aim_jitter, aim_jitter), proj,
                                                                upgrade_rapid, upgrade_homing, upgrade_power, this);
                 }
 
@@ -1494,7 +1492,7 @@ namespace Ralvelia
                 {
                     if (game.friendly_manager.friendly[i].active)
                     {
-                        game.friendly_manager.friendly[i].Fire(proj, nondev_val, upgrade_rapid,
+                        game.friendly_manager.friendly[i].Fire(proj, aim_jitter, upgrade_rapid,
                                                                upgrade_homing, upgrade_power, upgrade_spread);
                     }
                 }
@@ -1509,22 +1507,22 @@ namespace Ralvelia
                 {
                     if (upgrade_power > 0)
                     {
-                        game.audio.PlayCue(36);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_super_homing);
                     }
                     else
                     {
-                        game.audio.PlayCue(33);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_homing);
                     }
                 }
                 else
                 {
                     if (upgrade_power > 0)
                     {
-                        game.audio.PlayCue(35);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_super);
                     }
                     else
                     {
-                        game.audio.PlayCue(34);
+                        game.audio.PlayCue((int)SoundEffect.player_fire_normal);
                     }
                 }
             }
