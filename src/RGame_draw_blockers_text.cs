@@ -487,14 +487,14 @@ public partial class RGame
 	
 	public void DrawStringAlignLeft(string s,Vector2 position,float scale,Color c) 
 	{
-		int c1 = 0;
+		int char_code = 0;
 		position.y -= STRING_OFFSET*scale;
 		for(int i=0;i<s.Length;++i)
 		{
 			// The byte cast takes the character code modulo 256 before the lookup. The other two
 			// string methods index by the full code, so their characters must be below
 			// NUM_TEXT_CHARS.
-			c1 = (byte)s[i];
+			char_code = (byte)s[i];
 			// A space makes no quad, but its advance is still added below.
 			if(s[i] != ' ') 
 			{
@@ -503,134 +503,134 @@ public partial class RGame
 				{
 					int start_index = quadIndex*4;
 					
-					vertices[start_index].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+1].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+2].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index+3].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
+					vertices[start_index].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+1].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+2].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index+3].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
 					// y is negated because game y grows downward and mesh y grows upward.
-					vertices[start_index].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
-					vertices[start_index+1].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+2].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+3].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
+					vertices[start_index].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
+					vertices[start_index+1].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+2].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+3].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
 					
 					vertices[start_index].z = vertices[start_index+1].z = vertices[start_index+2].z = vertices[start_index+3].z = z_offset;
 					
 					colors[start_index] = colors[start_index+1] = colors[start_index+2] = colors[start_index+3] = c;
 					
-					UVs[start_index].x = text_left_top[c1].x;
-					UVs[start_index+1].x = text_left_top[c1].x;
-					UVs[start_index+2].x = text_right_bottom[c1].x;
-					UVs[start_index+3].x = text_right_bottom[c1].x;
+					UVs[start_index].x = text_left_top[char_code].x;
+					UVs[start_index+1].x = text_left_top[char_code].x;
+					UVs[start_index+2].x = text_right_bottom[char_code].x;
+					UVs[start_index+3].x = text_right_bottom[char_code].x;
 					
 					// The vertex order is 0 bottom-left, 1 top-left, 2 top-right, 3 bottom-right.
 					// UVs must follow the same order.
-					UVs[start_index+2].y = text_left_top[c1].y;
-					UVs[start_index+3].y = text_right_bottom[c1].y;
-					UVs[start_index].y = text_right_bottom[c1].y;
-					UVs[start_index+1].y = text_left_top[c1].y;
+					UVs[start_index+2].y = text_left_top[char_code].y;
+					UVs[start_index+3].y = text_right_bottom[char_code].y;
+					UVs[start_index].y = text_right_bottom[char_code].y;
+					UVs[start_index+1].y = text_left_top[char_code].y;
 					quadIndex ++;
 				}
 			}
-			position.x += text_advance[c1]*scale*2;
+			position.x += text_advance[char_code]*scale*2;
 		}
 	}
 	
 	public void DrawStringAlignRight(string s,Vector2 position,float scale,Color c) 
 	{
-		int c1 = 0;
+		int char_code = 0;
 		position.y -= STRING_OFFSET*scale;
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			// The pen moves back by the full string width, so the text ends at position.x.
-			position.x -= text_advance[c1]*scale*2;
+			position.x -= text_advance[char_code]*scale*2;
 		}
 		
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			if(s[i] != ' ') 
 			{
 				if(quadIndex < numTotalQuads)
 				{
 					int start_index = quadIndex*4;
 					
-					vertices[start_index].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+1].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+2].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index+3].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
-					vertices[start_index+1].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+2].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+3].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
+					vertices[start_index].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+1].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+2].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index+3].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
+					vertices[start_index+1].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+2].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+3].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
 					
 					vertices[start_index].z = vertices[start_index+1].z = vertices[start_index+2].z = vertices[start_index+3].z = z_offset;
 					
 					colors[start_index] = colors[start_index+1] = colors[start_index+2] = colors[start_index+3] = c;
 					
-					UVs[start_index].x = text_left_top[c1].x;
-					UVs[start_index+1].x = text_left_top[c1].x;
-					UVs[start_index+2].x = text_right_bottom[c1].x;
-					UVs[start_index+3].x = text_right_bottom[c1].x;
+					UVs[start_index].x = text_left_top[char_code].x;
+					UVs[start_index+1].x = text_left_top[char_code].x;
+					UVs[start_index+2].x = text_right_bottom[char_code].x;
+					UVs[start_index+3].x = text_right_bottom[char_code].x;
 					
-					UVs[start_index+2].y = text_left_top[c1].y;
-					UVs[start_index+3].y = text_right_bottom[c1].y;
-					UVs[start_index].y = text_right_bottom[c1].y;
-					UVs[start_index+1].y = text_left_top[c1].y;
+					UVs[start_index+2].y = text_left_top[char_code].y;
+					UVs[start_index+3].y = text_right_bottom[char_code].y;
+					UVs[start_index].y = text_right_bottom[char_code].y;
+					UVs[start_index+1].y = text_left_top[char_code].y;
 					quadIndex ++;
 				}
 			}
-			position.x += text_advance[c1]*scale*2;
+			position.x += text_advance[char_code]*scale*2;
 		}
 	}
 	
 	public void DrawStringAlignCenter(string s,Vector2 position,float scale,Color c) 
 	{
-		int c1 = 0;
+		int char_code = 0;
 		position.y -= STRING_OFFSET*scale;
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			// This shifts by half the full width (advance*scale rather than *2), which centres the
 			// text on position.x.
-			position.x -= text_advance[c1]*scale;
+			position.x -= text_advance[char_code]*scale;
 		}
 		
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			if(s[i] != ' ') 
 			{
 				if(quadIndex < numTotalQuads)
 				{
 					int start_index = quadIndex*4;
 					
-					vertices[start_index].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+1].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+2].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index+3].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
-					vertices[start_index+1].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+2].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+3].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
+					vertices[start_index].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+1].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+2].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index+3].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
+					vertices[start_index+1].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+2].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+3].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
 					
 					vertices[start_index].z = vertices[start_index+1].z = vertices[start_index+2].z = vertices[start_index+3].z = z_offset;
 					
 					colors[start_index] = colors[start_index+1] = colors[start_index+2] = colors[start_index+3] = c;
 					
-					UVs[start_index].x = text_left_top[c1].x;
-					UVs[start_index+1].x = text_left_top[c1].x;
-					UVs[start_index+2].x = text_right_bottom[c1].x;
-					UVs[start_index+3].x = text_right_bottom[c1].x;
+					UVs[start_index].x = text_left_top[char_code].x;
+					UVs[start_index+1].x = text_left_top[char_code].x;
+					UVs[start_index+2].x = text_right_bottom[char_code].x;
+					UVs[start_index+3].x = text_right_bottom[char_code].x;
 					
-					UVs[start_index+2].y = text_left_top[c1].y;
-					UVs[start_index+3].y = text_right_bottom[c1].y;
-					UVs[start_index].y = text_right_bottom[c1].y;
-					UVs[start_index+1].y = text_left_top[c1].y;
+					UVs[start_index+2].y = text_left_top[char_code].y;
+					UVs[start_index+3].y = text_right_bottom[char_code].y;
+					UVs[start_index].y = text_right_bottom[char_code].y;
+					UVs[start_index+1].y = text_left_top[char_code].y;
 					quadIndex ++;
 				}
 			}
-			position.x += text_advance[c1]*scale*2;
+			position.x += text_advance[char_code]*scale*2;
 		}
 	}
 	

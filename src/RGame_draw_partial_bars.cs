@@ -87,20 +87,20 @@ namespace Ralvelia
             // advancing quadIndex when full.
             if (quadIndex < this.numTotalQuads)
             {
-                float s = Mathf.Sin(rotation);
-                float co = Mathf.Cos(rotation);
+                float sin = Mathf.Sin(rotation);
+                float cos = Mathf.Cos(rotation);
                 int startIndex = quadIndex*4;
 
                 // Position ground vertices
-                this.vertices[startIndex].x = position.x - co*scale.x-s*scale.y*partial;
-                this.vertices[startIndex + 1].x = position.x - co*scale.x+s*scale.y*partial;
-                this.vertices[startIndex + 2].x = position.x + co*scale.x+s*scale.y*partial;
-                this.vertices[startIndex + 3].x = position.x + co*scale.x-s*scale.y*partial;
+                this.vertices[startIndex].x = position.x - cos*scale.x-sin*scale.y*partial;
+                this.vertices[startIndex + 1].x = position.x - cos*scale.x+sin*scale.y*partial;
+                this.vertices[startIndex + 2].x = position.x + cos*scale.x+sin*scale.y*partial;
+                this.vertices[startIndex + 3].x = position.x + cos*scale.x-sin*scale.y*partial;
 
-                this.vertices[startIndex].y = -position.y - co*scale.y*partial+s*scale.x;
-                this.vertices[startIndex + 1].y = -position.y + co*scale.y*partial+s*scale.x;
-                this.vertices[startIndex + 2].y = -position.y + co*scale.y*partial-s*scale.x;
-                this.vertices[startIndex + 3].y = -position.y - co*scale.y*partial-s*scale.x;
+                this.vertices[startIndex].y = -position.y - cos*scale.y*partial+sin*scale.x;
+                this.vertices[startIndex + 1].y = -position.y + cos*scale.y*partial+sin*scale.x;
+                this.vertices[startIndex + 2].y = -position.y + cos*scale.y*partial-sin*scale.x;
+                this.vertices[startIndex + 3].y = -position.y - cos*scale.y*partial-sin*scale.x;
 
                 // Position ground vertices in the correct depth
 				ref Vector3 v = ref this.vertices[startIndex];
@@ -110,11 +110,11 @@ namespace Ralvelia
                 v.z = v1.z = v2.z = v3.z = this.z_offset;
 
                 // Color vertices
-                ref Color co_  = ref this.colors[startIndex];
+                ref Color co  = ref this.colors[startIndex];
                 ref Color co1 = ref this.colors[startIndex + 1];
                 ref Color co2 = ref this.colors[startIndex + 2];
                 ref Color co3 = ref this.colors[startIndex + 3];
-                co_ = co1 = co2 = co3 = c;
+                co = co1 = co2 = co3 = c;
 
                 // The texture slice is the same as in DrawQuadPartial, because rotation moves only
                 // the vertices and not the UVs.

@@ -310,7 +310,7 @@ namespace Ralvelia
 
 		// Background demo: the game opens on the menus with the demo running behind them.
 		public bool bg_demo = true;
-		public const int BG_SUB_0_ = 0;
+		public const int BG_SUB_SETUP = 0;
 		public int bg_sub_state;
 		public int demo_player_level;
 		public int demo_enemy_level;

@@ -1127,15 +1127,15 @@ namespace Ralvelia
 		public void TogglePlayerUpgrade(int slot, int points_remaining)
 		{
 			Player p = player_manager.player[0];
-			int v = GetUpgrade(slot);
+			int current_level = GetUpgrade(slot);
 			int max = upgrade_unlocks[slot];
 			// Toggling cycles 0, then 1, then 2 up to the unlocked maximum, and then back to 0.
 			// With no points left, any raise falls back to 0.
-			if(v == max) {
+			if(current_level == max) {
 				UpgradeSlotModify(slot,0,p); //toggles to 0 if minimum point limit reached
 				audio.PlayCue(43);
 			}
-			else if(v == 0) {
+			else if(current_level == 0) {
 				if(points_remaining > 0) {
 					UpgradeSlotModify(slot,1,p); //toggles to 1 if old val was 0
 					audio.PlayCue(42);

@@ -501,17 +501,17 @@ namespace Ralvelia {
         }
 
         public void CreateExplosion(Vector2 position, float range) {
-            float rng2 = range * range;
-            float dif;
-            Vector2 temp = Vector2.zero;
+            float range_sq = range * range;
+            float dist_sq;
+            Vector2 offset = Vector2.zero;
             for(int i = 0; i < EnemyManager.MAX_ENEMIES; i++) {
                 if(enemy_manager.enemy[i].alive) {
-                    temp = enemy_manager.enemy[i].position - position;
-                    dif = temp.SqrMagnitude();
+                    offset = enemy_manager.enemy[i].position - position;
+                    dist_sq = offset.SqrMagnitude();
                     // The hit test adds the squared size to the squared range instead of squaring
                     // (range + size). This gives a slightly smaller reach than a true
                     // circle-plus-radius test.
-                    if(dif < rng2 + enemy_manager.enemy[i].size * enemy_manager.enemy[i].size) {
+                    if(dist_sq < range_sq + enemy_manager.enemy[i].size * enemy_manager.enemy[i].size) {
                         if(!enemy_manager.enemy[i].boss) {
                             enemy_manager.enemy[i].Destroy(false, true);
                             achievements.AchieveAdd(8);
@@ -535,23 +535,23 @@ namespace Ralvelia {
         }
 
         public void StunNearbyEnemies(Vector2 position, float range, float strength) {
-            float rng2 = range * range;
-            Vector2 temp = Vector2.zero;
-            float dist, dif;
+            float range_sq = range * range;
+            Vector2 offset = Vector2.zero;
+            float dist, dist_sq;
             for(int i = 0; i < EnemyManager.MAX_ENEMIES; i++) {
                 if(enemy_manager.enemy[i].alive && !enemy_manager.enemy[i].stationary) {
-                    temp = enemy_manager.enemy[i].position - position;
-                    dif = temp.SqrMagnitude();
+                    offset = enemy_manager.enemy[i].position - position;
+                    dist_sq = offset.SqrMagnitude();
 
                     // Enemies at exactly zero distance are still inside the radius. Dividing by
                     // dist = 0 would produce NaN motion.
-                    if(dif < rng2) {
-                        dist = (float)Mathf.Sqrt(dif);
-                        temp = (dist > 0.0f ? temp / dist : Vector2.zero);
+                    if(dist_sq < range_sq) {
+                        dist = (float)Mathf.Sqrt(dist_sq);
+                        offset = (dist > 0.0f ? offset / dist : Vector2.zero);
                         // Falloff is linear, from 1 at the centre to 0 at the edge. Large enemies
                         // take 30% of the push and no refire delay.
                         dist = (range - dist) / range;
-                        enemy_manager.enemy[i].AddMotion(temp * (enemy_manager.enemy[i].large ? strength * 0.3f : strength) * dist);
+                        enemy_manager.enemy[i].AddMotion(offset * (enemy_manager.enemy[i].large ? strength * 0.3f : strength) * dist);
 
                         if(!enemy_manager.enemy[i].large) { //Larger enemies already freeze on their own
                             // Adding to refire delays the enemy's next shot by up to 3 units at
@@ -571,15 +571,15 @@ namespace Ralvelia {
             opened_door = true;
             int index = -1;
             // If no laser blocker exists, index stays -1 and nothing is deactivated.
-            float close = 100000000.0f;
+            float closest_dist = 100000000.0f;
             float temp_len;
             Vector2 temp = Vector2.zero;
             for(int i = 0; i < blocker_manager.num_blockers; i++) {
                 if(blocker_manager.blocker[i].type == BlockerType.LASER_CIRCLE || blocker_manager.blocker[i].type == BlockerType.LASER_BOX) {
                     temp = pos - blocker_manager.blocker[i].position;
                     temp_len = temp.magnitude;
-                    if(temp_len < close) {
-                        close = temp_len;
+                    if(temp_len < closest_dist) {
+                        closest_dist = temp_len;
                         index = i;
                     }
                 }
@@ -793,74 +793,74 @@ namespace Ralvelia {
             }
         }
 
-        public string ConvertToScore(long i) {
+        public string ConvertToScore(long score) {
             string ret = string.Empty;
             // Stored scores are a tenth of the displayed value, so they are multiplied by 10 here.
             // For example, 123457 is shown as "1,234,570". ConvertToScore2 shows the value
             // unscaled.
-            i *= 10L;
+            score *= 10L;
 
-            if(i >= 1000000000L) {
-                // i - i % N is the value floored to a multiple of N, so the result is the leading
+            if(score >= 1000000000L) {
+                // score - score % N is the value floored to a multiple of N, so the result is the leading
                 // group. Lower groups are padded to three digits. Negative values fall through to
                 // a plain ToString.
-                ret += ((i - i % 1000000000L) / 1000000000L).ToString();
+                ret += ((score - score % 1000000000L) / 1000000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000000L - i % 1000000L) / 1000000L);
+                ret += PadThousandString((score % 1000000000L - score % 1000000L) / 1000000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000000L) {
-                ret += ((i - i % 1000000L) / 1000000L).ToString();
+            } else if(score >= 1000000L) {
+                ret += ((score - score % 1000000L) / 1000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000L) {
-                ret += ((i - i % 1000L) / 1000L).ToString();
+            } else if(score >= 1000L) {
+                ret += ((score - score % 1000L) / 1000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
             }
-            return i.ToString();
+            return score.ToString();
         }
 
-        public string ConvertToScore2(long i) {
+        public string ConvertToScore2(long score) {
             string ret = string.Empty;
 
-            if(i >= 1000000000L) {
-                ret += ((i - i % 1000000000L) / 1000000000L).ToString();
+            if(score >= 1000000000L) {
+                ret += ((score - score % 1000000000L) / 1000000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000000L - i % 1000000L) / 1000000L);
+                ret += PadThousandString((score % 1000000000L - score % 1000000L) / 1000000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000000L) {
-                ret += ((i - i % 1000000L) / 1000000L).ToString();
+            } else if(score >= 1000000L) {
+                ret += ((score - score % 1000000L) / 1000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000L) {
-                ret += ((i - i % 1000L) / 1000L).ToString();
+            } else if(score >= 1000L) {
+                ret += ((score - score % 1000L) / 1000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
             }
 
-            return i.ToString();
+            return score.ToString();
         }
 
         /// <summary>

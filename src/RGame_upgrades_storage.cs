@@ -406,7 +406,7 @@ namespace Ralvelia {
 			ui_manager[1].DestroyAll();
 			ui_manager[0].DestroyAll();
 			bg_demo = true;
-			bg_sub_state = BG_SUB_0_;
+			bg_sub_state = BG_SUB_SETUP;
 			paused = false;
 			next_game_state = !scorched_mode ? GameState.GS_MAIN_MENU : GameState.GS_SCORCHED_MAIN;
 			sub_state = 0;
@@ -433,18 +433,18 @@ namespace Ralvelia {
 		public void ShowHint(bool alt) {
 			// Reuses an existing hint element and only refreshes its lifetime, so repeated calls
 			// don't stack hints. A hint that is fading out is revived.
-			int h1 = ui_manager[1].FirstOfType(UIElementType.HINT);
-			if (h1 == -1) {
+			int hint_ui = ui_manager[1].FirstOfType(UIElementType.HINT);
+			if (hint_ui == -1) {
 				string title = GetHintTitle(wave_num, alt);
 				string hint = GetHintText(wave_num, alt);
-				h1 = ui_manager[1].CreateUIElement(SCREEN_CENTER, 7000, UIElementType.HINT, title, hint);
+				hint_ui = ui_manager[1].CreateUIElement(SCREEN_CENTER, 7000, UIElementType.HINT, title, hint);
 			}
-			if (h1 > -1) {
-				if (ui_manager[1].ui_element[h1].fade_die) {
-					ui_manager[1].ui_element[h1].fade_die = false;
-					ui_manager[1].ui_element[h1].fade_in = true;
+			if (hint_ui > -1) {
+				if (ui_manager[1].ui_element[hint_ui].fade_die) {
+					ui_manager[1].ui_element[hint_ui].fade_die = false;
+					ui_manager[1].ui_element[hint_ui].fade_in = true;
 				}
-				ui_manager[1].ui_element[h1].death_timer = 0.5f;
+				ui_manager[1].ui_element[hint_ui].death_timer = 0.5f;
 			}
 		}
 		/// <summary>
@@ -804,8 +804,8 @@ namespace Ralvelia {
 			LocalSetInt("button_pos2y", (int)input.button_pos[2].y);
 			// The on-screen "SAVING..." notice is shown before the flush. Values set above are
 			// committed only by LocalFlush.
-			int ui1 = ui_manager[1].CreateUIElement(SCREEN_CENTER+Vector2.up*(TOP_OFFSET-5f), 8000, UIElementType.BASIC_TEXT, "SAVING...");
-			if (ui1 > -1) { ui_manager[1].ui_element[ui1].alpha = 1f; ui_manager[1].ui_element[ui1].death_timer = 1.5f; }
+			int saving_ui = ui_manager[1].CreateUIElement(SCREEN_CENTER+Vector2.up*(TOP_OFFSET-5f), 8000, UIElementType.BASIC_TEXT, "SAVING...");
+			if (saving_ui > -1) { ui_manager[1].ui_element[saving_ui].alpha = 1f; ui_manager[1].ui_element[saving_ui].death_timer = 1.5f; }
 			LocalFlush();
 		}
 
