@@ -252,7 +252,7 @@ public partial class RGame
 			// its alpha drops with t.
 			float s = player1.bomb_range*(1.1f-t);
 			col = Color.Lerp(C_friendly1, C_friendly3, Random.Range(0f,1f));
-			DrawQuadUIRotated(p, s*0.98f, s, Random.Range(0, DEGREES_360), col, 0.25f + t*1f, 2);
+			DrawQuadUIRotated(p, s*0.98f, s, Random.Range(0, DEGREES_360), col, 0.25f + t, 2);
 		}
 		if(player1.phased)
 		{

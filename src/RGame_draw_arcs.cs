@@ -263,7 +263,7 @@ namespace Ralvelia
 				float prevCos = cos;
 				// Angles come from the index rather than being accumulated, so float error does
 				// not build up around the ring.
-				angle = (float)(i + 1) * 0.19634955f;
+				angle = (i + 1) * 0.19634955f;
 				sin = Mathf.Sin(angle);
 				cos = Mathf.Cos(angle);
 				baseIndex = quadIndex * 4;
@@ -312,7 +312,7 @@ namespace Ralvelia
 				float prevSin = sin;
 				float prevCos = cos;
 				// Mathf.Sin and Mathf.Cos take radians, so this step is applied as a radian value.
-				angle = (float)(i + 1) * DEGREES_ARC3602;
+				angle = (i + 1) * DEGREES_ARC3602;
 				sin = Mathf.Sin(angle);
 				cos = Mathf.Cos(angle);
 				baseIndex = quadIndex * 4;
@@ -360,7 +360,7 @@ namespace Ralvelia
 				float prevCos = cos;
 				// Offset from a1 by index, so the end angle is a1 + π/2 without rounding from
 				// earlier steps piling up.
-				angle = a1 + (float)(i + 1) * 0.19634955f;
+				angle = a1 + (i + 1) * 0.19634955f;
 				sin = Mathf.Sin(angle);
 				cos = Mathf.Cos(angle);
 				baseIndex = quadIndex * 4;

@@ -363,12 +363,12 @@ public partial class RGame
 		atlas_sprite_size_b = new Vector2[atlas_coordinates.Length];
 		for(int i=0;i<atlas_coordinates.Length;++i)
 		{
-			atlas_left_top_b[i].x = 1.0f*atlas_coordinates[i].left/atlas_width;
+			atlas_left_top_b[i].x = atlas_coordinates[i].left/atlas_width;
 			// Atlas rows count down from the top, but UV v counts up from the bottom, so v is
 			// flipped. top 0 gives v 1.
-			atlas_left_top_b[i].y = 1.0f - 1.0f*atlas_coordinates[i].top/atlas_height;
-			atlas_right_bottom_b[i].x = 1.0f*(atlas_coordinates[i].width+atlas_coordinates[i].left)/atlas_width;
-			atlas_right_bottom_b[i].y = 1.0f - 1.0f*(atlas_coordinates[i].height+atlas_coordinates[i].top)/atlas_height;
+			atlas_left_top_b[i].y = 1.0f - atlas_coordinates[i].top/atlas_height;
+			atlas_right_bottom_b[i].x = (atlas_coordinates[i].width+atlas_coordinates[i].left)/atlas_width;
+			atlas_right_bottom_b[i].y = 1.0f - (atlas_coordinates[i].height+atlas_coordinates[i].top)/atlas_height;
 			// Half sizes are stored because quads reach ±scale from their centre. A scale of 1
 			// then draws the sprite at its pixel size.
 			atlas_sprite_size_b[i].x = atlas_coordinates[i].width*0.5f;
@@ -380,10 +380,10 @@ public partial class RGame
 		atlas_sprite_size_n = new Vector2[atlas_coordinates_n.Length];
 		for(int i=0;i<atlas_coordinates_n.Length;++i)
 		{
-			atlas_left_top_n[i].x = 1.0f*atlas_coordinates_n[i].left/atlas_width_n;
-			atlas_left_top_n[i].y = 1.0f - 1.0f*atlas_coordinates_n[i].top/atlas_height_n;
-			atlas_right_bottom_n[i].x = 1.0f*(atlas_coordinates_n[i].width+atlas_coordinates_n[i].left)/atlas_width_n;
-			atlas_right_bottom_n[i].y = 1.0f - 1.0f*(atlas_coordinates_n[i].height+atlas_coordinates_n[i].top)/atlas_height_n;
+			atlas_left_top_n[i].x = atlas_coordinates_n[i].left/atlas_width_n;
+			atlas_left_top_n[i].y = 1.0f - atlas_coordinates_n[i].top/atlas_height_n;
+			atlas_right_bottom_n[i].x = (atlas_coordinates_n[i].width+atlas_coordinates_n[i].left)/atlas_width_n;
+			atlas_right_bottom_n[i].y = 1.0f - (atlas_coordinates_n[i].height+atlas_coordinates_n[i].top)/atlas_height_n;
 			atlas_sprite_size_n[i].x = atlas_coordinates_n[i].width*0.5f;
 			atlas_sprite_size_n[i].y = atlas_coordinates_n[i].height*0.5f;
 		}
@@ -426,17 +426,17 @@ public partial class RGame
 		char c = ' ';
 		for(int i=0;i<NUM_TEXT_CHARS;++i)
 		{
-			text_left_top[i].x = 1.0f*(left + char_infos[i].x)/atlas_width;
-			text_left_top[i].y = 1.0f - 1.0f*(top + char_infos[i].y)/atlas_height;
-			text_right_bottom[i].x = 1.0f*(left + char_infos[i].x + char_infos[i].width)/atlas_width;
-			text_right_bottom[i].y = 1.0f - 1.0f*(top + char_infos[i].y + char_infos[i].height)/atlas_height;
+			text_left_top[i].x = (left + char_infos[i].x)/atlas_width;
+			text_left_top[i].y = 1.0f - (top + char_infos[i].y)/atlas_height;
+			text_right_bottom[i].x = (left + char_infos[i].x + char_infos[i].width)/atlas_width;
+			text_right_bottom[i].y = 1.0f - (top + char_infos[i].y + char_infos[i].height)/atlas_height;
 			// Glyph sizes, offsets and advances are divided by char_base, so a scale argument
 			// sizes text in units of the font's base height.
-			text_width_height[i].x = 1.0f*char_infos[i].width/char_base;
-			text_width_height[i].y = 1.0f*char_infos[i].height/char_base;
-			text_offset[i].x = 1.0f*char_infos[i].xoffset/char_base;
-			text_offset[i].y = 1.0f*char_infos[i].yoffset/char_base;
-			text_advance[i] = 1.0f*char_infos[i].xadvance/char_base;
+			text_width_height[i].x = char_infos[i].width/char_base;
+			text_width_height[i].y = char_infos[i].height/char_base;
+			text_offset[i].x = char_infos[i].xoffset/char_base;
+			text_offset[i].y = char_infos[i].yoffset/char_base;
+			text_advance[i] = char_infos[i].xadvance/char_base;
 			// The array index is the character code.
 			c = (char)i;
 			if(c == 'g' || c == 'j' || c == 'p' || c == 'q' || c == 'y' || c == '[' || c == ']' || c == '(' || c == ')')

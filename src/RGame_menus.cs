@@ -1167,7 +1167,7 @@ public partial class RGame
 				if( !can_new_game_plus ){
 					can_new_game_plus = true;
 					
-					int index = ui_manager[1].CreateUIElement( v + Vector2.up * 0, 7000, UIElementType.JUST_TEXT, "NEW GAME+ UNLOCKED" );
+					int index = ui_manager[1].CreateUIElement( v, 7000, UIElementType.JUST_TEXT, "NEW GAME+ UNLOCKED" );
 					ui_manager[1].ui_element[index].death_timer = 3;
 					state_timer = 0;
 				}else{

@@ -253,8 +253,7 @@ namespace Ralvelia {
         public float MapRange(float range_1_max, float range_1_min, float value_1, float range_2_max, float range_2_min) {
             float range = range_1_max - range_1_min;
             float value_ratio = (value_1 - range_1_min) / range;
-            float ret = value_ratio * (range_2_max - range_2_min) + range_2_min;
-            return ret;
+            return value_ratio * (range_2_max - range_2_min) + range_2_min;
         }
 
         public float WeightedAverage(float a, float b, float b_weight) {
@@ -264,13 +263,11 @@ namespace Ralvelia {
         public byte RandomByteRange(byte min, byte max) {
             // The int overload of Random.Range excludes max, so the result falls in [min, max -
             // 1].
-            int _rand = UnityEngine.Random.Range((int)min, (int)max);
-            return (byte)_rand;
+            return (byte)UnityEngine.Random.Range(min, max);
         }
 
         public bool RandomBool() {
-            float _rand = UnityEngine.Random.Range(0.0f, 1.0f);
-            return _rand < 0.5f;
+            return UnityEngine.Random.Range(0.0f, 1.0f) < 0.5f;
         }
 
         public Vector2 RandomArenaPosition(float buffer) {
@@ -300,8 +297,8 @@ namespace Ralvelia {
         /// </summary>
         public Vector2 AngleToVector(float angle) {
             Vector2 ret = Vector2.zero;
-            ret.x = (float)Mathf.Sin(angle); //sin and cos are expensive calls at runtime, consider storing values for primary usages
-            ret.y = (float)-Mathf.Cos(angle);
+            ret.x = Mathf.Sin(angle); //sin and cos are expensive calls at runtime, consider storing values for primary usages
+            ret.y = -Mathf.Cos(angle);
             return ret;
         }
 
@@ -546,7 +543,7 @@ namespace Ralvelia {
                     // Enemies at exactly zero distance are still inside the radius. Dividing by
                     // dist = 0 would produce NaN motion.
                     if(dist_sq < range_sq) {
-                        dist = (float)Mathf.Sqrt(dist_sq);
+                        dist = Mathf.Sqrt(dist_sq);
                         offset = (dist > 0.0f ? offset / dist : Vector2.zero);
                         // Falloff is linear, from 1 at the centre to 0 at the edge. Large enemies
                         // take 30% of the push and no refire delay.

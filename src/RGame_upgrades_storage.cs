@@ -490,7 +490,7 @@ namespace Ralvelia {
 			level_glow = Mathf.Max(0f, Mathf.Min(1f, level_glow - 0.008f * FRAMETIME_RATIO));
 			fade_fill = Mathf.Max(0f, Mathf.Min(1f, fade_fill - FRAMETIME_ACTUAL * 2f));
 			pulse = (pulse + 0.05f*FRAMETIME_RATIO) % DEGREES_360;
-			pulse_out = 0.5f + 0.5f *(float)Mathf.Sin(pulse);
+			pulse_out = 0.5f + 0.5f *Mathf.Sin(pulse);
 			// Alternates 0/1 each frame. frame_counter_3 cycles 0,1,2.
 			frame_counter_2 = 1-frame_counter_2;
 			frame_counter_3 = (frame_counter_3 + 1) % 3;
