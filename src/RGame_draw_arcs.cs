@@ -263,7 +263,7 @@ namespace Ralvelia
 				float prevCos = cos;
 				// Angles come from the index rather than being accumulated, so float error does
 				// not build up around the ring.
-				angle = (i + 1) * 0.19634955f;
+				angle = (i + 1) * ARC_SEGMENT;
 				sin = Mathf.Sin(angle);
 				cos = Mathf.Cos(angle);
 				baseIndex = quadIndex * 4;
@@ -360,7 +360,7 @@ namespace Ralvelia
 				float prevCos = cos;
 				// Offset from a1 by index, so the end angle is a1 + π/2 without rounding from
 				// earlier steps piling up.
-				angle = a1 + (i + 1) * 0.19634955f;
+				angle = a1 + (i + 1) * ARC_SEGMENT;
 				sin = Mathf.Sin(angle);
 				cos = Mathf.Cos(angle);
 				baseIndex = quadIndex * 4;

@@ -477,7 +477,7 @@ public partial class RGame
 				if( mouse_position[0].y > STICK_LIMIT_TOP ){
 					// Each stick is pinned to its own half, with a gap between 540 and 740, so the
 					// two stick centres never overlap.
-					if( mouse_position[0].x > 640 ){ //right stick
+					if( mouse_position[0].x > SCREEN_CENTER.x ){ //right stick
 						input.right_stick_center.x = Mathf.Clamp( mouse_position[0].x, 740, STICK_LIMIT_RIGHT);
 						input.right_stick_center.y = Mathf.Clamp( mouse_position[0].y, STICK_LIMIT_TOP, STICK_LIMIT_BOTTOM );
 					}else{ //left stick
@@ -488,7 +488,7 @@ public partial class RGame
 				
 				//button 2
 				if( Input.touchCount > 1 && mouse_position[1].y > STICK_LIMIT_TOP ){
-					if( mouse_position[1].x > 640 ){ //right stick
+					if( mouse_position[1].x > SCREEN_CENTER.x ){ //right stick
 						input.right_stick_center.x = Mathf.Clamp( mouse_position[1].x, 740, STICK_LIMIT_RIGHT);
 						input.right_stick_center.y = Mathf.Clamp( mouse_position[1].y, STICK_LIMIT_TOP, STICK_LIMIT_BOTTOM );
 					}else{ //left stick
@@ -523,9 +523,9 @@ public partial class RGame
 					
 					// Buttons are kept out of the 580-700 band around the screen split at 640:
 					// anything left of 640 snaps to 580, anything from 640 on snaps to 700.
-					if( input.button_pos[which].x > 580 && input.button_pos[which].x < 640 ){
+					if( input.button_pos[which].x > 580 && input.button_pos[which].x < SCREEN_CENTER.x ){
 						input.button_pos[which].x = 580;
-					}else if( input.button_pos[which].x >= 640 && input.button_pos[which].x < 700 ){
+					}else if( input.button_pos[which].x >= SCREEN_CENTER.x && input.button_pos[which].x < 700 ){
 						input.button_pos[which].x = 700;
 					}
 				}
@@ -536,9 +536,9 @@ public partial class RGame
 					input.button_pos[which].x = Mathf.Clamp( mouse_position[1].x, STICK_LIMIT_LEFT-20, STICK_LIMIT_RIGHT+20);
 					input.button_pos[which].y = Mathf.Clamp( mouse_position[1].y, STICK_LIMIT_TOP-20, STICK_LIMIT_BOTTOM+20);
 					
-					if( input.button_pos[which].x > 580 && input.button_pos[which].x < 640 ){
+					if( input.button_pos[which].x > 580 && input.button_pos[which].x < SCREEN_CENTER.x ){
 						input.button_pos[which].x = 580;
-					}else if( input.button_pos[which].x >= 640 && input.button_pos[which].x < 700 ){
+					}else if( input.button_pos[which].x >= SCREEN_CENTER.x && input.button_pos[which].x < 700 ){
 						input.button_pos[which].x = 700;
 					}
 				}

@@ -330,7 +330,7 @@ namespace Ralvelia {
             float ret = a1 % DEGREES_360;
             if(ret > DEGREES_180) {
                 ret -= DEGREES_360;
-            } else if(ret < -3.1415927f) {
+            } else if(ret < -DEGREES_180) {
                 ret += DEGREES_360;
             }
             return ret;
@@ -739,8 +739,8 @@ namespace Ralvelia {
 
         public Vector2 GetCenter() {
             Vector2 ret = Vector2.zero; //SCREEN_CENTER
-            ret.x = 1280.0f / 2.0f;
-            ret.y = 720.0f / 2.0f;
+            ret.x = SCREEN_CENTER.x;
+            ret.y = SCREEN_CENTER.y;
             return ret;
         }
 
