@@ -193,7 +193,7 @@ namespace Ralvelia
 			
 			if(all) {
 				upgrade_slots_unlocked = 0;
-				for(j = 0; j < 10; j++){
+				for(j = 0; j < UPGRADE_TOTAL; j++){
 					upgrade_unlocks[j] = 0;
 				}
 				// After a full reset only the first three slots start unlocked, each at level 1.
@@ -233,7 +233,7 @@ namespace Ralvelia
 						if(new_game_plus) {
 							// New Game Plus opens every slot at level 2 before any save is loaded,
 							// so a save loaded afterwards can still overwrite these values.
-							for(int j = 0; j < 10; j++) { // MODIFIED TO FIT WITH NEW UPGRADE SLOTS
+							for(int j = 0; j < UPGRADE_TOTAL; j++) { // MODIFIED TO FIT WITH NEW UPGRADE SLOTS
 								upgrade_unlocks[j] = 2;
 							}
 						}
@@ -450,10 +450,10 @@ namespace Ralvelia
 						sub_state = 0;
 						state_timer = 0.0f;
 						if(new_game_plus) {
-							achievements.AchieveAdd(19);
+							achievements.AchieveAdd((int)AchieveType.NEW_GAME_PLUS_DONE);
 						}
 						else {
-							achievements.AchieveAdd(18);
+							achievements.AchieveAdd((int)AchieveType.NEW_GAME_DONE);
 						}
 						SaveToDevice();
 						bg_demo = true;

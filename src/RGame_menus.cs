@@ -1145,7 +1145,7 @@ public partial class RGame
 
 			can_continue = true;
 
-			for( int i=0; i<10; i++ ){
+			for( int i=0; i<UPGRADE_TOTAL; i++ ){
 				upgrade_unlocks[i] = 2;
 			}
 
@@ -1294,7 +1294,7 @@ public partial class RGame
 
 				player_manager.InitializePlayerDemoData();
 
-				for( int i=0; i<10; i++ ){
+				for( int i=0; i<UPGRADE_TOTAL; i++ ){
 					upgrade_unlocks[i] = 2;
 				}
 

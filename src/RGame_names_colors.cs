@@ -1005,7 +1005,7 @@ namespace Ralvelia
 			slot[s].upgrade_slots_unlocked = upgrade_slots_unlocked;
 			// Exactly 10 unlock flags are copied. Both upgrade_unlocks arrays must hold at least
 			// 10 entries.
-			for (int b = 0; b < 10; b++) {
+			for (int b = 0; b < UPGRADE_TOTAL; b++) {
 				slot[s].upgrade_unlocks[b] = upgrade_unlocks[b];
 			}
 			// Only player 0 is stored. The per-player arrays are written at index p, and the
@@ -1019,16 +1019,16 @@ namespace Ralvelia
 				// Upgrades use a stride of 10 per player, in the order health, speed, shield,
 				// push, rapid, power, spread, homing, stun, drones. Loading must read this same
 				// order. For player 0, drones lands at index 9.
-				slot[s].player_upgrades[p * 10] = player_manager.player[p].upgrade_health;
-				slot[s].player_upgrades[p * 10 + 1] = player_manager.player[p].upgrade_speed;
-				slot[s].player_upgrades[p * 10 + 2] = player_manager.player[p].upgrade_shield;
-				slot[s].player_upgrades[p * 10 + 3] = player_manager.player[p].upgrade_push;
-				slot[s].player_upgrades[p * 10 + 4] = player_manager.player[p].upgrade_rapid;
-				slot[s].player_upgrades[p * 10 + 5] = player_manager.player[p].upgrade_power;
-				slot[s].player_upgrades[p * 10 + 6] = player_manager.player[p].upgrade_spread;
-				slot[s].player_upgrades[p * 10 + 7] = player_manager.player[p].upgrade_homing;
-				slot[s].player_upgrades[p * 10 + 8] = player_manager.player[p].upgrade_stun;
-				slot[s].player_upgrades[p * 10 + 9] = player_manager.player[p].upgrade_drones;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL] = player_manager.player[p].upgrade_health;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 1] = player_manager.player[p].upgrade_speed;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 2] = player_manager.player[p].upgrade_shield;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 3] = player_manager.player[p].upgrade_push;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 4] = player_manager.player[p].upgrade_rapid;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 5] = player_manager.player[p].upgrade_power;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 6] = player_manager.player[p].upgrade_spread;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 7] = player_manager.player[p].upgrade_homing;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 8] = player_manager.player[p].upgrade_stun;
+				slot[s].player_upgrades[p * UPGRADE_TOTAL + 9] = player_manager.player[p].upgrade_drones;
 			}
 		}
 	}

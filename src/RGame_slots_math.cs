@@ -19,7 +19,7 @@ namespace Ralvelia {
             s_to.upgrade_slots_unlocked = s_from.upgrade_slots_unlocked;
 
             //Unlockable Upgrades
-            for(int i = 0; i < 10; i++) {
+            for(int i = 0; i < UPGRADE_TOTAL; i++) {
                 s_to.upgrade_unlocks[i] = s_from.upgrade_unlocks[i];
             }
 
@@ -29,8 +29,8 @@ namespace Ralvelia {
                 s_to.player_keys[p] = s_from.player_keys[p];
                 s_to.player_reflex[p] = s_from.player_reflex[p];
                 s_to.player_dash[p] = s_from.player_dash[p];
-                for(int i = 0; i < 10; i++) {
-                    s_to.player_upgrades[p*10 + i] = s_from.player_upgrades[p*10 + i];
+                for(int i = 0; i < UPGRADE_TOTAL; i++) {
+                    s_to.player_upgrades[p*UPGRADE_TOTAL + i] = s_from.player_upgrades[p*UPGRADE_TOTAL + i];
                 }
             }
         }
@@ -60,7 +60,7 @@ namespace Ralvelia {
             upgrade_slots_unlocked = slot[s].upgrade_slots_unlocked;
 
             //Unlockable Upgrades
-            for(int i = 0; i < 10; i++) {
+            for(int i = 0; i < UPGRADE_TOTAL; i++) {
                 upgrade_unlocks[i] = slot[s].upgrade_unlocks[i];
             }
 
@@ -74,16 +74,16 @@ namespace Ralvelia {
 
                 // The order of the upgrade slots must match GetUpgradeName and
                 // GetUpgradeDescription: 0 is health, 1 speed, and so on up to 9 drones.
-                player_manager.player[p].upgrade_health = slot[s].player_upgrades[p*10 + 0];
-                player_manager.player[p].upgrade_speed = slot[s].player_upgrades[p*10 + 1];
-                player_manager.player[p].upgrade_shield = slot[s].player_upgrades[p*10 + 2];
-                player_manager.player[p].upgrade_push = slot[s].player_upgrades[p*10 + 3];
-                player_manager.player[p].upgrade_rapid = slot[s].player_upgrades[p*10 + 4];
-                player_manager.player[p].upgrade_power = slot[s].player_upgrades[p*10 + 5];
-                player_manager.player[p].upgrade_spread = slot[s].player_upgrades[p*10 + 6];
-                player_manager.player[p].upgrade_homing = slot[s].player_upgrades[p*10 + 7];
-                player_manager.player[p].upgrade_stun = slot[s].player_upgrades[p*10 + 8];
-                player_manager.player[p].upgrade_drones = slot[s].player_upgrades[p*10 + 9];
+                player_manager.player[p].upgrade_health = slot[s].player_upgrades[p*UPGRADE_TOTAL + 0];
+                player_manager.player[p].upgrade_speed = slot[s].player_upgrades[p*UPGRADE_TOTAL + 1];
+                player_manager.player[p].upgrade_shield = slot[s].player_upgrades[p*UPGRADE_TOTAL + 2];
+                player_manager.player[p].upgrade_push = slot[s].player_upgrades[p*UPGRADE_TOTAL + 3];
+                player_manager.player[p].upgrade_rapid = slot[s].player_upgrades[p*UPGRADE_TOTAL + 4];
+                player_manager.player[p].upgrade_power = slot[s].player_upgrades[p*UPGRADE_TOTAL + 5];
+                player_manager.player[p].upgrade_spread = slot[s].player_upgrades[p*UPGRADE_TOTAL + 6];
+                player_manager.player[p].upgrade_homing = slot[s].player_upgrades[p*UPGRADE_TOTAL + 7];
+                player_manager.player[p].upgrade_stun = slot[s].player_upgrades[p*UPGRADE_TOTAL + 8];
+                player_manager.player[p].upgrade_drones = slot[s].player_upgrades[p*UPGRADE_TOTAL + 9];
             }
 
             // -1 is passed, unlike LoadScorchedCustom, which passes a ship_config. The shape that
@@ -133,7 +133,7 @@ namespace Ralvelia {
             player_config = UnityEngine.Random.Range(0, 4);
 
             //Determine whether this game has beaten the game
-            if(achievements.achieve_value[18] > 0L) {
+            if(achievements.achieve_value[(int)AchieveType.NEW_GAME_DONE] > 0L) {
                 can_new_game_plus = true;
             }
 
@@ -511,7 +511,7 @@ namespace Ralvelia {
                     if(dist_sq < range_sq + enemy_manager.enemy[i].size * enemy_manager.enemy[i].size) {
                         if(!enemy_manager.enemy[i].boss) {
                             enemy_manager.enemy[i].Destroy(false, true);
-                            achievements.AchieveAdd(8);
+                            achievements.AchieveAdd((int)AchieveType.COUNT_BOMB_KILLS);
                         } else if(!enemy_manager.enemy[i].dying)  { //Prevent multi kills
                             // The boss's shield is turned off only for this one ApplyDamage call
                             // and then restored. This lets the blast damage get through a shield.
@@ -522,8 +522,8 @@ namespace Ralvelia {
                             // Checking dying after the damage detects whether this particular
                             // blast landed the killing hit.
                             if(enemy_manager.enemy[i].dying) {
-                                achievements.AchieveAdd(8);
-                                achievements.AchieveAdd(9);
+                                achievements.AchieveAdd((int)AchieveType.COUNT_BOMB_KILLS);
+                                achievements.AchieveAdd((int)AchieveType.BOSS_BOMB_KILL);
                             }
                         }
                     }
@@ -605,7 +605,7 @@ namespace Ralvelia {
             Player p = player_manager.player[0];
 
             //Unlockable Upgrades
-            for(int i = 0; i < 10; i++) {
+            for(int i = 0; i < UPGRADE_TOTAL; i++) {
                 // Every upgrade is unlocked at tier 2 for challenge levels, and the player's
                 // upgrades are cleared before the per-level preset is applied.
                 upgrade_unlocks[i] = 2;

@@ -672,7 +672,7 @@ namespace Ralvelia {
 				}
 				// Only the first 10 player_upgrades entries and the first drone, bomb, key, reflex
 				// and dash entries are persisted, although the arrays are larger.
-				for (int j = 0; j < 10; j++) {
+				for (int j = 0; j < UPGRADE_TOTAL; j++) {
 					slot[i].player_upgrades[j] = LocalGetInt("S" + i.ToString() + "player_upgrades" + j.ToString(), slot[i].player_upgrades[j]);
 				}
 
@@ -685,7 +685,7 @@ namespace Ralvelia {
 				}
 			}
 
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < (int)AchieveType.NUM_ACHIEVEMENTS; i++) {
 				achievements.achieve_value[i] = LocalGetLong("ACH_VALUE" + i.ToString(), achievements.achieve_value[i]);
 				achievements.achieve_complete[i] = LocalGetBool("ACH_COMPLETE" + i.ToString(), achievements.achieve_complete[i]);
 			}
@@ -748,7 +748,7 @@ namespace Ralvelia {
 				for (int j = 0; j < UPGRADE_TOTAL; j++) {
 					LocalSetInt("S" + i.ToString() + "upgrade_unlocks" + j.ToString(), slot[i].upgrade_unlocks[j]);
 				}
-				for (int j = 0; j < 10; j++) {
+				for (int j = 0; j < UPGRADE_TOTAL; j++) {
 					LocalSetInt("S" + i.ToString() + "player_upgrades" + j.ToString(), slot[i].player_upgrades[j]);
 				}
 				for (int j = 0; j < 1; j++) {
@@ -761,7 +761,7 @@ namespace Ralvelia {
 			}
 
 
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < (int)AchieveType.NUM_ACHIEVEMENTS; i++) {
 				LocalSetLong("ACH_VALUE" + i.ToString(), achievements.achieve_value[i]);
 				LocalSetBool("ACH_COMPLETE" + i.ToString(), achievements.achieve_complete[i]);
 			}
@@ -887,7 +887,7 @@ namespace Ralvelia {
 		public void ForcePreviousAchievements() {
 			// Re-sends every locally completed achievement to the platform service, covering
 			// indices 0–19 only.
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < (int)AchieveType.NUM_ACHIEVEMENTS; i++) {
 				if (achievements.achieve_complete[i]) {
 					GameServices.SetAchievementComplete(i);
 				}
@@ -911,13 +911,13 @@ namespace Ralvelia {
 		public bool new_game_plus = false;
 		public int total_gold = 0;
 		public int upgrade_slots_unlocked = 0;
-		public int[] upgrade_unlocks = new int[10];
+		public int[] upgrade_unlocks = new int[RGame.UPGRADE_TOTAL];
 
-		public int[] player_upgrades = new int[40];
-		public int[] player_drones = new int[4];
-		public int[] player_bombs = new int[4];
-		public int[] player_keys = new int[4];
-		public bool[] player_reflex = new bool[4];
-		public bool[] player_dash = new bool[4];
+		public int[] player_upgrades = new int[PlayerManager.MAX_PLAYERS * RGame.UPGRADE_TOTAL];
+		public int[] player_drones = new int[PlayerManager.MAX_PLAYERS];
+		public int[] player_bombs = new int[PlayerManager.MAX_PLAYERS];
+		public int[] player_keys = new int[PlayerManager.MAX_PLAYERS];
+		public bool[] player_reflex = new bool[PlayerManager.MAX_PLAYERS];
+		public bool[] player_dash = new bool[PlayerManager.MAX_PLAYERS];
 	}
 }
