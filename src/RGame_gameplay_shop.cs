@@ -804,18 +804,18 @@ namespace Ralvelia
 												else {
 													menu_state = 1;
 												}
-												audio.PlayCue(21);
+												audio.PlayCue(AudioCues.MENU_SELECT);
 											}
 											else {
 												menu_state = 2;
-												audio.PlayCue(18);
+												audio.PlayCue((int)SoundEffect.ui_fail);
 											}
 											menu_selection = -1;
 										}
 										break;
 									case 40: // confirm
 										confirm_gold = !confirm_gold;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 30: // continue, return
 										if(scorched_mode) {
@@ -824,7 +824,7 @@ namespace Ralvelia
 										else {
 											menu_state = 3;
 										}
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 							}
@@ -835,11 +835,11 @@ namespace Ralvelia
 									case 0: // yes
 										UnlockUpgrade(slot_selection);
 										menu_state = 0;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 1: // no
 										menu_state = 0;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -850,7 +850,7 @@ namespace Ralvelia
 								switch(menu_selection) {
 									case 0:
 										menu_state = 0;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -861,21 +861,21 @@ namespace Ralvelia
 								switch(menu_selection) {
 									case 0: // general upgrades
 										menu_state = 0;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 1: // black market
 										menu_state = 5;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 2: // whitelock's shop
 										menu_state = 4;
 										ship_config = player_manager.player[0].GetPlayerConfig();
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									
 									case 10: // continue
 										pause_state = 2;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -897,21 +897,21 @@ namespace Ralvelia
 											else {
 												menu_state = 8;
 											}
-											audio.PlayCue(21);
+											audio.PlayCue(AudioCues.MENU_SELECT);
 										}
 										else {
 											menu_state = 9;
-											audio.PlayCue(18);
+											audio.PlayCue((int)SoundEffect.ui_fail);
 										}
 										break;
 									case 10: // return
 										ChangeShip(ship_config);
 										menu_state = 3;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 40: // confirm
 										confirm_gold = !confirm_gold;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -931,20 +931,20 @@ namespace Ralvelia
 											else {
 												menu_state = 6;
 											}
-											audio.PlayCue(21);
+											audio.PlayCue(AudioCues.MENU_SELECT);
 										}
 										else {
 											menu_state = 7;
-											audio.PlayCue(18);
+											audio.PlayCue((int)SoundEffect.ui_fail);
 										}
 										break;
 									case 10: // return
 										menu_state = 3;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 40: // confirm
 										confirm_gold = !confirm_gold;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -958,11 +958,11 @@ namespace Ralvelia
 											AddItem(item_selection);
 										}
 										menu_state = 5;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 1: // no
 										menu_state = 5;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -975,11 +975,11 @@ namespace Ralvelia
 										ship_config = item_selection;
 										AddTotalGold(-d_ship_price[difficulty]);
 										menu_state = 4;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 									case 1: // no
 										menu_state = 4;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -994,7 +994,7 @@ namespace Ralvelia
 										// back to: 7 returns to the black market (5), and 9
 										// returns to the ship shop (4).
 										menu_state = menu_state != 7 ? 4 : 5;
-										audio.PlayCue(21);
+										audio.PlayCue(AudioCues.MENU_SELECT);
 										break;
 								}
 								menu_selection = -1;
@@ -1008,7 +1008,7 @@ namespace Ralvelia
 					show_shop = false;
 					paused = false;
 					ui_manager[2].DestroyAll();
-					audio.PlayCue(17);
+					audio.PlayCue(AudioCues.MENU_BACK);
 					break;
 			}
 			
@@ -1118,7 +1118,7 @@ namespace Ralvelia
 				upgrade_unlocks[slot]++;
 				// The unlock sound is pitched up when the slot reaches level 2.
 				float pitch1 = upgrade_unlocks[slot] != 2 ? 0.0f : 0.2f;
-				audio.PlayCuePitchedVolume(45,pitch1,1.0f);
+				audio.PlayCuePitchedVolume((int)SoundEffect.upgrade_unlock,pitch1,1.0f);
 				return true;
 			}
 			return false;
@@ -1133,25 +1133,25 @@ namespace Ralvelia
 			// With no points left, any raise falls back to 0.
 			if(current_level == max) {
 				UpgradeSlotModify(slot,0,p); //toggles to 0 if minimum point limit reached
-				audio.PlayCue(43);
+				audio.PlayCue((int)SoundEffect.upgrade_remove);
 			}
 			else if(current_level == 0) {
 				if(points_remaining > 0) {
 					UpgradeSlotModify(slot,1,p); //toggles to 1 if old val was 0
-					audio.PlayCue(42);
+					audio.PlayCue((int)SoundEffect.upgrade_change);
 				}
 				else {
-					audio.PlayCue(17);
+					audio.PlayCue(AudioCues.MENU_BACK);
 				}
 			}
 			else {
 				if(points_remaining > 0) {
 					UpgradeSlotModify(slot,2,p); //toggles to 2 if old val was >1
-					audio.PlayCuePitchedVolume(42,0.2f,1.0f);
+					audio.PlayCuePitchedVolume((int)SoundEffect.upgrade_change,0.2f,1.0f);
 				}
 				else {
 					UpgradeSlotModify(slot,0,p); //toggles to 0 if minimum point limit reached
-					audio.PlayCue(43);
+					audio.PlayCue((int)SoundEffect.upgrade_remove);
 				}
 			}
 		}

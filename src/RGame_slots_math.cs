@@ -1029,14 +1029,14 @@ namespace Ralvelia {
                                 sub_state = 0;
                                 state_timer = 0.0f;
                                 ui_manager[1].DestroyAll();
-                                audio.PlayCue(21);
+                                audio.PlayCue(AudioCues.MENU_SELECT);
                             break;
                             case 10: //Back
                                 FlashMenu();
                                 ui_manager[1].DestroyAll();
                                 sub_state = 2;
                                 state_timer = 0.0f;
-                                audio.PlayCue(21);
+                                audio.PlayCue(AudioCues.MENU_SELECT);
                             break;
                         }
                     }

@@ -52,13 +52,13 @@ namespace Ralvelia {
 			// 0.
 			switch (new_level) {
 			case 0:
-				audio.PlayCue(43);
+				audio.PlayCue((int)SoundEffect.upgrade_remove);
 				break;
 			case 1:
-				audio.PlayCue(42);
+				audio.PlayCue((int)SoundEffect.upgrade_change);
 				break;
 			case 2:
-				audio.PlayCue(42);
+				audio.PlayCue((int)SoundEffect.upgrade_change);
 				break;
 			}
 		}
@@ -192,7 +192,7 @@ namespace Ralvelia {
 						// fully faded for at least one frame.
 						fade_fill = 1.1f;
 						ui_manager[2].DestroyAll();
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					default:		//QUIT
@@ -203,7 +203,7 @@ namespace Ralvelia {
 						} else {
 							pause_state = 3;
 						}
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						menu_selection = -1;
 						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
@@ -218,12 +218,12 @@ namespace Ralvelia {
 					case 1:
 						pause_state = 2;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					default:
 						pause_state = 4;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					}
@@ -273,7 +273,7 @@ namespace Ralvelia {
 					pause_state = 0;
 					paused = false;
 					ui_manager[2].DestroyAll();
-					audio.PlayCue(21);
+					audio.PlayCue(AudioCues.MENU_SELECT);
 				}
 
 				if (input.PushedSelect(0) && menu_selection > -1) {
@@ -282,25 +282,25 @@ namespace Ralvelia {
 						pause_state = 0;
 						paused = false;
 						ui_manager[2].DestroyAll();
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 1:
 						pause_state = 5;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 
 					case 2:		//QUIT
 						pause_state = 3;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 3:		//OPTIONS
 						pause_state = 6;
 						ui_manager[2].DestroyAll();
 						ui_manager[2].CreateUIElement(pos, 7500, UIElementType.OPTIONS_MENU);
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
 					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
@@ -312,11 +312,11 @@ namespace Ralvelia {
 					case 1:
 						pause_state = 2;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					default:
 						pause_state = 4;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
 					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
@@ -341,7 +341,7 @@ namespace Ralvelia {
 						sub_state = 1;
 						ui_manager[2].DestroyAll();
 						fade_fill = 1.1f;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 1:
 						need_to_save = true;
@@ -351,7 +351,7 @@ namespace Ralvelia {
 						sub_state = 1;
 						ui_manager[2].DestroyAll();
 						fade_fill = 1.1f;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 2:
 						need_to_save = true;
@@ -361,12 +361,12 @@ namespace Ralvelia {
 						sub_state = 1;
 						ui_manager[2].DestroyAll();
 						fade_fill = 1.1f;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 3:
 						pause_state = 2;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
 					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
