@@ -761,8 +761,8 @@ public partial class RGame
 	//
 	private void DrawUITop()
 	{ 
-		ui_manager[1].Draw();
-		ui_manager[2].Draw();
+		ui_manager[(int)UILayerTypes.FRONT].Draw();
+		ui_manager[(int)UILayerTypes.PAUSE].Draw();
 	}
 
 	private void DrawGrid()

@@ -176,9 +176,9 @@ namespace Ralvelia
 			int j;
 			
 			if(ui) {
-				ui_manager[0].DestroyAll();
-				ui_manager[1].DestroyAll();
-				ui_manager[2].DestroyAll(); // not clearing this breaks the misc menu
+				ui_manager[(int)UILayerTypes.BACK].DestroyAll();
+				ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+				ui_manager[(int)UILayerTypes.PAUSE].DestroyAll(); // not clearing this breaks the misc menu
 			}
 			
 			player_manager.DestroyAll();
@@ -252,17 +252,17 @@ namespace Ralvelia
 						// anim_state reaches 0 the players are forced out, and the exit counts as
 						// a bonus exit.
 						if(SecretWave() && wave_timer > 1.0f) {
-							ui_manager[1].ui_element[ui_timer].paused = false;
-							if(ui_manager[1].ui_element[ui_timer].anim_state <= 0.0f) {
-								ui_manager[1].ui_element[ui_timer].FadeAndDie();
+							ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].paused = false;
+							if(ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].anim_state <= 0.0f) {
+								ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].FadeAndDie();
 								player_manager.ForceExit();
 								bonus_exit = true;
 							}
 						}
 						// The boss health bar appears once, four seconds into a boss wave, and
 						// only while boss_active is set.
-						if(BossWave() && wave_timer > 4.0f && boss_active == true && ui_manager[1].TypeExists(UIElementType.BOSS_HEALTH) == false) {
-							ui_manager[1].CreateUIElement(center - Vector2.up*(TOP_OFFSET - 5),5000,UIElementType.BOSS_HEALTH);
+						if(BossWave() && wave_timer > 4.0f && boss_active == true && ui_manager[(int)UILayerTypes.FRONT].TypeExists(UIElementType.BOSS_HEALTH) == false) {
+							ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.up*(TOP_OFFSET - 5),UIManager.SORT_MEDIUM3,UIElementType.BOSS_HEALTH);
 						}
 						// The exit check runs before the death check. If both are true on the same
 						// frame, the death check runs last and sub_state ends at 6.
@@ -318,42 +318,42 @@ namespace Ralvelia
 						spawn_manager.SpawnLevel();
 						
 						if(scorched_mode) {
-							note_id = ui_manager[1].CreateUIElement(center - Vector2.up*(TOP_OFFSET - 145),7000,UIElementType.MEDIUM_TEXT, GetScorchedLevelName(scorched_level));
-							ui_manager[1].ui_element[note_id].death_timer = 4.0f;
+							note_id = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.up*(TOP_OFFSET - 145),UIManager.SORT_HIGH1,UIElementType.MEDIUM_TEXT, GetScorchedLevelName(scorched_level));
+							ui_manager[(int)UILayerTypes.FRONT].ui_element[note_id].death_timer = 4.0f;
 						}
 						else {
-							note_id = ui_manager[1].CreateUIElement(center,7000,UIElementType.MEDIUM_TEXT, "LEVEL " + wave_num.ToString());
+							note_id = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center,UIManager.SORT_HIGH1,UIElementType.MEDIUM_TEXT, "LEVEL " + wave_num.ToString());
 							if(note_id > -1) {
 								// Bonus levels are numbered from 41 upward, so wave 41 is shown as
 								// "BONUS 1".
-								if(SecretWave()) ui_manager[1].ui_element[note_id].display_string = "BONUS " + (wave_num - 40).ToString();
-								ui_manager[1].ui_element[note_id].death_timer = 4.0f;
+								if(SecretWave()) ui_manager[(int)UILayerTypes.FRONT].ui_element[note_id].display_string = "BONUS " + (wave_num - 40).ToString();
+								ui_manager[(int)UILayerTypes.FRONT].ui_element[note_id].death_timer = 4.0f;
 							}
 						}
 						if(SecretWave()) {
-							ui_timer = ui_manager[1].CreateUIElement(center - Vector2.up*(TOP_OFFSET-25),7500,UIElementType.BONUS_TIMER);
+							ui_timer = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.up*(TOP_OFFSET-25),UIManager.SORT_HIGH2,UIElementType.BONUS_TIMER);
 							if(scorched_mode) {
-								ui_manager[1].ui_element[ui_timer].anim_state = SCORCHED_TIME;
+								ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].anim_state = SCORCHED_TIME;
 							}
 							else {
 								// The bonus timer is 30 seconds, or 25 when difficulty is 2 or
 								// higher. New Game Plus takes off five more, so Hard in New Game
 								// Plus gives 20.
-								ui_manager[1].ui_element[ui_timer].anim_state = difficulty >= 2 ? 25f : 30f;
-								ui_manager[1].ui_element[ui_timer].anim_state -= new_game_plus ? 5f : 0f; // five seconds less in NG+
+								ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].anim_state = difficulty >= 2 ? 25f : 30f;
+								ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].anim_state -= new_game_plus ? 5f : 0f; // five seconds less in NG+
 							}
 							// The timer stays paused until sub_state 4 unpauses it, one second
 							// into the level.
-							ui_manager[1].ui_element[ui_timer].paused = true;
+							ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].paused = true;
 						}
 						
-						ui_gold = ui_manager[1].CreateUIElement(center - Vector2.up*(TOP_OFFSET - 50) - Vector2.right*(SIDE_OFFSET - 110),7000,UIElementType.ITEM_HUD);
+						ui_gold = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.up*(TOP_OFFSET - 50) - Vector2.right*(SIDE_OFFSET - 110),UIManager.SORT_HIGH1,UIElementType.ITEM_HUD);
 						// UpgradeSlotUpdate is evaluated first and is always called, so the slot
 						// count is refreshed even when UnusedPoints would have been true.
 						if(UpgradeSlotUpdate() || UnusedPoints()) {
 							if(upgrade_slots_unlocked > 0) {
-								note_id = ui_manager[1].CreateUIElement(center + Vector2.up*150.0f,7000,UIElementType.UNLOCK_MESSAGE, "POWER UP!",  upgrade_slots_unlocked.ToString() + " UPGRADE POINT" + (upgrade_slots_unlocked > 1 ? "S" : string.Empty));
-								ui_manager[1].ui_element[note_id].death_timer = 4.0f;
+								note_id = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center + Vector2.up*150.0f,UIManager.SORT_HIGH1,UIElementType.UNLOCK_MESSAGE, "POWER UP!",  upgrade_slots_unlocked.ToString() + " UPGRADE POINT" + (upgrade_slots_unlocked > 1 ? "S" : string.Empty));
+								ui_manager[(int)UILayerTypes.FRONT].ui_element[note_id].death_timer = 4.0f;
 							}
 						}
 						UpdatePlayerHealth();
@@ -409,8 +409,8 @@ namespace Ralvelia
 							projectile_manager.DestroyAll();
 							enemy_manager.DestroyAll();
 							item_manager.DestroyAll();
-							ui_manager[1].DestroyAll();
-							ui_manager[0].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+							ui_manager[(int)UILayerTypes.BACK].DestroyAll();
 							if(scorched_mode) {
 								s_bonus_collected = total_gold;
 								s_bonus_complete = level_kills;
@@ -433,8 +433,8 @@ namespace Ralvelia
 								SaveToDevice();
 								ReturnToMenu();
 								need_to_save = false;
-								note_id = ui_manager[1].CreateUIElement(center - Vector2.up*18.0f,7500,UIElementType.MEDIUM_TEXT, "5 LEVEL LIMIT");
-								ui_manager[1].ui_element[note_id].death_timer = 5.0f;
+								note_id = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(center - Vector2.up*18.0f,UIManager.SORT_HIGH2,UIElementType.MEDIUM_TEXT, "5 LEVEL LIMIT");
+								ui_manager[(int)UILayerTypes.FRONT].ui_element[note_id].death_timer = 5.0f;
 							}
 							else if(next_game) {
 								sub_state = 7;
@@ -462,8 +462,8 @@ namespace Ralvelia
 					case 6: // death
 						if(state_timer >= 2.0f) {
 							ResetUI();
-							ui_manager[1].DestroyAll();
-							ui_manager[0].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+							ui_manager[(int)UILayerTypes.BACK].DestroyAll();
 							center = SCREEN_CENTER;
 							pause_state = 0;
 							if(scorched_mode) {
@@ -494,9 +494,9 @@ namespace Ralvelia
 				item_manager.Update();
 				BlockerUpdate();
 				
-				ui_manager[0].Update(true);
-				ui_manager[1].Update(true);
-				ui_manager[2].Update(true);
+				ui_manager[(int)UILayerTypes.BACK].Update(true);
+				ui_manager[(int)UILayerTypes.FRONT].Update(true);
+				ui_manager[(int)UILayerTypes.PAUSE].Update(true);
 				for(int j = 0; j < particle_manager.Length; j++) {
 					particle_manager[j].Update();
 				}
@@ -507,7 +507,7 @@ namespace Ralvelia
 				// Freezes the bonus countdown while paused. wave_num > 40 here matches SecretWave
 				// only outside scorched mode.
 				if(wave_num > 40 && ui_timer > -1) {
-					ui_manager[1].ui_element[ui_timer].paused = true;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[ui_timer].paused = true;
 				}
 				if(show_shop == true) {
 					ShopMenu();
@@ -536,8 +536,8 @@ namespace Ralvelia
 			// 2.
 			if(scorched_unlocked < scorched_level+1 && scorched_unlocked < 2) {
 				scorched_unlocked = scorched_level+1;
-				int id = ui_manager[2].CreateUIElement(SCREEN_CENTER + Vector2.up*70.0f,8001,UIElementType.UNLOCK_MESSAGE, "LEVEL UNLOCKED!", GetScorchedLevelName(scorched_level+1));
-				ui_manager[2].ui_element[id].death_timer = 5.0f;
+				int id = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(SCREEN_CENTER + Vector2.up*70.0f,8001,UIElementType.UNLOCK_MESSAGE, "LEVEL UNLOCKED!", GetScorchedLevelName(scorched_level+1));
+				ui_manager[(int)UILayerTypes.PAUSE].ui_element[id].death_timer = 5.0f;
 			}
 			
 			flash_gold = 1.5f;
@@ -774,7 +774,7 @@ namespace Ralvelia
 			pause_timer += FRAMETIME_ACTUAL;
 			switch(pause_state){
 				case 0: // initialize the shop UI 
-					shop_player_ui = ui_manager[2].CreateUIElement(center,4000,UIElementType.SHOP_PLAYER);
+					shop_player_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(center,UIManager.SORT_MEDIUM1,UIElementType.SHOP_PLAYER);
 					pause_state = 1;
 					// New Game Plus opens at the lab menu, and a normal game opens at the general
 					// upgrades menu.
@@ -1007,13 +1007,13 @@ namespace Ralvelia
 					pause_state = 0;
 					show_shop = false;
 					paused = false;
-					ui_manager[2].DestroyAll();
+					ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 					audio.PlayCue(AudioCues.MENU_BACK);
 					break;
 			}
 			
 			//update gui & key inputs for next frame
-			ui_manager[2].Update(true);
+			ui_manager[(int)UILayerTypes.PAUSE].Update(true);
 		}
 		
 		public bool CanBuyShip()

@@ -18,7 +18,7 @@ public partial class RGame
 		switch( sub_state ){
 		case 0:
 			PlayMusicTrack(5);
-			menu_ui = ui_manager[1].CreateUIElement( v, 7000, UIElementType.SCORCHED_LEVEL );
+			menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_HIGH1, UIElementType.SCORCHED_LEVEL );
 			sub_state = 1;
 			break;
 
@@ -40,7 +40,7 @@ public partial class RGame
 						sub_state = 0;
 						state_timer = 0;
 						
-						ui_manager[1].DestroyAll();
+						ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 						
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
@@ -48,7 +48,7 @@ public partial class RGame
 					case 10:
 						FlashMenu();
 						
-						ui_manager[1].DestroyAll();
+						ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 						sub_state = 2;
 						state_timer = 0;
 						
@@ -90,7 +90,7 @@ public partial class RGame
 			switch( sub_state ){
 			case 0:
 				PlayMusicTrack(5);
-				menu_ui = ui_manager[1].CreateUIElement( v, 7000, UIElementType.ACHIEVEMENT_MENU );
+				menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_HIGH1, UIElementType.ACHIEVEMENT_MENU );
 				sub_state = 1;
 				ForcePreviousAchievements();
 				break;
@@ -102,7 +102,7 @@ public partial class RGame
 						case 0:
 							FlashMenu();
 							
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							sub_state = 2;
 							state_timer = 0;
 							
@@ -138,7 +138,7 @@ public partial class RGame
     public void FlashMenu()
 	{
 		if( menu_ui > -1 ){
-			ui_manager[1].ui_element[menu_ui].anim_state3  = 1f;
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3  = 1f;
 		}
 	}
 	public void MoreGamesUpdate()
@@ -157,7 +157,7 @@ public partial class RGame
 			more_games_version = 0;
 
 			PlayMusicTrack(5);
-			menu_ui = ui_manager[1].CreateUIElement( v, 7000, UIElementType.MORE_GAMES_MENU );
+			menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_HIGH1, UIElementType.MORE_GAMES_MENU );
 			sub_state = 1;
 			break;
 			
@@ -188,7 +188,7 @@ public partial class RGame
 
 						break;
 					case 10:
-						ui_manager[1].DestroyAll();
+						ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 						sub_state = 2;
 						state_timer = 0;
 						
@@ -229,7 +229,7 @@ public partial class RGame
 		
 		switch( sub_state ){
 		case 0:
-			menu_ui = ui_manager[1].CreateUIElement( v, 4000, UIElementType.OPTIONS_MENU );
+			menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_MEDIUM1, UIElementType.OPTIONS_MENU );
 			sub_state = 1;
 			PlayMusicTrack(5);
 			Debug.Log("Options enter");
@@ -329,13 +329,13 @@ public partial class RGame
 					
 					case 10:
 						if( game_state == GameState.GS_OPTIONS ){
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							sub_state = 2;
 							state_timer = 0;
 						}else{
 							pause_state = 9;
 							pause_timer = 0;
-							ui_manager[2].DestroyAll();
+							ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						}
 						
 						audio.PlayCue(AudioCues.MENU_SELECT);
@@ -597,7 +597,7 @@ public partial class RGame
 		case 0:
 			GameServices.UpdateTrialModeFrame();
 			scorched_mode = false;
-			menu_ui = ui_manager[1].CreateUIElement( v, 7000, UIElementType.MAIN_MENU );
+			menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_HIGH1, UIElementType.MAIN_MENU );
 			// The rating prompt replaces the normal menu only until it is answered or declined,
 			// and only once play_time passes rate_the_game_time.
 			if( !rate_the_game_done && rate_the_game_time < play_time ){
@@ -621,7 +621,7 @@ public partial class RGame
 			case 9:
 				if( input.PushedSelect(0) ){
 					menu_state = 0;
-					menu_ui = ui_manager[1].CreateUIElement( v, 7000, UIElementType.MAIN_MENU );
+					menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_HIGH1, UIElementType.MAIN_MENU );
 					audio.PlayCue(AudioCues.MENU_BACK);
 				}
 				break;
@@ -745,7 +745,7 @@ public partial class RGame
 							next_game_state = GameState.GS_ACHIEVEMENTS;
 							sub_state = 0;
 							
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							
 							audio.PlayCue(AudioCues.MENU_SELECT);
 							break;
@@ -753,7 +753,7 @@ public partial class RGame
 							next_game_state = GameState.GS_OPTIONS;
 							sub_state = 0;
 							
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							
 							audio.PlayCue(AudioCues.MENU_SELECT);
 							break;
@@ -762,7 +762,7 @@ public partial class RGame
 							next_game_state = GameState.GS_MORE_GAMES;
 							sub_state = 0;
 							
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							
 							audio.PlayCue(AudioCues.MENU_SELECT);
 							break;
@@ -771,14 +771,14 @@ public partial class RGame
 							next_game_state = GameState.GS_SCORCHED_MAIN;
 							sub_state = 0;
 							
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							
 							audio.PlayCue(AudioCues.MENU_SELECT);
 							break;
 				case 6:
 							menu_state = 9;
 							menu_selection = -1;
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							
 							audio.PlayCue(AudioCues.MENU_BACK);
 							break;
@@ -788,7 +788,7 @@ public partial class RGame
 							GameServices.PurchaseGame();
 							sub_state = 9;
 							
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							
 							state_timer = 0;
 							break;
@@ -894,7 +894,7 @@ public partial class RGame
 			// GS_GAMEPLAY.
 			case 3:
 				sub_state = 2;
-				ui_manager[1].DestroyAll();
+				ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 				state_timer = 0;
 				break;
 			case 4:
@@ -907,7 +907,7 @@ public partial class RGame
 							menu_state = 2;
 						}
 						menu_selection = -1;
-						ui_manager[1].ui_element[menu_ui].anim_state3 = 1.0f;
+						ui_manager[(int)UILayerTypes.FRONT].ui_element[menu_ui].anim_state3 = 1.0f;
 
 						audio.PlayCue(AudioCues.MENU_SELECT);
 					}
@@ -962,7 +962,7 @@ public partial class RGame
 		case 9:
 							menu_state = 3;
 							
-							ui_manager[1].DestroyAll();
+							ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 							
 							player_config = ship_config;
 
@@ -1125,7 +1125,7 @@ public partial class RGame
 
 		switch( sub_state ){
 		case 0:
-			ui_manager[1].CreateUIElement( v, 7000, UIElementType.ENDING, "THE END" );
+			ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_HIGH1, UIElementType.ENDING, "THE END" );
 			sub_state = 1;
 			state_timer = 0;
 
@@ -1161,14 +1161,14 @@ public partial class RGame
 			ending_fade = Mathf.Min( 1.0f, state_timer/3f );
 			
 			if( state_timer > 5 ){
-				ui_manager[1].DestroyAll();
+				ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 				sub_state = 11;
 
 				if( !can_new_game_plus ){
 					can_new_game_plus = true;
 					
-					int index = ui_manager[1].CreateUIElement( v, 7000, UIElementType.JUST_TEXT, "NEW GAME+ UNLOCKED" );
-					ui_manager[1].ui_element[index].death_timer = 3;
+					int index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( v, UIManager.SORT_HIGH1, UIElementType.JUST_TEXT, "NEW GAME+ UNLOCKED" );
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[index].death_timer = 3;
 					state_timer = 0;
 				}else{
 					// Starting at 3 means case 11 waits only 0.5 seconds when there is no unlock
@@ -1222,8 +1222,8 @@ public partial class RGame
 				sub_state = 4;
 				state_timer = 0;
 				
-				ui_manager[1].DestroyAll();
-				ui_manager[1].CreateUIElement(v + Vector2.up*TOP_OFFSET,7000,UIElementType.JUST_TEXT,"TAP TO CONTINUE");
+				ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+				ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(v + Vector2.up*TOP_OFFSET,UIManager.SORT_HIGH1,UIElementType.JUST_TEXT,"TAP TO CONTINUE");
 			}
 			break;
 
@@ -1232,7 +1232,7 @@ public partial class RGame
 				sub_state = 5;
 				state_timer = 0;
 				
-				ui_manager[1].DestroyAll();
+				ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
 			}
 			break;
 		
@@ -1269,17 +1269,17 @@ public partial class RGame
 		{
 			credit_timer += delay;
 			
-			int index = ui_manager[1].CreateUIElement( SCREEN_CENTER + Vector2.up*300, 7500, UIElementType.CREDIT_TITLE, s );
-			ui_manager[1].ui_element[index].anim_state4 = credit_timer;
-			ui_manager[1].ui_element[index].death_timer = credit_timer+12.5f;
+			int index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( SCREEN_CENTER + Vector2.up*300, UIManager.SORT_HIGH2, UIElementType.CREDIT_TITLE, s );
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[index].anim_state4 = credit_timer;
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[index].death_timer = credit_timer+12.5f;
 		}
 		public void AddCredit( string s, float delay)
 		{
 			credit_timer += delay;
 			
-			int index = ui_manager[1].CreateUIElement( SCREEN_CENTER + Vector2.up*300, 7500, UIElementType.CREDIT, s );
-			ui_manager[1].ui_element[index].anim_state4 = credit_timer;
-			ui_manager[1].ui_element[index].death_timer = credit_timer+12.5f;
+			int index = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement( SCREEN_CENTER + Vector2.up*300, UIManager.SORT_HIGH2, UIElementType.CREDIT, s );
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[index].anim_state4 = credit_timer;
+			ui_manager[(int)UILayerTypes.FRONT].ui_element[index].death_timer = credit_timer+12.5f;
 		}
 
 		// Background Functions
@@ -1365,9 +1365,9 @@ public partial class RGame
 		
 		BlockerUpdate();
 		
-		ui_manager[0].Update(true);
-		ui_manager[1].Update(true);
-		ui_manager[2].Update(true);
+		ui_manager[(int)UILayerTypes.BACK].Update(true);
+		ui_manager[(int)UILayerTypes.FRONT].Update(true);
+		ui_manager[(int)UILayerTypes.PAUSE].Update(true);
 		
 		for( int i=0; i<particle_manager.Length; i++ ){
 			particle_manager[i].Update();

@@ -95,11 +95,11 @@ namespace Ralvelia {
         public void NewAchievement(string s, int id) {
             GameServices.SetAchievementComplete(id);
             // Returns -1 when the element could not be created. In that case no delay is queued.
-            int i = ui_manager[2].CreateUIElement(SCREEN_CENTER + Vector2.up * (TOP_OFFSET - 35f), 8100, UIElementType.ACHIEVEMENT_ADD, s);
+            int i = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(SCREEN_CENTER + Vector2.up * (TOP_OFFSET - 35f), 8100, UIElementType.ACHIEVEMENT_ADD, s);
             if(i > -1) {
-                ui_manager[2].ui_element[i].flash = true;
-                ui_manager[2].ui_element[i].death_timer = 4.0f;
-                ui_manager[2].ui_element[i].anim_state3 = achieve_timer;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[i].flash = true;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[i].death_timer = 4.0f;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[i].anim_state3 = achieve_timer;
                 achieve_timer += 4.0f;
             }
         }
@@ -1010,7 +1010,7 @@ namespace Ralvelia {
                 case 0:
                     GameServices.UpdateTrialModeFrame();
                     PlayMusicTrack(5);
-                    menu_ui = ui_manager[1].CreateUIElement(pos, 7000, UIElementType.SCORCHED_MAIN);
+                    menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH1, UIElementType.SCORCHED_MAIN);
                     sub_state = 1;
                     break;
 
@@ -1028,12 +1028,12 @@ namespace Ralvelia {
                                 next_game_state = GameState.GS_SCORCHED_LEVEL;
                                 sub_state = 0;
                                 state_timer = 0.0f;
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                                 audio.PlayCue(AudioCues.MENU_SELECT);
                             break;
                             case 10: //Back
                                 FlashMenu();
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                                 sub_state = 2;
                                 state_timer = 0.0f;
                                 audio.PlayCue(AudioCues.MENU_SELECT);

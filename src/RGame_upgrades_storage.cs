@@ -170,7 +170,7 @@ namespace Ralvelia {
 				} else {
 					// When pause_hide is set, pause_ui stays -1 and every later anim_state3 write
 					// is skipped.
-					pause_ui = ui_manager[2].CreateUIElement(pos, 7500, UIElementType.DIED_MENU);
+					pause_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.DIED_MENU);
 				}
 				pause_state = 1;
 				pause_timer = 0;
@@ -191,9 +191,9 @@ namespace Ralvelia {
 						// A fill above 1 is clamped to 1 by BackgroundUpdate, so the screen starts
 						// fully faded for at least one frame.
 						fade_fill = 1.1f;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						audio.PlayCue(AudioCues.MENU_SELECT);
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					default:		//QUIT
 						// In scorched mode the quit skips the confirm step and goes straight to
@@ -205,7 +205,7 @@ namespace Ralvelia {
 						}
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						menu_selection = -1;
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					}
 				}
@@ -219,12 +219,12 @@ namespace Ralvelia {
 						pause_state = 2;
 						menu_selection = -1;
 						audio.PlayCue(AudioCues.MENU_SELECT);
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					default:
 						pause_state = 4;
 						audio.PlayCue(AudioCues.MENU_SELECT);
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					}
 
@@ -255,7 +255,7 @@ namespace Ralvelia {
 				if (pause_hide) {
 					pause_ui = -1;
 				} else {
-					pause_ui = ui_manager[2].CreateUIElement(pos, 7500, UIElementType.PAUSE_MENU);
+					pause_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.PAUSE_MENU);
 				}
 				pause_state = 1;
 				pause_timer = 0;
@@ -272,7 +272,7 @@ namespace Ralvelia {
 				if (input.button_touch[0]) {
 					pause_state = 0;
 					paused = false;
-					ui_manager[2].DestroyAll();
+					ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 					audio.PlayCue(AudioCues.MENU_SELECT);
 				}
 
@@ -281,7 +281,7 @@ namespace Ralvelia {
 					case 0:                                         //UNPAUSE
 						pause_state = 0;
 						paused = false;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 1:
@@ -297,13 +297,13 @@ namespace Ralvelia {
 						break;
 					case 3:		//OPTIONS
 						pause_state = 6;
-						ui_manager[2].DestroyAll();
-						ui_manager[2].CreateUIElement(pos, 7500, UIElementType.OPTIONS_MENU);
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.OPTIONS_MENU);
 						menu_selection = -1;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
-					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+					if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 				}
 				break;
 			case 3:
@@ -319,7 +319,7 @@ namespace Ralvelia {
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
-					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+					if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 
 
 				}
@@ -339,7 +339,7 @@ namespace Ralvelia {
 						pause_state = 0;
 						paused = false;
 						sub_state = 1;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						fade_fill = 1.1f;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
@@ -349,7 +349,7 @@ namespace Ralvelia {
 						pause_state = 0;
 						paused = false;
 						sub_state = 1;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						fade_fill = 1.1f;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
@@ -359,7 +359,7 @@ namespace Ralvelia {
 						pause_state = 0;
 						paused = false;
 						sub_state = 1;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						fade_fill = 1.1f;
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
@@ -369,7 +369,7 @@ namespace Ralvelia {
 						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
-					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+					if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 				}
 				break;
 			case 6:
@@ -394,7 +394,7 @@ namespace Ralvelia {
 				}
 				break;
 			}
-			ui_manager[2].Update(true);
+			ui_manager[(int)UILayerTypes.PAUSE].Update(true);
 		}
 
 		/// <summary>
@@ -402,9 +402,9 @@ namespace Ralvelia {
 		/// rather than the main menu.
 		/// </summary>
 		public void ReturnToMenu() {
-			ui_manager[2].DestroyAll();
-			ui_manager[1].DestroyAll();
-			ui_manager[0].DestroyAll();
+			ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+			ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+			ui_manager[(int)UILayerTypes.BACK].DestroyAll();
 			bg_demo = true;
 			bg_sub_state = BG_SUB_SETUP;
 			paused = false;
@@ -433,18 +433,18 @@ namespace Ralvelia {
 		public void ShowHint(bool alt) {
 			// Reuses an existing hint element and only refreshes its lifetime, so repeated calls
 			// don't stack hints. A hint that is fading out is revived.
-			int hint_ui = ui_manager[1].FirstOfType(UIElementType.HINT);
+			int hint_ui = ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.HINT);
 			if (hint_ui == -1) {
 				string title = GetHintTitle(wave_num, alt);
 				string hint = GetHintText(wave_num, alt);
-				hint_ui = ui_manager[1].CreateUIElement(SCREEN_CENTER, 7000, UIElementType.HINT, title, hint);
+				hint_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, UIManager.SORT_HIGH1, UIElementType.HINT, title, hint);
 			}
 			if (hint_ui > -1) {
-				if (ui_manager[1].ui_element[hint_ui].fade_die) {
-					ui_manager[1].ui_element[hint_ui].fade_die = false;
-					ui_manager[1].ui_element[hint_ui].fade_in = true;
+				if (ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].fade_die) {
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].fade_die = false;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].fade_in = true;
 				}
-				ui_manager[1].ui_element[hint_ui].death_timer = 0.5f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].death_timer = 0.5f;
 			}
 		}
 		/// <summary>
@@ -804,8 +804,8 @@ namespace Ralvelia {
 			LocalSetInt("button_pos2y", (int)input.button_pos[2].y);
 			// The on-screen "SAVING..." notice is shown before the flush. Values set above are
 			// committed only by LocalFlush.
-			int saving_ui = ui_manager[1].CreateUIElement(SCREEN_CENTER+Vector2.up*(TOP_OFFSET-5f), 8000, UIElementType.BASIC_TEXT, "SAVING...");
-			if (saving_ui > -1) { ui_manager[1].ui_element[saving_ui].alpha = 1f; ui_manager[1].ui_element[saving_ui].death_timer = 1.5f; }
+			int saving_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER+Vector2.up*(TOP_OFFSET-5f), UIManager.SORT_HIGH3, UIElementType.BASIC_TEXT, "SAVING...");
+			if (saving_ui > -1) { ui_manager[(int)UILayerTypes.FRONT].ui_element[saving_ui].alpha = 1f; ui_manager[(int)UILayerTypes.FRONT].ui_element[saving_ui].death_timer = 1.5f; }
 			LocalFlush();
 		}
 
