@@ -279,41 +279,41 @@ public partial class RGame
 	public void DrawAdditiveParticles()
 	{
 		ParticleStruct p;
-		int tex = particle_manager[4].texture_index;
+		int tex = particle_manager[(int)ParticleManagerType.RING].texture_index;
 		int j;
 		// Managers are drawn in the order 4, 3, 2, then 5 to 9; later ones land on top.
-		for(j = 0; j < particle_manager[4].MAX_PARTICLES; j++)
+		for(j = 0; j < particle_manager[(int)ParticleManagerType.RING].MAX_PARTICLES; j++)
 		{
-			if(particle_manager[4].particle[j].alive)
+			if(particle_manager[(int)ParticleManagerType.RING].particle[j].alive)
 			{
-				p = particle_manager[4].particle[j];
+				p = particle_manager[(int)ParticleManagerType.RING].particle[j];
 				DrawSpriteRotated(p.position, p.scale, p.rotation, p.color, tex);
 			}
 		}
-		tex = particle_manager[3].texture_index;
-		for(j = 0; j < particle_manager[3].MAX_PARTICLES; j++)
+		tex = particle_manager[(int)ParticleManagerType.SIMPLE].texture_index;
+		for(j = 0; j < particle_manager[(int)ParticleManagerType.SIMPLE].MAX_PARTICLES; j++)
 		{
-			if(particle_manager[3].particle[j].alive)
+			if(particle_manager[(int)ParticleManagerType.SIMPLE].particle[j].alive)
 			{
-				p = particle_manager[3].particle[j];
+				p = particle_manager[(int)ParticleManagerType.SIMPLE].particle[j];
 				DrawSpriteRotated(p.position, p.scale, p.rotation, p.color, tex);
 			}
 		}
-		tex = particle_manager[2].texture_index;
-		for(j = 0; j < particle_manager[2].MAX_PARTICLES; j++)
+		tex = particle_manager[(int)ParticleManagerType.STREAK].texture_index;
+		for(j = 0; j < particle_manager[(int)ParticleManagerType.STREAK].MAX_PARTICLES; j++)
 		{
-			if(particle_manager[2].particle[j].alive)
+			if(particle_manager[(int)ParticleManagerType.STREAK].particle[j].alive)
 			{
-				p = particle_manager[2].particle[j];
+				p = particle_manager[(int)ParticleManagerType.STREAK].particle[j];
 				DrawSpriteRotated(p.position, p.scale, p.rotation, p.color, tex);
 			}
 		}
-		tex = particle_manager[5].texture_index;
-		for(j = 0; j < particle_manager[5].MAX_PARTICLES; j++)
+		tex = particle_manager[(int)ParticleManagerType.LIGHTNING].texture_index;
+		for(j = 0; j < particle_manager[(int)ParticleManagerType.LIGHTNING].MAX_PARTICLES; j++)
 		{
-			if(particle_manager[5].particle[j].alive)
+			if(particle_manager[(int)ParticleManagerType.LIGHTNING].particle[j].alive)
 			{
-				p = particle_manager[5].particle[j];
+				p = particle_manager[(int)ParticleManagerType.LIGHTNING].particle[j];
 				// For manager 5, the sprite flips 180° on alternate slots and frames and cycles
 				// through three consecutive textures starting at texture_index, so the next two
 				// atlas cells must belong to the same effect.
@@ -331,7 +331,7 @@ public partial class RGame
 				DrawSpriteRotated(p.position, p.scale, p.rotation, p.color, tex);
 			}
 		}		
-		manager = particle_manager[7];
+		manager = particle_manager[(int)ParticleManagerType.CIRCLE];
 		tex = manager.texture_index;
 		for(j = 0; j < manager.MAX_PARTICLES; j++)
 		{
@@ -341,7 +341,7 @@ public partial class RGame
 				DrawSpriteRotated(p.position, p.scale, p.rotation, p.color, tex);
 			}
 		}
-		manager = particle_manager[8];
+		manager = particle_manager[(int)ParticleManagerType.BOX_ROTATING];
 		tex = manager.texture_index;
 		for(j = 0; j < manager.MAX_PARTICLES; j++)
 		{
@@ -351,7 +351,7 @@ public partial class RGame
 				DrawSpriteRotated(p.position, p.scale, p.rotation, p.color, tex);
 			}
 		}
-		manager = particle_manager[9];
+		manager = particle_manager[(int)ParticleManagerType.STREAK_LARGE];
 		tex = manager.texture_index;
 		for(j = 0; j < manager.MAX_PARTICLES; j++)
 		{
@@ -412,7 +412,7 @@ public partial class RGame
 			}
 		}
 
-		ParticleManager manager = particle_manager[10];
+		ParticleManager manager = particle_manager[(int)ParticleManagerType.BOX];
 		for(i = 0; i < manager.MAX_PARTICLES; i++)
 		{
 			if(manager.particle[i].alive)

@@ -430,15 +430,15 @@ namespace Ralvelia
 			particle_manager = new ParticleManager[11];
 			particle_manager[0] = new ParticleManager(this, (int)AtlasIndex.DOT_GLOW1, 400);
 			particle_manager[1] = new ParticleManager(this, (int)AtlasIndex.STREAK3, 800);
-			particle_manager[2] = new ParticleManager(this, (int)AtlasIndex.STREAK1, 1000);
-			particle_manager[3] = new ParticleManager(this, (int)AtlasIndex.DOT_GLOW1, 500);
-			particle_manager[4] = new ParticleManager(this, (int)AtlasIndex.UI_RING_GRADIENT, 100);
-			particle_manager[5] = new ParticleManager(this, (int)AtlasIndex.LIGHTNING1, 100);
+			particle_manager[(int)ParticleManagerType.STREAK] = new ParticleManager(this, (int)AtlasIndex.STREAK1, 1000);
+			particle_manager[(int)ParticleManagerType.SIMPLE] = new ParticleManager(this, (int)AtlasIndex.DOT_GLOW1, 500);
+			particle_manager[(int)ParticleManagerType.RING] = new ParticleManager(this, (int)AtlasIndex.UI_RING_GRADIENT, 100);
+			particle_manager[(int)ParticleManagerType.LIGHTNING] = new ParticleManager(this, (int)AtlasIndex.LIGHTNING1, 100);
 			particle_manager[6] = new ParticleManager(this, (int)AtlasIndex.FLARE1, 50);
-			particle_manager[7] = new ParticleManager(this, (int)AtlasIndex.CIRCLE1, 500);
-			particle_manager[8] = new ParticleManager(this, (int)AtlasIndex.UI_RING_ARC, 150);
-			particle_manager[9] = new ParticleManager(this, (int)AtlasIndex.STREAK2, 300);
-			particle_manager[10] = new ParticleManager(this, (int)AtlasIndexN.NORMAL_CIRCLE_FADE, 300);
+			particle_manager[(int)ParticleManagerType.CIRCLE] = new ParticleManager(this, (int)AtlasIndex.CIRCLE1, 500);
+			particle_manager[(int)ParticleManagerType.BOX_ROTATING] = new ParticleManager(this, (int)AtlasIndex.UI_RING_ARC, 150);
+			particle_manager[(int)ParticleManagerType.STREAK_LARGE] = new ParticleManager(this, (int)AtlasIndex.STREAK2, 300);
+			particle_manager[(int)ParticleManagerType.BOX] = new ParticleManager(this, (int)AtlasIndexN.NORMAL_CIRCLE_FADE, 300);
 		}
 	}
 }
