@@ -128,13 +128,13 @@ public partial class RGame
 	//
 	public void DrawMouse()
 	{
-		DrawQuadUI(mouse_position[0], 16, 16, C_ui_fg2, 0.5f, 53);
+		DrawQuadUI(mouse_position[0], 16, 16, C_ui_fg2, 0.5f, (int)AtlasIndex.UPGRADE_ACTIVE1);
 	}
 
 	public void DrawSafeFrame()
 	{
-		DrawQuadUI(SCREEN_CENTER - Vector2.right*481f, 1f, 384f, C_ui_fg3, 0.25f, 38);
-		DrawQuadUI(SCREEN_CENTER + Vector2.right*481f, 1f, 384f, C_ui_fg3, 0.25f, 38);	
+		DrawQuadUI(SCREEN_CENTER - Vector2.right*481f, 1f, 384f, C_ui_fg3, 0.25f, (int)AtlasIndex.UI_BOX128);
+		DrawQuadUI(SCREEN_CENTER + Vector2.right*481f, 1f, 384f, C_ui_fg3, 0.25f, (int)AtlasIndex.UI_BOX128);	
 	}
 
 
@@ -169,14 +169,14 @@ public partial class RGame
 		// The alpha pulses between base and twice base, e.g. 0.15 to 0.30 when not faded, given
 		// pulse_out in 0..1.
 		float alpha = fade ? 0.05f + 0.05f*pulse_out : 0.15f + 0.15f*pulse_out;
-		DrawQuadUI(stick_pos, draw_stick_size, draw_stick_size, C_ui_fg2, alpha, 2);
+		DrawQuadUI(stick_pos, draw_stick_size, draw_stick_size, C_ui_fg2, alpha, (int)AtlasIndex.UI_RING_GRADIENT);
 		if(draw_nub)
 		{
 			// The aim vector is scaled by the stick size, so an aim of length 1 places the nub at
 			// one stick size from the centre.
 			stick_pos.x += aim_pos.x*draw_stick_size;
 			stick_pos.y += aim_pos.y*draw_stick_size;
-			DrawQuadUI(stick_pos, draw_nub_size, draw_nub_size, C_ui_fg2, 0.3f + 0.1f*pulse_out, 121);
+			DrawQuadUI(stick_pos, draw_nub_size, draw_nub_size, C_ui_fg2, 0.3f + 0.1f*pulse_out, (int)AtlasIndex.DOT_GLOW4);
 		}
 	}
 
@@ -240,7 +240,7 @@ public partial class RGame
 			col.a = player1.alpha*Random.Range(0.8f,1f);
 			if(!player1.phased)
 			{
-				DrawSprite(player1.position, sc*Random.Range(0.9f,1f), col, 97);
+				DrawSprite(player1.position, sc*Random.Range(0.9f,1f), col, (int)AtlasIndex.FLARE2);
 			}
 
 		}
@@ -252,7 +252,7 @@ public partial class RGame
 			// its alpha drops with t.
 			float s = player1.bomb_range*(1.1f-t);
 			col = Color.Lerp(C_friendly1, C_friendly3, Random.Range(0f,1f));
-			DrawQuadUIRotated(p, s*0.98f, s, Random.Range(0, DEGREES_360), col, 0.25f + t, 2);
+			DrawQuadUIRotated(p, s*0.98f, s, Random.Range(0, DEGREES_360), col, 0.25f + t, (int)AtlasIndex.UI_RING_GRADIENT);
 		}
 		if(player1.phased)
 		{
@@ -262,7 +262,7 @@ public partial class RGame
 				// upgrade_push is used directly as an index into push_proj_dist, so it must stay
 				// within that array.
 				float scale = player1.push_proj_dist[player1.upgrade_push]*Random.Range(0.98f,1.02f);
-				DrawQuadUI(player1.position, scale, scale, col, Random.Range(0.15f,0.25f), 2);
+				DrawQuadUI(player1.position, scale, scale, col, Random.Range(0.15f,0.25f), (int)AtlasIndex.UI_RING_GRADIENT);
 			}
 		}
 
@@ -404,7 +404,7 @@ public partial class RGame
 				if(blocker_manager.blocker[i].type == BlockerType.BREAKABLE)
 				{
 					col.a = blocker_manager.blocker[i].alpha*0.15f;
-					DrawSpriteRotated(blocker_manager.blocker[i].position, blocker_manager.blocker[i].scale*1.9f, blocker_manager.blocker[i].sprite_rotation, col, 25);
+					DrawSpriteRotated(blocker_manager.blocker[i].position, blocker_manager.blocker[i].scale*1.9f, blocker_manager.blocker[i].sprite_rotation, col, (int)AtlasIndexN.NORMAL_CIRCLE_FADE);
 					// The rotation advances once per drawn frame inside the draw pass, so its
 					// speed depends on frame rate.
 					blocker_manager.blocker[i].sprite_rotation = (blocker_manager.blocker[i].sprite_rotation + 0.002f)%DEGREES_360;
@@ -431,7 +431,7 @@ public partial class RGame
 				if(friendly_manager.friendly[i].shield == true)
 				{
 					// Normal-map index 0 is used for shielded friendlies and phased players.
-					DrawSpriteRotated(f.position, f.scale*0.5f, f.rotation, col, 0);
+					DrawSpriteRotated(f.position, f.scale*0.5f, f.rotation, col, (int)AtlasIndexN.NORMAL_CIRCLE2);
 				}
 				else
 				{
@@ -460,13 +460,13 @@ public partial class RGame
 				Player p = player_manager.player[i];
 				if(player_manager.player[i].phased)
 				{
-					DrawSpriteRotated(p.position, p.scale, p.rotation, col, 0);
+					DrawSpriteRotated(p.position, p.scale, p.rotation, col, (int)AtlasIndexN.NORMAL_CIRCLE2);
 				}
 				else
 				{
 					// Normal-map cells 1 onward are per player shape, drawn at twice the player
 					// scale.
-					DrawSpriteRotated(p.position, p.scale*2f, p.rotation, col, 1 + p.shape);
+					DrawSpriteRotated(p.position, p.scale*2f, p.rotation, col, (int)AtlasIndexN.PLAYER_NORMAL + p.shape);
 				}
 			}
 		}
@@ -485,17 +485,17 @@ public partial class RGame
 			col.a = fade_fill;
 			// A quad three times the screen centre, i.e. one and a half screens wide, makes sure
 			// the fill covers the screen.
-			DrawSprite(SCREEN_CENTER, SCREEN_CENTER*3f, col, 38);
+			DrawSprite(SCREEN_CENTER, SCREEN_CENTER*3f, col, (int)AtlasIndex.UI_BOX128);
 			col = C_ui_fg2;
 			col.a = 0.6f*fade_fill;
 			// The squared and cubed fade make the inner shapes shrink faster than the fill fades,
 			// e.g. at fade 0.5 the sizes are 25 × 0.25 and 12 × 0.125.
 			Vector2 V2 = Vector2.one*(fade_fill*fade_fill);
-			DrawSprite(SCREEN_CENTER, V2*25f, col, 96);
+			DrawSprite(SCREEN_CENTER, V2*25f, col, (int)AtlasIndex.DOT_GLOW2);
 			col = C_white;
 			col.a = 0.6f*fade_fill;
 			V2 = Vector2.one*(fade_fill*fade_fill*fade_fill);
-			DrawSprite(SCREEN_CENTER, V2*12, col, 18);
+			DrawSprite(SCREEN_CENTER, V2*12, col, (int)AtlasIndex.DOT_GLOW1);
 		}
 	}
 
@@ -517,7 +517,7 @@ public partial class RGame
 				
 				col = Color.Lerp(p.color2, p.color3, p.pulse_out*0.5f);
 				col.a = player_manager.player[i].alpha;
-				DrawSpriteRotated(p.position, p.scale, p.rotation, col, 27 + p.shape);
+				DrawSpriteRotated(p.position, p.scale, p.rotation, col, (int)AtlasIndex.PLAYER_FILL1 + p.shape);
 				
 			}
 		}
@@ -530,18 +530,18 @@ public partial class RGame
 				
 				col = Color.Lerp(p.color, p.color2, p.pulse_out);
 				col.a = p.alpha;
-				DrawSpriteRotated(p.position, p.scale, p.rotation, col, 31 + p.shape);
+				DrawSpriteRotated(p.position, p.scale, p.rotation, col, (int)AtlasIndex.PLAYER_OUTLINE1 + p.shape);
 				if(player_manager.player[i].damage_flash)
 				{
 					col = Color.Lerp(player_manager.player[i].color, player_manager.player[i].color3, Random.Range(0, 1f));
-					DrawSpriteRotated(p.position, p.scale*1.8f, p.rotation, col, 3);
+					DrawSpriteRotated(p.position, p.scale*1.8f, p.rotation, col, (int)AtlasIndex.UI_RING_INVERTED2);
 				}
 				if(player_manager.player[i].phased)
 				{
 					col = Color.Lerp(player_manager.player[i].color2, player_manager.player[i].color3, Random.Range(0f, 1f));
-					DrawSpriteRotated(p.position, p.scale*2.75f, p.rotation, col, 2);
+					DrawSpriteRotated(p.position, p.scale*2.75f, p.rotation, col, (int)AtlasIndex.UI_RING_GRADIENT);
 					col = Color.Lerp(player_manager.player[i].color, player_manager.player[i].color2, Random.Range(0f, 1f));
-					DrawSpriteRotated(p.position, p.scale*2.5f, p.rotation, col, 2);
+					DrawSpriteRotated(p.position, p.scale*2.5f, p.rotation, col, (int)AtlasIndex.UI_RING_GRADIENT);
 				}
 			}
 		}
@@ -587,7 +587,7 @@ public partial class RGame
 				col.a = friendly_manager.friendly[i].alpha;
 				if(friendly_manager.friendly[i].shield == true)
 				{
-					DrawSpriteRotated(f.position, f.scale*1.35f, f.rotation, col, 2);
+					DrawSpriteRotated(f.position, f.scale*1.35f, f.rotation, col, (int)AtlasIndex.UI_RING_GRADIENT);
 				}
 			}
 		}
@@ -610,7 +610,7 @@ public partial class RGame
 				e = enemy_manager.enemy[i];
 				col = C_black;
 				col.a = e.alpha;
-				DrawSpriteRotated(e.position, e.scale*1.25f, e.rotation, col, 45);					
+				DrawSpriteRotated(e.position, e.scale*1.25f, e.rotation, col, (int)AtlasIndex.UI_CIRCLEGRADIENT128);					
 			}
 		}		
 
@@ -632,7 +632,7 @@ public partial class RGame
 				{
 					col = Color.Lerp(enemy_manager.enemy[i].color3, enemy_manager.enemy[i].color4, Random.Range(0f,1f));
 					col.a = enemy_manager.enemy[i].alpha;
-					DrawSpriteRotated(e.position, e.scale*e.shield_draw, e.rotation, col, 3);
+					DrawSpriteRotated(e.position, e.scale*e.shield_draw, e.rotation, col, (int)AtlasIndex.UI_RING_INVERTED2);
 				}
 			}
 		}
@@ -738,7 +738,7 @@ public partial class RGame
 			{
 				tail_pos.x = p.position.x - p.direction.x*TRAIL_OFFSET;
 				tail_pos.y = p.position.y - p.direction.y*TRAIL_OFFSET;
-				DrawSpriteRotatedOffset(tail_pos, TRAIL_SCALE, p.old_rotation, col, 135);
+				DrawSpriteRotatedOffset(tail_pos, TRAIL_SCALE, p.old_rotation, col, (int)AtlasIndex.STREAK3);
 			}
 		}
 	}
@@ -775,14 +775,14 @@ public partial class RGame
 		while(current.x < arena_right)
 		{
 
-			DrawQuadUI(current, 3f, arena_height*0.6f, C_ui_bg0, 1f, 39);
+			DrawQuadUI(current, 3f, arena_height*0.6f, C_ui_bg0, 1f, (int)AtlasIndex.UI_BOXGRADIENT2);
 			current.x += 100;
 		}
 		current = ARENA_CENTER;
 		current.y = arena_top + 100;
 		while(current.y < arena_bottom)
 		{
-			DrawQuadUI(current, arena_width*0.6f, 3f, C_ui_bg0, 1f, 40);
+			DrawQuadUI(current, arena_width*0.6f, 3f, C_ui_bg0, 1f, (int)AtlasIndex.UI_BOXGRADIENT3);
 			current.y += 100;
 		}
 	}

@@ -78,7 +78,7 @@ public partial class RGame
 						C1 = C_ui_bg2;
 						scale = 3.8f;
 					}
-					DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale*scale,C1,124);
+					DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale*scale,C1,(int)AtlasIndex.UI_RING_GRADIENT3);
 				}
 			}
 		}
@@ -121,24 +121,24 @@ public partial class RGame
 							c2.a = c1.a;
 							// The inner and outer rings sit 8 units on either side of size. Their
 							// random thickness makes them shimmer.
-							DrawArc360Inverted2(b.position,b.size - 8,UnityEngine.Random.Range(6f,8f),c1,137);
-							DrawArc360Inverted2(b.position,b.size + 8,UnityEngine.Random.Range(6f,8f),c2,137);
+							DrawArc360Inverted2(b.position,b.size - 8,UnityEngine.Random.Range(6f,8f),c1,(int)AtlasIndex.GLOW_BAR1);
+							DrawArc360Inverted2(b.position,b.size + 8,UnityEngine.Random.Range(6f,8f),c2,(int)AtlasIndex.GLOW_BAR1);
 							
 							c1 = Color.Lerp(C_ui_bg3,C_ui_fg2,UnityEngine.Random.Range(0,1.0f));
 							c1.a = 0.70f*blocker_manager.blocker[i].death_timer;
-							DrawArc360Inverted2(b.position,b.size,UnityEngine.Random.Range(42f,46f),c1,136);
+							DrawArc360Inverted2(b.position,b.size,UnityEngine.Random.Range(42f,46f),c1,(int)AtlasIndex.GLOW_BAR2);
 						}
 						break;
 					case BlockerType.LASER_BOX:
 						if(blocker_manager.blocker[i].horizontal)
 						{
-							sprite_index2 = 40;
+							sprite_index2 = (int)AtlasIndex.UI_BOXGRADIENT3;
 							v2 = Vector2.up*0.1f + Vector2.right*0.8f;
 							v3 = Vector2.up*0.5f + Vector2.right*1;
 						}
 						else
 						{
-							sprite_index2 = 39;
+							sprite_index2 = (int)AtlasIndex.UI_BOXGRADIENT2;
 							v2 = Vector2.up*0.8f + Vector2.right*0.1f;
 							v3 = Vector2.up*1 + Vector2.right*0.5f;
 						}
@@ -148,10 +148,10 @@ public partial class RGame
 						c1 = Color.Lerp(C_ui_fg1,C_ui_fg3,UnityEngine.Random.Range(0,1.0f));
 						c2 = Color.Lerp(C_ui_fg2,C_ui_fg3,UnityEngine.Random.Range(0,1.0f));
 						c1.a = c2.a = 0.8f*blocker_manager.blocker[i].death_timer;
-						DrawSprite(blocker_manager.blocker[i].position + v,blocker_manager.blocker[i].scale + v2,c2,96);
-						DrawSprite(blocker_manager.blocker[i].position - v,blocker_manager.blocker[i].scale + v2,c2,96);
+						DrawSprite(blocker_manager.blocker[i].position + v,blocker_manager.blocker[i].scale + v2,c2,(int)AtlasIndex.DOT_GLOW2);
+						DrawSprite(blocker_manager.blocker[i].position - v,blocker_manager.blocker[i].scale + v2,c2,(int)AtlasIndex.DOT_GLOW2);
 						// The core sprite is drawn after the glow so it lies on top.
-						DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale + v3,c1,18);
+						DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale + v3,c1,(int)AtlasIndex.DOT_GLOW1);
 						
 						c1 = Color.Lerp(C_ui_fg2,C_ff2,UnityEngine.Random.Range(0,1.0f));
 						c2 = Color.Lerp(C_ui_fg2,C_ff2,UnityEngine.Random.Range(0,1.0f));
@@ -234,23 +234,23 @@ public partial class RGame
 				switch(b.type)
 				{
 					case BlockerType.CIRCLE:
-						DrawSprite(b.position,b.scale - Vector2.one*EDGE,C,44);
+						DrawSprite(b.position,b.scale - Vector2.one*EDGE,C,(int)AtlasIndex.UI_CIRCLE512);
 						break;
 					case BlockerType.BOX:
 					case BlockerType.FAKE_BOX:
 						if(b.horizontal)
 						{
-							DrawSprite(b.position,b.scale - Vector2.up*EDGE*4f,C,38);
+							DrawSprite(b.position,b.scale - Vector2.up*EDGE*4f,C,(int)AtlasIndex.UI_BOX128);
 						}
 						else
 						{
-							DrawSprite(b.position,b.scale - Vector2.right*EDGE*4f,C,38);
+							DrawSprite(b.position,b.scale - Vector2.right*EDGE*4f,C,(int)AtlasIndex.UI_BOX128);
 						}
 						break;
 					case BlockerType.CORNER:
 						// This reuses edge_offset and edge_scale from DrawBorders2, so blocker
 						// corners match the arena corners.
-						DrawSpriteRotated(b.position + b.sprite_offset*(1 + EDGE*2*edge_offset), b.scale + Vector2.one*(EDGE*edge_scale), b.sprite_rotation,C,1);
+						DrawSpriteRotated(b.position + b.sprite_offset*(1 + EDGE*2*edge_offset), b.scale + Vector2.one*(EDGE*edge_scale), b.sprite_rotation,C,(int)AtlasIndex.UI_CORNER512);
 						break;
 					default:
 						break;
@@ -262,12 +262,12 @@ public partial class RGame
 	private void DrawCorner(Color c,float x,float y,float s,float rotation)
 	{
 		// The sprite is sized for 512 units, so s=512 draws at scale 1 and s=256 at 0.5.
-		DrawSpriteRotated(Vector2.right*x + Vector2.up*y,Vector2.one*(s/512f),rotation,c,1);
+		DrawSpriteRotated(Vector2.right*x + Vector2.up*y,Vector2.one*(s/512f),rotation,c,(int)AtlasIndex.UI_CORNER512);
 	}
 	private void DrawBox(Color c, float x,float y,float w,float h)
 	{
 		// 0.0078125 is 1/128, so w=256 gives an x scale of 2.
-		DrawSprite(Vector2.right*x + Vector2.up*y,Vector2.right*(w*0.0078125f) + Vector2.up*(h*0.0078125f),c,38);
+		DrawSprite(Vector2.right*x + Vector2.up*y,Vector2.right*(w*0.0078125f) + Vector2.up*(h*0.0078125f),c,(int)AtlasIndex.UI_BOX128);
 	}
 	
 	public void DrawBoxSize(Color c,Vector2 v1,float sx,float sy,float alpha_mod,float alpha)
@@ -275,7 +275,7 @@ public partial class RGame
 		Vector2 scale = Vector2.right*sx + Vector2.up*sy;
 		c.a = alpha*alpha_mod;
 		// 0.015625 is 1/64, which is twice the factor DrawBox uses for the same size.
-		DrawSprite(v1,scale*0.015625f,c,38);
+		DrawSprite(v1,scale*0.015625f,c,(int)AtlasIndex.UI_BOX128);
 	}
 	
 	/// <summary>
@@ -304,11 +304,11 @@ public partial class RGame
 					case ItemType.GOLD_MED:
 					case ItemType.GOLD_LARGE:
 						c.a = item.alpha*0.25f;
-						DrawSpriteRotated(item.position,item.scale2,item.timer,c,102);
+						DrawSpriteRotated(item.position,item.scale2,item.timer,c,(int)AtlasIndex.FX_BEAM1);
 						break;
 					case ItemType.AMMO_KEY:
 						c.a = item.alpha*0.5f;
-						DrawSprite(item.position,item.scale2*4,c,97);
+						DrawSprite(item.position,item.scale2*4,c,(int)AtlasIndex.FLARE2);
 						break;
 					default:
 						break;
@@ -335,7 +335,7 @@ public partial class RGame
 						{
 							c2 = Color.Lerp(item.color3,item.color4,UnityEngine.Random.Range(0,1.0f));
 							c2.a = item.alpha;
-							DrawSprite(item.position,Vector2.one*0.7f,c2,18);
+							DrawSprite(item.position,Vector2.one*0.7f,c2,(int)AtlasIndex.DOT_GLOW1);
 							DrawStringAlignCenter("(" + amount.ToString() + ")",item.position + Vector2.up*24f,TRAIL_OFFSET,c2);
 						}
 						break;
