@@ -183,7 +183,7 @@ public partial class RGame
 	public void DrawButtons(bool fade)
 	{
 		Color col; float alpha;
-		for(int i = 0; i < 3; i++)
+		for(int i = 0; i < InputManager.NUM_GAME_BUTTONS; i++)
 		{
 			// button_flash decays by 3 per second here and is clamped at 0, so a flash of 1 fades
 			// out in about a third of a second. The decay happens only on frames where the buttons
@@ -207,7 +207,7 @@ public partial class RGame
 	{
 		Color col; float alpha;
 		// Starts at 1, so button 0 is skipped. Per-button button_fade is ignored here.
-		for(int i = 1; i < 3; i++)
+		for(int i = 1; i < InputManager.NUM_GAME_BUTTONS; i++)
 		{
 			col =  C_ui_fg2;
 			if(fade)

@@ -550,16 +550,16 @@ public partial class RGame
 		/// </summary>
 		public int CloserButton( Vector2 pos )
 		{
-			Vector2 v1 = pos - input.button_pos[1];
+			Vector2 v1 = pos - input.button_pos[(int)ButtonType.BOMB];
 			float d1 = v1.sqrMagnitude;
 			
-			Vector2 v2 = pos - input.button_pos[2];
+			Vector2 v2 = pos - input.button_pos[(int)ButtonType.SHIELD];
 			float d2 = v2.sqrMagnitude;
 			
 			if( d1 < d2 ){
-				return 1;
+				return (int)ButtonType.BOMB;
 			}else{
-				return 2;
+				return (int)ButtonType.SHIELD;
 			}		
 		}
 	public bool MouseSelectUpdate()

@@ -724,10 +724,10 @@ namespace Ralvelia {
 			input.right_stick_center.y = LocalGetInt("right_stick_centery", (int)input.right_stick_center.y);
 			input.left_stick_center.x = LocalGetInt("left_stick_centerx", (int)input.left_stick_center.x);
 			input.left_stick_center.y = LocalGetInt("left_stick_centery", (int)input.left_stick_center.y);
-			input.button_pos[1].x = LocalGetInt("button_pos1x", (int)input.button_pos[1].x);
-			input.button_pos[1].y = LocalGetInt("button_pos1y", (int)input.button_pos[1].y);
-			input.button_pos[2].x = LocalGetInt("button_pos2x", (int)input.button_pos[2].x);
-			input.button_pos[2].y = LocalGetInt("button_pos2y", (int)input.button_pos[2].y);
+			input.button_pos[(int)ButtonType.BOMB].x = LocalGetInt("button_pos1x", (int)input.button_pos[(int)ButtonType.BOMB].x);
+			input.button_pos[(int)ButtonType.BOMB].y = LocalGetInt("button_pos1y", (int)input.button_pos[(int)ButtonType.BOMB].y);
+			input.button_pos[(int)ButtonType.SHIELD].x = LocalGetInt("button_pos2x", (int)input.button_pos[(int)ButtonType.SHIELD].x);
+			input.button_pos[(int)ButtonType.SHIELD].y = LocalGetInt("button_pos2y", (int)input.button_pos[(int)ButtonType.SHIELD].y);
 		}
 
 		public void SaveToDevice() {
@@ -798,10 +798,10 @@ namespace Ralvelia {
 			LocalSetInt("right_stick_centery", (int)input.right_stick_center.y);
 			LocalSetInt("left_stick_centerx", (int)input.left_stick_center.x);
 			LocalSetInt("left_stick_centery", (int)input.left_stick_center.y);
-			LocalSetInt("button_pos1x", (int)input.button_pos[1].x);
-			LocalSetInt("button_pos1y", (int)input.button_pos[1].y);
-			LocalSetInt("button_pos2x", (int)input.button_pos[2].x);
-			LocalSetInt("button_pos2y", (int)input.button_pos[2].y);
+			LocalSetInt("button_pos1x", (int)input.button_pos[(int)ButtonType.BOMB].x);
+			LocalSetInt("button_pos1y", (int)input.button_pos[(int)ButtonType.BOMB].y);
+			LocalSetInt("button_pos2x", (int)input.button_pos[(int)ButtonType.SHIELD].x);
+			LocalSetInt("button_pos2y", (int)input.button_pos[(int)ButtonType.SHIELD].y);
 			// The on-screen "SAVING..." notice is shown before the flush. Values set above are
 			// committed only by LocalFlush.
 			int saving_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER+Vector2.up*(TOP_OFFSET-5f), UIManager.SORT_HIGH3, UIElementType.BASIC_TEXT, "SAVING...");
