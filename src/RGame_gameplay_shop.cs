@@ -233,7 +233,7 @@ namespace Ralvelia
 						if(new_game_plus) {
 							// New Game Plus opens every slot at level 2 before any save is loaded,
 							// so a save loaded afterwards can still overwrite these values.
-							for(int j = 0; j < UPGRADE_TOTAL; j++) { // MODIFIED TO FIT WITH NEW UPGRADE SLOTS
+							for(int j = 0; j < UPGRADE_TOTAL; j++) {
 								upgrade_unlocks[j] = 2;
 							}
 						}
