@@ -78,7 +78,7 @@ public partial class RGame
 						C1 = C_ui_bg2;
 						scale = 3.8f;
 					}
-					DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale*scale,C1,124);
+					DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale*scale,C1,(int)AtlasIndex.UI_RING_GRADIENT3);
 				}
 			}
 		}
@@ -121,24 +121,24 @@ public partial class RGame
 							c2.a = c1.a;
 							// The inner and outer rings sit 8 units on either side of size. Their
 							// random thickness makes them shimmer.
-							DrawArc360Inverted2(b.position,b.size - 8,UnityEngine.Random.Range(6f,8f),c1,137);
-							DrawArc360Inverted2(b.position,b.size + 8,UnityEngine.Random.Range(6f,8f),c2,137);
+							DrawArc360Inverted2(b.position,b.size - 8,UnityEngine.Random.Range(6f,8f),c1,(int)AtlasIndex.GLOW_BAR1);
+							DrawArc360Inverted2(b.position,b.size + 8,UnityEngine.Random.Range(6f,8f),c2,(int)AtlasIndex.GLOW_BAR1);
 							
 							c1 = Color.Lerp(C_ui_bg3,C_ui_fg2,UnityEngine.Random.Range(0,1.0f));
 							c1.a = 0.70f*blocker_manager.blocker[i].death_timer;
-							DrawArc360Inverted2(b.position,b.size,UnityEngine.Random.Range(42f,46f),c1,136);
+							DrawArc360Inverted2(b.position,b.size,UnityEngine.Random.Range(42f,46f),c1,(int)AtlasIndex.GLOW_BAR2);
 						}
 						break;
 					case BlockerType.LASER_BOX:
 						if(blocker_manager.blocker[i].horizontal)
 						{
-							sprite_index2 = 40;
+							sprite_index2 = (int)AtlasIndex.UI_BOXGRADIENT3;
 							v2 = Vector2.up*0.1f + Vector2.right*0.8f;
 							v3 = Vector2.up*0.5f + Vector2.right*1;
 						}
 						else
 						{
-							sprite_index2 = 39;
+							sprite_index2 = (int)AtlasIndex.UI_BOXGRADIENT2;
 							v2 = Vector2.up*0.8f + Vector2.right*0.1f;
 							v3 = Vector2.up*1 + Vector2.right*0.5f;
 						}
@@ -148,10 +148,10 @@ public partial class RGame
 						c1 = Color.Lerp(C_ui_fg1,C_ui_fg3,UnityEngine.Random.Range(0,1.0f));
 						c2 = Color.Lerp(C_ui_fg2,C_ui_fg3,UnityEngine.Random.Range(0,1.0f));
 						c1.a = c2.a = 0.8f*blocker_manager.blocker[i].death_timer;
-						DrawSprite(blocker_manager.blocker[i].position + v,blocker_manager.blocker[i].scale + v2,c2,96);
-						DrawSprite(blocker_manager.blocker[i].position - v,blocker_manager.blocker[i].scale + v2,c2,96);
+						DrawSprite(blocker_manager.blocker[i].position + v,blocker_manager.blocker[i].scale + v2,c2,(int)AtlasIndex.DOT_GLOW2);
+						DrawSprite(blocker_manager.blocker[i].position - v,blocker_manager.blocker[i].scale + v2,c2,(int)AtlasIndex.DOT_GLOW2);
 						// The core sprite is drawn after the glow so it lies on top.
-						DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale + v3,c1,18);
+						DrawSprite(blocker_manager.blocker[i].position,blocker_manager.blocker[i].scale + v3,c1,(int)AtlasIndex.DOT_GLOW1);
 						
 						c1 = Color.Lerp(C_ui_fg2,C_ff2,UnityEngine.Random.Range(0,1.0f));
 						c2 = Color.Lerp(C_ui_fg2,C_ff2,UnityEngine.Random.Range(0,1.0f));
@@ -234,23 +234,23 @@ public partial class RGame
 				switch(b.type)
 				{
 					case BlockerType.CIRCLE:
-						DrawSprite(b.position,b.scale - Vector2.one*EDGE,C,44);
+						DrawSprite(b.position,b.scale - Vector2.one*EDGE,C,(int)AtlasIndex.UI_CIRCLE512);
 						break;
 					case BlockerType.BOX:
 					case BlockerType.FAKE_BOX:
 						if(b.horizontal)
 						{
-							DrawSprite(b.position,b.scale - Vector2.up*EDGE*4f,C,38);
+							DrawSprite(b.position,b.scale - Vector2.up*EDGE*4f,C,(int)AtlasIndex.UI_BOX128);
 						}
 						else
 						{
-							DrawSprite(b.position,b.scale - Vector2.right*EDGE*4f,C,38);
+							DrawSprite(b.position,b.scale - Vector2.right*EDGE*4f,C,(int)AtlasIndex.UI_BOX128);
 						}
 						break;
 					case BlockerType.CORNER:
 						// This reuses edge_offset and edge_scale from DrawBorders2, so blocker
 						// corners match the arena corners.
-						DrawSpriteRotated(b.position + b.sprite_offset*(1 + EDGE*2*edge_offset), b.scale + Vector2.one*(EDGE*edge_scale), b.sprite_rotation,C,1);
+						DrawSpriteRotated(b.position + b.sprite_offset*(1 + EDGE*2*edge_offset), b.scale + Vector2.one*(EDGE*edge_scale), b.sprite_rotation,C,(int)AtlasIndex.UI_CORNER512);
 						break;
 					default:
 						break;
@@ -262,12 +262,12 @@ public partial class RGame
 	private void DrawCorner(Color c,float x,float y,float s,float rotation)
 	{
 		// The sprite is sized for 512 units, so s=512 draws at scale 1 and s=256 at 0.5.
-		DrawSpriteRotated(Vector2.right*x + Vector2.up*y,Vector2.one*(s/512f),rotation,c,1);
+		DrawSpriteRotated(Vector2.right*x + Vector2.up*y,Vector2.one*(s/512f),rotation,c,(int)AtlasIndex.UI_CORNER512);
 	}
 	private void DrawBox(Color c, float x,float y,float w,float h)
 	{
 		// 0.0078125 is 1/128, so w=256 gives an x scale of 2.
-		DrawSprite(Vector2.right*x + Vector2.up*y,Vector2.right*(w*0.0078125f) + Vector2.up*(h*0.0078125f),c,38);
+		DrawSprite(Vector2.right*x + Vector2.up*y,Vector2.right*(w*0.0078125f) + Vector2.up*(h*0.0078125f),c,(int)AtlasIndex.UI_BOX128);
 	}
 	
 	public void DrawBoxSize(Color c,Vector2 v1,float sx,float sy,float alpha_mod,float alpha)
@@ -275,7 +275,7 @@ public partial class RGame
 		Vector2 scale = Vector2.right*sx + Vector2.up*sy;
 		c.a = alpha*alpha_mod;
 		// 0.015625 is 1/64, which is twice the factor DrawBox uses for the same size.
-		DrawSprite(v1,scale*0.015625f,c,38);
+		DrawSprite(v1,scale*0.015625f,c,(int)AtlasIndex.UI_BOX128);
 	}
 	
 	/// <summary>
@@ -304,11 +304,11 @@ public partial class RGame
 					case ItemType.GOLD_MED:
 					case ItemType.GOLD_LARGE:
 						c.a = item.alpha*0.25f;
-						DrawSpriteRotated(item.position,item.scale2,item.timer,c,102);
+						DrawSpriteRotated(item.position,item.scale2,item.timer,c,(int)AtlasIndex.FX_BEAM1);
 						break;
 					case ItemType.AMMO_KEY:
 						c.a = item.alpha*0.5f;
-						DrawSprite(item.position,item.scale2*4,c,97);
+						DrawSprite(item.position,item.scale2*4,c,(int)AtlasIndex.FLARE2);
 						break;
 					default:
 						break;
@@ -335,7 +335,7 @@ public partial class RGame
 						{
 							c2 = Color.Lerp(item.color3,item.color4,UnityEngine.Random.Range(0,1.0f));
 							c2.a = item.alpha;
-							DrawSprite(item.position,Vector2.one*0.7f,c2,18);
+							DrawSprite(item.position,Vector2.one*0.7f,c2,(int)AtlasIndex.DOT_GLOW1);
 							DrawStringAlignCenter("(" + amount.ToString() + ")",item.position + Vector2.up*24f,TRAIL_OFFSET,c2);
 						}
 						break;
@@ -363,12 +363,12 @@ public partial class RGame
 		atlas_sprite_size_b = new Vector2[atlas_coordinates.Length];
 		for(int i=0;i<atlas_coordinates.Length;++i)
 		{
-			atlas_left_top_b[i].x = 1.0f*atlas_coordinates[i].left/atlas_width;
+			atlas_left_top_b[i].x = atlas_coordinates[i].left/atlas_width;
 			// Atlas rows count down from the top, but UV v counts up from the bottom, so v is
 			// flipped. top 0 gives v 1.
-			atlas_left_top_b[i].y = 1.0f - 1.0f*atlas_coordinates[i].top/atlas_height;
-			atlas_right_bottom_b[i].x = 1.0f*(atlas_coordinates[i].width+atlas_coordinates[i].left)/atlas_width;
-			atlas_right_bottom_b[i].y = 1.0f - 1.0f*(atlas_coordinates[i].height+atlas_coordinates[i].top)/atlas_height;
+			atlas_left_top_b[i].y = 1.0f - atlas_coordinates[i].top/atlas_height;
+			atlas_right_bottom_b[i].x = (atlas_coordinates[i].width+atlas_coordinates[i].left)/atlas_width;
+			atlas_right_bottom_b[i].y = 1.0f - (atlas_coordinates[i].height+atlas_coordinates[i].top)/atlas_height;
 			// Half sizes are stored because quads reach ±scale from their centre. A scale of 1
 			// then draws the sprite at its pixel size.
 			atlas_sprite_size_b[i].x = atlas_coordinates[i].width*0.5f;
@@ -380,10 +380,10 @@ public partial class RGame
 		atlas_sprite_size_n = new Vector2[atlas_coordinates_n.Length];
 		for(int i=0;i<atlas_coordinates_n.Length;++i)
 		{
-			atlas_left_top_n[i].x = 1.0f*atlas_coordinates_n[i].left/atlas_width_n;
-			atlas_left_top_n[i].y = 1.0f - 1.0f*atlas_coordinates_n[i].top/atlas_height_n;
-			atlas_right_bottom_n[i].x = 1.0f*(atlas_coordinates_n[i].width+atlas_coordinates_n[i].left)/atlas_width_n;
-			atlas_right_bottom_n[i].y = 1.0f - 1.0f*(atlas_coordinates_n[i].height+atlas_coordinates_n[i].top)/atlas_height_n;
+			atlas_left_top_n[i].x = atlas_coordinates_n[i].left/atlas_width_n;
+			atlas_left_top_n[i].y = 1.0f - atlas_coordinates_n[i].top/atlas_height_n;
+			atlas_right_bottom_n[i].x = (atlas_coordinates_n[i].width+atlas_coordinates_n[i].left)/atlas_width_n;
+			atlas_right_bottom_n[i].y = 1.0f - (atlas_coordinates_n[i].height+atlas_coordinates_n[i].top)/atlas_height_n;
 			atlas_sprite_size_n[i].x = atlas_coordinates_n[i].width*0.5f;
 			atlas_sprite_size_n[i].y = atlas_coordinates_n[i].height*0.5f;
 		}
@@ -426,17 +426,17 @@ public partial class RGame
 		char c = ' ';
 		for(int i=0;i<NUM_TEXT_CHARS;++i)
 		{
-			text_left_top[i].x = 1.0f*(left + char_infos[i].x)/atlas_width;
-			text_left_top[i].y = 1.0f - 1.0f*(top + char_infos[i].y)/atlas_height;
-			text_right_bottom[i].x = 1.0f*(left + char_infos[i].x + char_infos[i].width)/atlas_width;
-			text_right_bottom[i].y = 1.0f - 1.0f*(top + char_infos[i].y + char_infos[i].height)/atlas_height;
+			text_left_top[i].x = (left + char_infos[i].x)/atlas_width;
+			text_left_top[i].y = 1.0f - (top + char_infos[i].y)/atlas_height;
+			text_right_bottom[i].x = (left + char_infos[i].x + char_infos[i].width)/atlas_width;
+			text_right_bottom[i].y = 1.0f - (top + char_infos[i].y + char_infos[i].height)/atlas_height;
 			// Glyph sizes, offsets and advances are divided by char_base, so a scale argument
 			// sizes text in units of the font's base height.
-			text_width_height[i].x = 1.0f*char_infos[i].width/char_base;
-			text_width_height[i].y = 1.0f*char_infos[i].height/char_base;
-			text_offset[i].x = 1.0f*char_infos[i].xoffset/char_base;
-			text_offset[i].y = 1.0f*char_infos[i].yoffset/char_base;
-			text_advance[i] = 1.0f*char_infos[i].xadvance/char_base;
+			text_width_height[i].x = char_infos[i].width/char_base;
+			text_width_height[i].y = char_infos[i].height/char_base;
+			text_offset[i].x = char_infos[i].xoffset/char_base;
+			text_offset[i].y = char_infos[i].yoffset/char_base;
+			text_advance[i] = char_infos[i].xadvance/char_base;
 			// The array index is the character code.
 			c = (char)i;
 			if(c == 'g' || c == 'j' || c == 'p' || c == 'q' || c == 'y' || c == '[' || c == ']' || c == '(' || c == ')')
@@ -487,14 +487,14 @@ public partial class RGame
 	
 	public void DrawStringAlignLeft(string s,Vector2 position,float scale,Color c) 
 	{
-		int c1 = 0;
+		int char_code = 0;
 		position.y -= STRING_OFFSET*scale;
 		for(int i=0;i<s.Length;++i)
 		{
 			// The byte cast takes the character code modulo 256 before the lookup. The other two
 			// string methods index by the full code, so their characters must be below
 			// NUM_TEXT_CHARS.
-			c1 = (byte)s[i];
+			char_code = (byte)s[i];
 			// A space makes no quad, but its advance is still added below.
 			if(s[i] != ' ') 
 			{
@@ -503,134 +503,134 @@ public partial class RGame
 				{
 					int start_index = quadIndex*4;
 					
-					vertices[start_index].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+1].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+2].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index+3].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
+					vertices[start_index].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+1].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+2].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index+3].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
 					// y is negated because game y grows downward and mesh y grows upward.
-					vertices[start_index].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
-					vertices[start_index+1].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+2].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+3].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
+					vertices[start_index].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
+					vertices[start_index+1].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+2].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+3].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
 					
 					vertices[start_index].z = vertices[start_index+1].z = vertices[start_index+2].z = vertices[start_index+3].z = z_offset;
 					
 					colors[start_index] = colors[start_index+1] = colors[start_index+2] = colors[start_index+3] = c;
 					
-					UVs[start_index].x = text_left_top[c1].x;
-					UVs[start_index+1].x = text_left_top[c1].x;
-					UVs[start_index+2].x = text_right_bottom[c1].x;
-					UVs[start_index+3].x = text_right_bottom[c1].x;
+					UVs[start_index].x = text_left_top[char_code].x;
+					UVs[start_index+1].x = text_left_top[char_code].x;
+					UVs[start_index+2].x = text_right_bottom[char_code].x;
+					UVs[start_index+3].x = text_right_bottom[char_code].x;
 					
 					// The vertex order is 0 bottom-left, 1 top-left, 2 top-right, 3 bottom-right.
 					// UVs must follow the same order.
-					UVs[start_index+2].y = text_left_top[c1].y;
-					UVs[start_index+3].y = text_right_bottom[c1].y;
-					UVs[start_index].y = text_right_bottom[c1].y;
-					UVs[start_index+1].y = text_left_top[c1].y;
+					UVs[start_index+2].y = text_left_top[char_code].y;
+					UVs[start_index+3].y = text_right_bottom[char_code].y;
+					UVs[start_index].y = text_right_bottom[char_code].y;
+					UVs[start_index+1].y = text_left_top[char_code].y;
 					quadIndex ++;
 				}
 			}
-			position.x += text_advance[c1]*scale*2;
+			position.x += text_advance[char_code]*scale*2;
 		}
 	}
 	
 	public void DrawStringAlignRight(string s,Vector2 position,float scale,Color c) 
 	{
-		int c1 = 0;
+		int char_code = 0;
 		position.y -= STRING_OFFSET*scale;
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			// The pen moves back by the full string width, so the text ends at position.x.
-			position.x -= text_advance[c1]*scale*2;
+			position.x -= text_advance[char_code]*scale*2;
 		}
 		
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			if(s[i] != ' ') 
 			{
 				if(quadIndex < numTotalQuads)
 				{
 					int start_index = quadIndex*4;
 					
-					vertices[start_index].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+1].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+2].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index+3].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
-					vertices[start_index+1].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+2].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+3].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
+					vertices[start_index].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+1].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+2].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index+3].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
+					vertices[start_index+1].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+2].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+3].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
 					
 					vertices[start_index].z = vertices[start_index+1].z = vertices[start_index+2].z = vertices[start_index+3].z = z_offset;
 					
 					colors[start_index] = colors[start_index+1] = colors[start_index+2] = colors[start_index+3] = c;
 					
-					UVs[start_index].x = text_left_top[c1].x;
-					UVs[start_index+1].x = text_left_top[c1].x;
-					UVs[start_index+2].x = text_right_bottom[c1].x;
-					UVs[start_index+3].x = text_right_bottom[c1].x;
+					UVs[start_index].x = text_left_top[char_code].x;
+					UVs[start_index+1].x = text_left_top[char_code].x;
+					UVs[start_index+2].x = text_right_bottom[char_code].x;
+					UVs[start_index+3].x = text_right_bottom[char_code].x;
 					
-					UVs[start_index+2].y = text_left_top[c1].y;
-					UVs[start_index+3].y = text_right_bottom[c1].y;
-					UVs[start_index].y = text_right_bottom[c1].y;
-					UVs[start_index+1].y = text_left_top[c1].y;
+					UVs[start_index+2].y = text_left_top[char_code].y;
+					UVs[start_index+3].y = text_right_bottom[char_code].y;
+					UVs[start_index].y = text_right_bottom[char_code].y;
+					UVs[start_index+1].y = text_left_top[char_code].y;
 					quadIndex ++;
 				}
 			}
-			position.x += text_advance[c1]*scale*2;
+			position.x += text_advance[char_code]*scale*2;
 		}
 	}
 	
 	public void DrawStringAlignCenter(string s,Vector2 position,float scale,Color c) 
 	{
-		int c1 = 0;
+		int char_code = 0;
 		position.y -= STRING_OFFSET*scale;
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			// This shifts by half the full width (advance*scale rather than *2), which centres the
 			// text on position.x.
-			position.x -= text_advance[c1]*scale;
+			position.x -= text_advance[char_code]*scale;
 		}
 		
 		for(int i=0;i<s.Length;++i)
 		{
-			c1 = s[i];
+			char_code = s[i];
 			if(s[i] != ' ') 
 			{
 				if(quadIndex < numTotalQuads)
 				{
 					int start_index = quadIndex*4;
 					
-					vertices[start_index].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+1].x = position.x + text_offset[c1].x*scale;
-					vertices[start_index+2].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index+3].x = position.x + text_offset[c1].x*scale + text_width_height[c1].x*scale*2;
-					vertices[start_index].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
-					vertices[start_index+1].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+2].y = -(position.y + text_offset[c1].y*scale) + text_width_height[c1].y*scale;
-					vertices[start_index+3].y = -(position.y + text_offset[c1].y*scale) - text_width_height[c1].y*scale;
+					vertices[start_index].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+1].x = position.x + text_offset[char_code].x*scale;
+					vertices[start_index+2].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index+3].x = position.x + text_offset[char_code].x*scale + text_width_height[char_code].x*scale*2;
+					vertices[start_index].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
+					vertices[start_index+1].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+2].y = -(position.y + text_offset[char_code].y*scale) + text_width_height[char_code].y*scale;
+					vertices[start_index+3].y = -(position.y + text_offset[char_code].y*scale) - text_width_height[char_code].y*scale;
 					
 					vertices[start_index].z = vertices[start_index+1].z = vertices[start_index+2].z = vertices[start_index+3].z = z_offset;
 					
 					colors[start_index] = colors[start_index+1] = colors[start_index+2] = colors[start_index+3] = c;
 					
-					UVs[start_index].x = text_left_top[c1].x;
-					UVs[start_index+1].x = text_left_top[c1].x;
-					UVs[start_index+2].x = text_right_bottom[c1].x;
-					UVs[start_index+3].x = text_right_bottom[c1].x;
+					UVs[start_index].x = text_left_top[char_code].x;
+					UVs[start_index+1].x = text_left_top[char_code].x;
+					UVs[start_index+2].x = text_right_bottom[char_code].x;
+					UVs[start_index+3].x = text_right_bottom[char_code].x;
 					
-					UVs[start_index+2].y = text_left_top[c1].y;
-					UVs[start_index+3].y = text_right_bottom[c1].y;
-					UVs[start_index].y = text_right_bottom[c1].y;
-					UVs[start_index+1].y = text_left_top[c1].y;
+					UVs[start_index+2].y = text_left_top[char_code].y;
+					UVs[start_index+3].y = text_right_bottom[char_code].y;
+					UVs[start_index].y = text_right_bottom[char_code].y;
+					UVs[start_index+1].y = text_left_top[char_code].y;
 					quadIndex ++;
 				}
 			}
-			position.x += text_advance[c1]*scale*2;
+			position.x += text_advance[char_code]*scale*2;
 		}
 	}
 	

@@ -19,7 +19,7 @@ namespace Ralvelia {
             s_to.upgrade_slots_unlocked = s_from.upgrade_slots_unlocked;
 
             //Unlockable Upgrades
-            for(int i = 0; i < 10; i++) {
+            for(int i = 0; i < UPGRADE_TOTAL; i++) {
                 s_to.upgrade_unlocks[i] = s_from.upgrade_unlocks[i];
             }
 
@@ -29,8 +29,8 @@ namespace Ralvelia {
                 s_to.player_keys[p] = s_from.player_keys[p];
                 s_to.player_reflex[p] = s_from.player_reflex[p];
                 s_to.player_dash[p] = s_from.player_dash[p];
-                for(int i = 0; i < 10; i++) {
-                    s_to.player_upgrades[p*10 + i] = s_from.player_upgrades[p*10 + i];
+                for(int i = 0; i < UPGRADE_TOTAL; i++) {
+                    s_to.player_upgrades[p*UPGRADE_TOTAL + i] = s_from.player_upgrades[p*UPGRADE_TOTAL + i];
                 }
             }
         }
@@ -60,7 +60,7 @@ namespace Ralvelia {
             upgrade_slots_unlocked = slot[s].upgrade_slots_unlocked;
 
             //Unlockable Upgrades
-            for(int i = 0; i < 10; i++) {
+            for(int i = 0; i < UPGRADE_TOTAL; i++) {
                 upgrade_unlocks[i] = slot[s].upgrade_unlocks[i];
             }
 
@@ -74,16 +74,16 @@ namespace Ralvelia {
 
                 // The order of the upgrade slots must match GetUpgradeName and
                 // GetUpgradeDescription: 0 is health, 1 speed, and so on up to 9 drones.
-                player_manager.player[p].upgrade_health = slot[s].player_upgrades[p*10 + 0];
-                player_manager.player[p].upgrade_speed = slot[s].player_upgrades[p*10 + 1];
-                player_manager.player[p].upgrade_shield = slot[s].player_upgrades[p*10 + 2];
-                player_manager.player[p].upgrade_push = slot[s].player_upgrades[p*10 + 3];
-                player_manager.player[p].upgrade_rapid = slot[s].player_upgrades[p*10 + 4];
-                player_manager.player[p].upgrade_power = slot[s].player_upgrades[p*10 + 5];
-                player_manager.player[p].upgrade_spread = slot[s].player_upgrades[p*10 + 6];
-                player_manager.player[p].upgrade_homing = slot[s].player_upgrades[p*10 + 7];
-                player_manager.player[p].upgrade_stun = slot[s].player_upgrades[p*10 + 8];
-                player_manager.player[p].upgrade_drones = slot[s].player_upgrades[p*10 + 9];
+                player_manager.player[p].upgrade_health = slot[s].player_upgrades[p*UPGRADE_TOTAL + 0];
+                player_manager.player[p].upgrade_speed = slot[s].player_upgrades[p*UPGRADE_TOTAL + 1];
+                player_manager.player[p].upgrade_shield = slot[s].player_upgrades[p*UPGRADE_TOTAL + 2];
+                player_manager.player[p].upgrade_push = slot[s].player_upgrades[p*UPGRADE_TOTAL + 3];
+                player_manager.player[p].upgrade_rapid = slot[s].player_upgrades[p*UPGRADE_TOTAL + 4];
+                player_manager.player[p].upgrade_power = slot[s].player_upgrades[p*UPGRADE_TOTAL + 5];
+                player_manager.player[p].upgrade_spread = slot[s].player_upgrades[p*UPGRADE_TOTAL + 6];
+                player_manager.player[p].upgrade_homing = slot[s].player_upgrades[p*UPGRADE_TOTAL + 7];
+                player_manager.player[p].upgrade_stun = slot[s].player_upgrades[p*UPGRADE_TOTAL + 8];
+                player_manager.player[p].upgrade_drones = slot[s].player_upgrades[p*UPGRADE_TOTAL + 9];
             }
 
             // -1 is passed, unlike LoadScorchedCustom, which passes a ship_config. The shape that
@@ -95,11 +95,11 @@ namespace Ralvelia {
         public void NewAchievement(string s, int id) {
             GameServices.SetAchievementComplete(id);
             // Returns -1 when the element could not be created. In that case no delay is queued.
-            int i = ui_manager[2].CreateUIElement(SCREEN_CENTER + Vector2.up * (TOP_OFFSET - 35f), 8100, UIElementType.ACHIEVEMENT_ADD, s);
+            int i = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(SCREEN_CENTER + Vector2.up * (TOP_OFFSET - 35f), 8100, UIElementType.ACHIEVEMENT_ADD, s);
             if(i > -1) {
-                ui_manager[2].ui_element[i].flash = true;
-                ui_manager[2].ui_element[i].death_timer = 4.0f;
-                ui_manager[2].ui_element[i].anim_state3 = achieve_timer;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[i].flash = true;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[i].death_timer = 4.0f;
+                ui_manager[(int)UILayerTypes.PAUSE].ui_element[i].anim_state3 = achieve_timer;
                 achieve_timer += 4.0f;
             }
         }
@@ -133,7 +133,7 @@ namespace Ralvelia {
             player_config = UnityEngine.Random.Range(0, 4);
 
             //Determine whether this game has beaten the game
-            if(achievements.achieve_value[18] > 0L) {
+            if(achievements.achieve_value[(int)AchieveType.NEW_GAME_DONE] > 0L) {
                 can_new_game_plus = true;
             }
 
@@ -253,8 +253,7 @@ namespace Ralvelia {
         public float MapRange(float range_1_max, float range_1_min, float value_1, float range_2_max, float range_2_min) {
             float range = range_1_max - range_1_min;
             float value_ratio = (value_1 - range_1_min) / range;
-            float ret = value_ratio * (range_2_max - range_2_min) + range_2_min;
-            return ret;
+            return value_ratio * (range_2_max - range_2_min) + range_2_min;
         }
 
         public float WeightedAverage(float a, float b, float b_weight) {
@@ -264,13 +263,11 @@ namespace Ralvelia {
         public byte RandomByteRange(byte min, byte max) {
             // The int overload of Random.Range excludes max, so the result falls in [min, max -
             // 1].
-            int _rand = UnityEngine.Random.Range((int)min, (int)max);
-            return (byte)_rand;
+            return (byte)UnityEngine.Random.Range(min, max);
         }
 
         public bool RandomBool() {
-            float _rand = UnityEngine.Random.Range(0.0f, 1.0f);
-            return _rand < 0.5f;
+            return UnityEngine.Random.Range(0.0f, 1.0f) < 0.5f;
         }
 
         public Vector2 RandomArenaPosition(float buffer) {
@@ -300,8 +297,8 @@ namespace Ralvelia {
         /// </summary>
         public Vector2 AngleToVector(float angle) {
             Vector2 ret = Vector2.zero;
-            ret.x = (float)Mathf.Sin(angle); //sin and cos are expensive calls at runtime, consider storing values for primary usages
-            ret.y = (float)-Mathf.Cos(angle);
+            ret.x = Mathf.Sin(angle); //sin and cos are expensive calls at runtime, consider storing values for primary usages
+            ret.y = -Mathf.Cos(angle);
             return ret;
         }
 
@@ -333,7 +330,7 @@ namespace Ralvelia {
             float ret = a1 % DEGREES_360;
             if(ret > DEGREES_180) {
                 ret -= DEGREES_360;
-            } else if(ret < -3.1415927f) {
+            } else if(ret < -DEGREES_180) {
                 ret += DEGREES_360;
             }
             return ret;
@@ -501,20 +498,20 @@ namespace Ralvelia {
         }
 
         public void CreateExplosion(Vector2 position, float range) {
-            float rng2 = range * range;
-            float dif;
-            Vector2 temp = Vector2.zero;
+            float range_sq = range * range;
+            float dist_sq;
+            Vector2 offset = Vector2.zero;
             for(int i = 0; i < EnemyManager.MAX_ENEMIES; i++) {
                 if(enemy_manager.enemy[i].alive) {
-                    temp = enemy_manager.enemy[i].position - position;
-                    dif = temp.SqrMagnitude();
+                    offset = enemy_manager.enemy[i].position - position;
+                    dist_sq = offset.SqrMagnitude();
                     // The hit test adds the squared size to the squared range instead of squaring
                     // (range + size). This gives a slightly smaller reach than a true
                     // circle-plus-radius test.
-                    if(dif < rng2 + enemy_manager.enemy[i].size * enemy_manager.enemy[i].size) {
+                    if(dist_sq < range_sq + enemy_manager.enemy[i].size * enemy_manager.enemy[i].size) {
                         if(!enemy_manager.enemy[i].boss) {
                             enemy_manager.enemy[i].Destroy(false, true);
-                            achievements.AchieveAdd(8);
+                            achievements.AchieveAdd((int)AchieveType.COUNT_BOMB_KILLS);
                         } else if(!enemy_manager.enemy[i].dying)  { //Prevent multi kills
                             // The boss's shield is turned off only for this one ApplyDamage call
                             // and then restored. This lets the blast damage get through a shield.
@@ -525,8 +522,8 @@ namespace Ralvelia {
                             // Checking dying after the damage detects whether this particular
                             // blast landed the killing hit.
                             if(enemy_manager.enemy[i].dying) {
-                                achievements.AchieveAdd(8);
-                                achievements.AchieveAdd(9);
+                                achievements.AchieveAdd((int)AchieveType.COUNT_BOMB_KILLS);
+                                achievements.AchieveAdd((int)AchieveType.BOSS_BOMB_KILL);
                             }
                         }
                     }
@@ -535,23 +532,23 @@ namespace Ralvelia {
         }
 
         public void StunNearbyEnemies(Vector2 position, float range, float strength) {
-            float rng2 = range * range;
-            Vector2 temp = Vector2.zero;
-            float dist, dif;
+            float range_sq = range * range;
+            Vector2 offset = Vector2.zero;
+            float dist, dist_sq;
             for(int i = 0; i < EnemyManager.MAX_ENEMIES; i++) {
                 if(enemy_manager.enemy[i].alive && !enemy_manager.enemy[i].stationary) {
-                    temp = enemy_manager.enemy[i].position - position;
-                    dif = temp.SqrMagnitude();
+                    offset = enemy_manager.enemy[i].position - position;
+                    dist_sq = offset.SqrMagnitude();
 
                     // Enemies at exactly zero distance are still inside the radius. Dividing by
                     // dist = 0 would produce NaN motion.
-                    if(dif < rng2) {
-                        dist = (float)Mathf.Sqrt(dif);
-                        temp = (dist > 0.0f ? temp / dist : Vector2.zero);
+                    if(dist_sq < range_sq) {
+                        dist = Mathf.Sqrt(dist_sq);
+                        offset = (dist > 0.0f ? offset / dist : Vector2.zero);
                         // Falloff is linear, from 1 at the centre to 0 at the edge. Large enemies
                         // take 30% of the push and no refire delay.
                         dist = (range - dist) / range;
-                        enemy_manager.enemy[i].AddMotion(temp * (enemy_manager.enemy[i].large ? strength * 0.3f : strength) * dist);
+                        enemy_manager.enemy[i].AddMotion(offset * (enemy_manager.enemy[i].large ? strength * 0.3f : strength) * dist);
 
                         if(!enemy_manager.enemy[i].large) { //Larger enemies already freeze on their own
                             // Adding to refire delays the enemy's next shot by up to 3 units at
@@ -571,15 +568,15 @@ namespace Ralvelia {
             opened_door = true;
             int index = -1;
             // If no laser blocker exists, index stays -1 and nothing is deactivated.
-            float close = 100000000.0f;
+            float closest_dist = 100000000.0f;
             float temp_len;
             Vector2 temp = Vector2.zero;
             for(int i = 0; i < blocker_manager.num_blockers; i++) {
                 if(blocker_manager.blocker[i].type == BlockerType.LASER_CIRCLE || blocker_manager.blocker[i].type == BlockerType.LASER_BOX) {
                     temp = pos - blocker_manager.blocker[i].position;
                     temp_len = temp.magnitude;
-                    if(temp_len < close) {
-                        close = temp_len;
+                    if(temp_len < closest_dist) {
+                        closest_dist = temp_len;
                         index = i;
                     }
                 }
@@ -608,7 +605,7 @@ namespace Ralvelia {
             Player p = player_manager.player[0];
 
             //Unlockable Upgrades
-            for(int i = 0; i < 10; i++) {
+            for(int i = 0; i < UPGRADE_TOTAL; i++) {
                 // Every upgrade is unlocked at tier 2 for challenge levels, and the player's
                 // upgrades are cleared before the per-level preset is applied.
                 upgrade_unlocks[i] = 2;
@@ -742,8 +739,8 @@ namespace Ralvelia {
 
         public Vector2 GetCenter() {
             Vector2 ret = Vector2.zero; //SCREEN_CENTER
-            ret.x = 1280.0f / 2.0f;
-            ret.y = 720.0f / 2.0f;
+            ret.x = SCREEN_CENTER.x;
+            ret.y = SCREEN_CENTER.y;
             return ret;
         }
 
@@ -793,74 +790,74 @@ namespace Ralvelia {
             }
         }
 
-        public string ConvertToScore(long i) {
+        public string ConvertToScore(long score) {
             string ret = string.Empty;
             // Stored scores are a tenth of the displayed value, so they are multiplied by 10 here.
             // For example, 123457 is shown as "1,234,570". ConvertToScore2 shows the value
             // unscaled.
-            i *= 10L;
+            score *= 10L;
 
-            if(i >= 1000000000L) {
-                // i - i % N is the value floored to a multiple of N, so the result is the leading
+            if(score >= 1000000000L) {
+                // score - score % N is the value floored to a multiple of N, so the result is the leading
                 // group. Lower groups are padded to three digits. Negative values fall through to
                 // a plain ToString.
-                ret += ((i - i % 1000000000L) / 1000000000L).ToString();
+                ret += ((score - score % 1000000000L) / 1000000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000000L - i % 1000000L) / 1000000L);
+                ret += PadThousandString((score % 1000000000L - score % 1000000L) / 1000000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000000L) {
-                ret += ((i - i % 1000000L) / 1000000L).ToString();
+            } else if(score >= 1000000L) {
+                ret += ((score - score % 1000000L) / 1000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000L) {
-                ret += ((i - i % 1000L) / 1000L).ToString();
+            } else if(score >= 1000L) {
+                ret += ((score - score % 1000L) / 1000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
             }
-            return i.ToString();
+            return score.ToString();
         }
 
-        public string ConvertToScore2(long i) {
+        public string ConvertToScore2(long score) {
             string ret = string.Empty;
 
-            if(i >= 1000000000L) {
-                ret += ((i - i % 1000000000L) / 1000000000L).ToString();
+            if(score >= 1000000000L) {
+                ret += ((score - score % 1000000000L) / 1000000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000000L - i % 1000000L) / 1000000L);
+                ret += PadThousandString((score % 1000000000L - score % 1000000L) / 1000000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000000L) {
-                ret += ((i - i % 1000000L) / 1000000L).ToString();
+            } else if(score >= 1000000L) {
+                ret += ((score - score % 1000000L) / 1000000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000000L - i % 1000L) / 1000L);
+                ret += PadThousandString((score % 1000000L - score % 1000L) / 1000L);
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
-            } else if(i >= 1000L) {
-                ret += ((i - i % 1000L) / 1000L).ToString();
+            } else if(score >= 1000L) {
+                ret += ((score - score % 1000L) / 1000L).ToString();
                 ret += ",";
-                ret += PadThousandString((i % 1000L));
+                ret += PadThousandString((score % 1000L));
 
                 return ret;
             }
 
-            return i.ToString();
+            return score.ToString();
         }
 
         /// <summary>
@@ -1013,7 +1010,7 @@ namespace Ralvelia {
                 case 0:
                     GameServices.UpdateTrialModeFrame();
                     PlayMusicTrack(5);
-                    menu_ui = ui_manager[1].CreateUIElement(pos, 7000, UIElementType.SCORCHED_MAIN);
+                    menu_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(pos, UIManager.SORT_HIGH1, UIElementType.SCORCHED_MAIN);
                     sub_state = 1;
                     break;
 
@@ -1031,15 +1028,15 @@ namespace Ralvelia {
                                 next_game_state = GameState.GS_SCORCHED_LEVEL;
                                 sub_state = 0;
                                 state_timer = 0.0f;
-                                ui_manager[1].DestroyAll();
-                                audio.PlayCue(21);
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+                                audio.PlayCue(AudioCues.MENU_SELECT);
                             break;
                             case 10: //Back
                                 FlashMenu();
-                                ui_manager[1].DestroyAll();
+                                ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
                                 sub_state = 2;
                                 state_timer = 0.0f;
-                                audio.PlayCue(21);
+                                audio.PlayCue(AudioCues.MENU_SELECT);
                             break;
                         }
                     }

@@ -52,13 +52,13 @@ namespace Ralvelia {
 			// 0.
 			switch (new_level) {
 			case 0:
-				audio.PlayCue(43);
+				audio.PlayCue((int)SoundEffect.upgrade_remove);
 				break;
 			case 1:
-				audio.PlayCue(42);
+				audio.PlayCue((int)SoundEffect.upgrade_change);
 				break;
 			case 2:
-				audio.PlayCue(42);
+				audio.PlayCue((int)SoundEffect.upgrade_change);
 				break;
 			}
 		}
@@ -170,7 +170,7 @@ namespace Ralvelia {
 				} else {
 					// When pause_hide is set, pause_ui stays -1 and every later anim_state3 write
 					// is skipped.
-					pause_ui = ui_manager[2].CreateUIElement(pos, 7500, UIElementType.DIED_MENU);
+					pause_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.DIED_MENU);
 				}
 				pause_state = 1;
 				pause_timer = 0;
@@ -191,9 +191,9 @@ namespace Ralvelia {
 						// A fill above 1 is clamped to 1 by BackgroundUpdate, so the screen starts
 						// fully faded for at least one frame.
 						fade_fill = 1.1f;
-						ui_manager[2].DestroyAll();
-						audio.PlayCue(21);
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+						audio.PlayCue(AudioCues.MENU_SELECT);
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					default:		//QUIT
 						// In scorched mode the quit skips the confirm step and goes straight to
@@ -203,9 +203,9 @@ namespace Ralvelia {
 						} else {
 							pause_state = 3;
 						}
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						menu_selection = -1;
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					}
 				}
@@ -218,13 +218,13 @@ namespace Ralvelia {
 					case 1:
 						pause_state = 2;
 						menu_selection = -1;
-						audio.PlayCue(21);
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						audio.PlayCue(AudioCues.MENU_SELECT);
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					default:
 						pause_state = 4;
-						audio.PlayCue(21);
-						if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+						audio.PlayCue(AudioCues.MENU_SELECT);
+						if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 						break;
 					}
 
@@ -255,7 +255,7 @@ namespace Ralvelia {
 				if (pause_hide) {
 					pause_ui = -1;
 				} else {
-					pause_ui = ui_manager[2].CreateUIElement(pos, 7500, UIElementType.PAUSE_MENU);
+					pause_ui = ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.PAUSE_MENU);
 				}
 				pause_state = 1;
 				pause_timer = 0;
@@ -272,8 +272,8 @@ namespace Ralvelia {
 				if (input.button_touch[0]) {
 					pause_state = 0;
 					paused = false;
-					ui_manager[2].DestroyAll();
-					audio.PlayCue(21);
+					ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+					audio.PlayCue(AudioCues.MENU_SELECT);
 				}
 
 				if (input.PushedSelect(0) && menu_selection > -1) {
@@ -281,29 +281,29 @@ namespace Ralvelia {
 					case 0:                                         //UNPAUSE
 						pause_state = 0;
 						paused = false;
-						ui_manager[2].DestroyAll();
-						audio.PlayCue(21);
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 1:
 						pause_state = 5;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 
 					case 2:		//QUIT
 						pause_state = 3;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 3:		//OPTIONS
 						pause_state = 6;
-						ui_manager[2].DestroyAll();
-						ui_manager[2].CreateUIElement(pos, 7500, UIElementType.OPTIONS_MENU);
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].CreateUIElement(pos, UIManager.SORT_HIGH2, UIElementType.OPTIONS_MENU);
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
-					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+					if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 				}
 				break;
 			case 3:
@@ -312,14 +312,14 @@ namespace Ralvelia {
 					case 1:
 						pause_state = 2;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					default:
 						pause_state = 4;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
-					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+					if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 
 
 				}
@@ -339,9 +339,9 @@ namespace Ralvelia {
 						pause_state = 0;
 						paused = false;
 						sub_state = 1;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						fade_fill = 1.1f;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 1:
 						need_to_save = true;
@@ -349,9 +349,9 @@ namespace Ralvelia {
 						pause_state = 0;
 						paused = false;
 						sub_state = 1;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						fade_fill = 1.1f;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 2:
 						need_to_save = true;
@@ -359,17 +359,17 @@ namespace Ralvelia {
 						pause_state = 0;
 						paused = false;
 						sub_state = 1;
-						ui_manager[2].DestroyAll();
+						ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
 						fade_fill = 1.1f;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					case 3:
 						pause_state = 2;
 						menu_selection = -1;
-						audio.PlayCue(21);
+						audio.PlayCue(AudioCues.MENU_SELECT);
 						break;
 					}
-					if (pause_ui > -1) { ui_manager[2].ui_element[pause_ui].anim_state3 = 1f; }
+					if (pause_ui > -1) { ui_manager[(int)UILayerTypes.PAUSE].ui_element[pause_ui].anim_state3 = 1f; }
 				}
 				break;
 			case 6:
@@ -394,7 +394,7 @@ namespace Ralvelia {
 				}
 				break;
 			}
-			ui_manager[2].Update(true);
+			ui_manager[(int)UILayerTypes.PAUSE].Update(true);
 		}
 
 		/// <summary>
@@ -402,11 +402,11 @@ namespace Ralvelia {
 		/// rather than the main menu.
 		/// </summary>
 		public void ReturnToMenu() {
-			ui_manager[2].DestroyAll();
-			ui_manager[1].DestroyAll();
-			ui_manager[0].DestroyAll();
+			ui_manager[(int)UILayerTypes.PAUSE].DestroyAll();
+			ui_manager[(int)UILayerTypes.FRONT].DestroyAll();
+			ui_manager[(int)UILayerTypes.BACK].DestroyAll();
 			bg_demo = true;
-			bg_sub_state = BG_SUB_0_;
+			bg_sub_state = BG_SUB_SETUP;
 			paused = false;
 			next_game_state = !scorched_mode ? GameState.GS_MAIN_MENU : GameState.GS_SCORCHED_MAIN;
 			sub_state = 0;
@@ -433,18 +433,18 @@ namespace Ralvelia {
 		public void ShowHint(bool alt) {
 			// Reuses an existing hint element and only refreshes its lifetime, so repeated calls
 			// don't stack hints. A hint that is fading out is revived.
-			int h1 = ui_manager[1].FirstOfType(UIElementType.HINT);
-			if (h1 == -1) {
+			int hint_ui = ui_manager[(int)UILayerTypes.FRONT].FirstOfType(UIElementType.HINT);
+			if (hint_ui == -1) {
 				string title = GetHintTitle(wave_num, alt);
 				string hint = GetHintText(wave_num, alt);
-				h1 = ui_manager[1].CreateUIElement(SCREEN_CENTER, 7000, UIElementType.HINT, title, hint);
+				hint_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER, UIManager.SORT_HIGH1, UIElementType.HINT, title, hint);
 			}
-			if (h1 > -1) {
-				if (ui_manager[1].ui_element[h1].fade_die) {
-					ui_manager[1].ui_element[h1].fade_die = false;
-					ui_manager[1].ui_element[h1].fade_in = true;
+			if (hint_ui > -1) {
+				if (ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].fade_die) {
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].fade_die = false;
+					ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].fade_in = true;
 				}
-				ui_manager[1].ui_element[h1].death_timer = 0.5f;
+				ui_manager[(int)UILayerTypes.FRONT].ui_element[hint_ui].death_timer = 0.5f;
 			}
 		}
 		/// <summary>
@@ -490,7 +490,7 @@ namespace Ralvelia {
 			level_glow = Mathf.Max(0f, Mathf.Min(1f, level_glow - 0.008f * FRAMETIME_RATIO));
 			fade_fill = Mathf.Max(0f, Mathf.Min(1f, fade_fill - FRAMETIME_ACTUAL * 2f));
 			pulse = (pulse + 0.05f*FRAMETIME_RATIO) % DEGREES_360;
-			pulse_out = 0.5f + 0.5f *(float)Mathf.Sin(pulse);
+			pulse_out = 0.5f + 0.5f *Mathf.Sin(pulse);
 			// Alternates 0/1 each frame. frame_counter_3 cycles 0,1,2.
 			frame_counter_2 = 1-frame_counter_2;
 			frame_counter_3 = (frame_counter_3 + 1) % 3;
@@ -672,7 +672,7 @@ namespace Ralvelia {
 				}
 				// Only the first 10 player_upgrades entries and the first drone, bomb, key, reflex
 				// and dash entries are persisted, although the arrays are larger.
-				for (int j = 0; j < 10; j++) {
+				for (int j = 0; j < UPGRADE_TOTAL; j++) {
 					slot[i].player_upgrades[j] = LocalGetInt("S" + i.ToString() + "player_upgrades" + j.ToString(), slot[i].player_upgrades[j]);
 				}
 
@@ -685,7 +685,7 @@ namespace Ralvelia {
 				}
 			}
 
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < (int)AchieveType.NUM_ACHIEVEMENTS; i++) {
 				achievements.achieve_value[i] = LocalGetLong("ACH_VALUE" + i.ToString(), achievements.achieve_value[i]);
 				achievements.achieve_complete[i] = LocalGetBool("ACH_COMPLETE" + i.ToString(), achievements.achieve_complete[i]);
 			}
@@ -724,10 +724,10 @@ namespace Ralvelia {
 			input.right_stick_center.y = LocalGetInt("right_stick_centery", (int)input.right_stick_center.y);
 			input.left_stick_center.x = LocalGetInt("left_stick_centerx", (int)input.left_stick_center.x);
 			input.left_stick_center.y = LocalGetInt("left_stick_centery", (int)input.left_stick_center.y);
-			input.button_pos[1].x = LocalGetInt("button_pos1x", (int)input.button_pos[1].x);
-			input.button_pos[1].y = LocalGetInt("button_pos1y", (int)input.button_pos[1].y);
-			input.button_pos[2].x = LocalGetInt("button_pos2x", (int)input.button_pos[2].x);
-			input.button_pos[2].y = LocalGetInt("button_pos2y", (int)input.button_pos[2].y);
+			input.button_pos[(int)ButtonType.BOMB].x = LocalGetInt("button_pos1x", (int)input.button_pos[(int)ButtonType.BOMB].x);
+			input.button_pos[(int)ButtonType.BOMB].y = LocalGetInt("button_pos1y", (int)input.button_pos[(int)ButtonType.BOMB].y);
+			input.button_pos[(int)ButtonType.SHIELD].x = LocalGetInt("button_pos2x", (int)input.button_pos[(int)ButtonType.SHIELD].x);
+			input.button_pos[(int)ButtonType.SHIELD].y = LocalGetInt("button_pos2y", (int)input.button_pos[(int)ButtonType.SHIELD].y);
 		}
 
 		public void SaveToDevice() {
@@ -748,7 +748,7 @@ namespace Ralvelia {
 				for (int j = 0; j < UPGRADE_TOTAL; j++) {
 					LocalSetInt("S" + i.ToString() + "upgrade_unlocks" + j.ToString(), slot[i].upgrade_unlocks[j]);
 				}
-				for (int j = 0; j < 10; j++) {
+				for (int j = 0; j < UPGRADE_TOTAL; j++) {
 					LocalSetInt("S" + i.ToString() + "player_upgrades" + j.ToString(), slot[i].player_upgrades[j]);
 				}
 				for (int j = 0; j < 1; j++) {
@@ -761,7 +761,7 @@ namespace Ralvelia {
 			}
 
 
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < (int)AchieveType.NUM_ACHIEVEMENTS; i++) {
 				LocalSetLong("ACH_VALUE" + i.ToString(), achievements.achieve_value[i]);
 				LocalSetBool("ACH_COMPLETE" + i.ToString(), achievements.achieve_complete[i]);
 			}
@@ -798,14 +798,14 @@ namespace Ralvelia {
 			LocalSetInt("right_stick_centery", (int)input.right_stick_center.y);
 			LocalSetInt("left_stick_centerx", (int)input.left_stick_center.x);
 			LocalSetInt("left_stick_centery", (int)input.left_stick_center.y);
-			LocalSetInt("button_pos1x", (int)input.button_pos[1].x);
-			LocalSetInt("button_pos1y", (int)input.button_pos[1].y);
-			LocalSetInt("button_pos2x", (int)input.button_pos[2].x);
-			LocalSetInt("button_pos2y", (int)input.button_pos[2].y);
+			LocalSetInt("button_pos1x", (int)input.button_pos[(int)ButtonType.BOMB].x);
+			LocalSetInt("button_pos1y", (int)input.button_pos[(int)ButtonType.BOMB].y);
+			LocalSetInt("button_pos2x", (int)input.button_pos[(int)ButtonType.SHIELD].x);
+			LocalSetInt("button_pos2y", (int)input.button_pos[(int)ButtonType.SHIELD].y);
 			// The on-screen "SAVING..." notice is shown before the flush. Values set above are
 			// committed only by LocalFlush.
-			int ui1 = ui_manager[1].CreateUIElement(SCREEN_CENTER+Vector2.up*(TOP_OFFSET-5f), 8000, UIElementType.BASIC_TEXT, "SAVING...");
-			if (ui1 > -1) { ui_manager[1].ui_element[ui1].alpha = 1f; ui_manager[1].ui_element[ui1].death_timer = 1.5f; }
+			int saving_ui = ui_manager[(int)UILayerTypes.FRONT].CreateUIElement(SCREEN_CENTER+Vector2.up*(TOP_OFFSET-5f), UIManager.SORT_HIGH3, UIElementType.BASIC_TEXT, "SAVING...");
+			if (saving_ui > -1) { ui_manager[(int)UILayerTypes.FRONT].ui_element[saving_ui].alpha = 1f; ui_manager[(int)UILayerTypes.FRONT].ui_element[saving_ui].death_timer = 1.5f; }
 			LocalFlush();
 		}
 
@@ -887,7 +887,7 @@ namespace Ralvelia {
 		public void ForcePreviousAchievements() {
 			// Re-sends every locally completed achievement to the platform service, covering
 			// indices 0–19 only.
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < (int)AchieveType.NUM_ACHIEVEMENTS; i++) {
 				if (achievements.achieve_complete[i]) {
 					GameServices.SetAchievementComplete(i);
 				}
@@ -911,13 +911,13 @@ namespace Ralvelia {
 		public bool new_game_plus = false;
 		public int total_gold = 0;
 		public int upgrade_slots_unlocked = 0;
-		public int[] upgrade_unlocks = new int[10];
+		public int[] upgrade_unlocks = new int[RGame.UPGRADE_TOTAL];
 
-		public int[] player_upgrades = new int[40];
-		public int[] player_drones = new int[4];
-		public int[] player_bombs = new int[4];
-		public int[] player_keys = new int[4];
-		public bool[] player_reflex = new bool[4];
-		public bool[] player_dash = new bool[4];
+		public int[] player_upgrades = new int[PlayerManager.MAX_PLAYERS * RGame.UPGRADE_TOTAL];
+		public int[] player_drones = new int[PlayerManager.MAX_PLAYERS];
+		public int[] player_bombs = new int[PlayerManager.MAX_PLAYERS];
+		public int[] player_keys = new int[PlayerManager.MAX_PLAYERS];
+		public bool[] player_reflex = new bool[PlayerManager.MAX_PLAYERS];
+		public bool[] player_dash = new bool[PlayerManager.MAX_PLAYERS];
 	}
 }
