@@ -325,8 +325,7 @@ namespace Ralvelia {
 
         public float ClampAngle(float a1) {
             // The C# % operator keeps the sign of a1, so the result falls in (-360°, 360°) before
-            // folding. The upper test uses DEGREES_180 and the lower one the literal pi, so the
-            // folded range is [-pi, pi], assuming DEGREES_180 is pi.
+            // folding. Both tests use DEGREES_180, so the folded range is [-pi, pi].
             float ret = a1 % DEGREES_360;
             if(ret > DEGREES_180) {
                 ret -= DEGREES_360;
