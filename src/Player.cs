@@ -1192,8 +1192,8 @@ namespace Ralvelia
                     // Recharge only happens while not phased and the button is up. Example: shield
                     // level 0 refills 0.3 per second, so about 3.3 s from empty, and 25% faster on
                     // easy.
-                    phase_energy = Mathf.Min(phase_energy + RGame.FRAMETIME_ACTUAL * 0.3f * shield_refresh[upgrade_shield]
-                                  * (game.difficulty <= 0 ? 1.25f : 1.0f), 1.0f);
+                    AddPhasePower(RGame.FRAMETIME_IDEAL * 0.3f * shield_refresh[upgrade_shield]
+                                  * (game.difficulty <= 0 ? 1.25f : 1.0f));
                 }
                 phase_sound = 0;
             }
