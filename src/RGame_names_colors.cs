@@ -282,7 +282,7 @@ namespace Ralvelia
 			char_infos [72].xoffset = 17;
 			char_infos [72].yoffset = 9;
 			char_infos [72].xadvance = 66;
-			char_infos [73].x = 130;
+			char_infos [73].x = 256;
 			char_infos [73].y = 367;
 			char_infos [73].width = 14;
 			char_infos [73].height = 58;
@@ -325,14 +325,14 @@ namespace Ralvelia
 			char_infos [78].yoffset = 9;
 			char_infos [78].xadvance = 73;
 			char_infos [79].x = 130;
-			char_infos [79].y = 0;
+			char_infos [79].y = 256;
 			char_infos [79].width = 65;
 			char_infos [79].height = 58;
 			char_infos [79].xoffset = 17;
 			char_infos [79].yoffset = 9;
 			char_infos [79].xadvance = 66;
 			char_infos [80].x = 0;
-			char_infos [80].y = 0;
+			char_infos [80].y = 256;
 			char_infos [80].width = 65;
 			char_infos [80].height = 58;
 			char_infos [80].xoffset = 17;
@@ -395,7 +395,7 @@ namespace Ralvelia
 			char_infos [88].yoffset = 9;
 			char_infos [88].xadvance = 73;
 			char_infos [89].x = 65;
-			char_infos [89].y = 0;
+			char_infos [89].y = 256;
 			char_infos [89].width = 65;
 			char_infos [89].height = 58;
 			char_infos [89].xoffset = 17;
