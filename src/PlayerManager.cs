@@ -142,5 +142,14 @@ namespace Ralvelia
 			}
 			return count;
 		}
+
+		// Hit points of all ships together.
+		public int TotalHealth() {
+			int count = 0;
+			for(int i = 0; i < num_players; i++) {
+				count += player[i].health;
+			}
+			return count;
+		}
 	}
 }

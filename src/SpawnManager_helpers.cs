@@ -41,7 +41,7 @@ namespace Ralvelia
 			{
 				// The wave bonus uses integer division by 3. For example, 1 player on wave 4 gives
 				// 0 + 1 = 1, and 2 players on wave 2 gives 2 + 0 = 2.
-				if(game.player_manager.TotalDroneCount() < (2 * (game.player_manager.num_players - 1)) + (game.wave_num / 3)) { return true; }
+				if(game.player_manager.TotalHealth() < (2 * (game.player_manager.num_players - 1)) + (game.wave_num / 3)) { return true; }
 				return false;
 			}
 

@@ -159,6 +159,24 @@ public class PlayTests
 	}
 
 	[Fact]
+	public void On_the_second_difficulty_a_level_s_extra_health_comes_when_the_ship_is_low_on_health()
+	{
+		using (GameRun run = new GameRun()) {
+			run.ToMainMenu();
+			run.NewGame(1, 0);
+			RGame g = run.game;
+			Player ship = g.player_manager.player[0];
+			// On wave 6 a lone ship with fewer than 2 hit points is given the level's extra health.
+			g.wave_num = 6;
+			ship.health = 1;
+			ship.ammo_drones = 5;
+			int before = g.item_manager.item.Count(i => i.alive && i.type == ItemType.HEALTH);
+			g.spawn_manager.AddItem(300f, 0f, ItemType.HEALTH, true);
+			Assert.Equal(before + 1, g.item_manager.item.Count(i => i.alive && i.type == ItemType.HEALTH));
+		}
+	}
+
+	[Fact]
 	public void Touches_low_on_the_left_move_low_on_the_right_aim_and_on_a_button_press_it()
 	{
 		using (GameRun run = new GameRun()) {
